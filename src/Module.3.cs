@@ -1,0 +1,1147 @@
+using System.Runtime.CompilerServices;
+using System.Runtime.InteropServices;
+
+internal unsafe partial class Module
+{
+    /// <summary>
+    /// Destroying a node through its allocator only releases the node's own buffer; the node memory
+    /// itself is not freed here.
+    /// </summary>
+    public static void TreeNodeAllocatorDestroyAt(std.et* allocator, std.eq._Node* _Ptr)
+    {
+        TreeNodeDestruct(_Ptr);
+    }
+    public static void TreeNodePtrAllocatorDestroyAt(std.eu* allocator, std.eq._Node** _Ptr)
+    {
+    }
+    [SpecialName]
+    public static std.em.const_iterator* TreeConstIteratorConstruct(std.em.const_iterator* iterator, std.eq._Node* _Pnode)
+    {
+        *(int*)(iterator) = (int)(_Pnode);
+        return iterator;
+    }
+    public static std.bc.iterator* TileRowBegin(std.bc* row, std.bc.iterator* result)
+    {
+        *(int*)(result) = *(int*)((int)(row) + 4);
+        return result;
+    }
+    /// <summary>
+    /// A row is three pointers at +4 (first), +8 (last) and +12 (end of storage), and all three are
+    /// zeroed first so a zero request leaves an empty row.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool TileRowBuy(std.bc* row, uint _Capacity)
+    {
+        *(int*)((int)(row) + 4) = default(int);
+        *(int*)((int)(row) + 8) = default(int);
+        *(int*)((int)(row) + 12) = default(int);
+        if (_Capacity == 0u)
+        {
+            return false;
+        }
+        // 1073741823 is the largest count whose byte size, count*4, still fits in 32 bits; larger
+        // counts go to bhf before any allocation.
+        if (1073741823u < _Capacity)
+        {
+            bhf(row);
+        }
+        int buffer;
+        // Each slot is one 4-byte tile pointer, so a capacity of 10 gives 40 bytes and end of
+        // storage = buffer + 40.
+        uint byteCount = _Capacity * 4u;
+        buffer = (int)@new(byteCount);
+        *(int*)((int)(row) + 4) = buffer;
+        *(int*)((int)(row) + 8) = buffer;
+        *(int*)((int)(row) + 12) = (int)(byteCount + buffer);
+        return true;
+    }
+    [SpecialName]
+    public static std.ev* TileRowValConstruct(std.ev* value, std.ek* _Al)
+    {
+        return value;
+    }
+    [SpecialName]
+    public static std.ek* TileAllocatorConstruct(std.ek* allocator)
+    {
+        return allocator;
+    }
+    [SpecialName]
+    public static std.ay.iterator* TileGridIteratorConstruct(std.ay.iterator* iterator, std.bc* _Ptr)
+    {
+        *(int*)(iterator) = (int)(_Ptr);
+        return iterator;
+    }
+    /// <summary>
+    /// Grid rows are 16 bytes, so advancing by n moves the raw pointer by n*16.
+    /// </summary>
+    public static std.ay.iterator* TileGridIteratorAdvance(std.ay.iterator* iterator, int _Off)
+    {
+        *(int*)(iterator) = *(int*)(iterator) + _Off * 16;
+        return iterator;
+    }
+    [SpecialName]
+    public static std.bc.iterator* TileRowIteratorConstruct(std.bc.iterator* iterator, SiteTile** _Ptr)
+    {
+        *(int*)(iterator) = (int)(_Ptr);
+        return iterator;
+    }
+    public static uint TileGridCapacity(std.ay* grid)
+    {
+        uint first = (uint)*(int*)((int)(grid) + 4);
+        int capacity;
+        if (first == 0u)
+        {
+            capacity = 0;
+        }
+        else
+        {
+            // Grid elements are 16-byte rows, so the byte span shifted right by 4 is the row
+            // count; a 64-byte span holds 4 rows.
+            capacity = (int)(*(int*)((int)(grid) + 12) - first >> 4);
+        }
+        return (uint)capacity;
+    }
+    public static std.bc* TileGridUninitializedFill(std.ay* grid, std.bc* _Ptr, uint _Count, std.bc* _Val)
+    {
+        std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
+        biw(_Ptr, _Count, _Val, (std.ei*)(grid), category);
+        // The returned pointer is one past the filled rows: _Ptr + _Count*16.
+        return (std.bc*)((int)(_Count * 16u) + (int)(_Ptr));
+    }
+    public static std.eq._Node** TreeRoot(std.em* tree)
+    {
+        return (std.eq._Node**)(*(int*)((int)(tree) + 4) + 4);
+    }
+    [SpecialName]
+    public static std.ew* TreePtrBaseConstruct(std.ew* value, std.dn* _Parg, std.ep* _Al)
+    {
+        return value;
+    }
+    public static uint TileRowMaxSize(std.bc* row)
+    {
+        return 1073741823u;
+    }
+    [SpecialName]
+    public static std.ek* TileAllocatorConstruct(std.ek* allocator, std.ek* __unnamed000)
+    {
+        return allocator;
+    }
+    public static SiteTile** TileAllocatorAllocate(std.ek* allocator, uint _Count)
+    {
+        return (SiteTile**)@new(_Count << 2);
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool TileGridConstIteratorNotEqual(std.ay.const_iterator* iterator, std.ay.const_iterator* _Right)
+    {
+        int notEqual;
+        if ((int)(*(int*)(iterator)) == (int)(*(int*)(_Right)))
+        {
+            notEqual = 0;
+        }
+        else
+        {
+            notEqual = 1;
+        }
+        return notEqual != 0;
+    }
+    public static std.bc.iterator* TileRowIteratorAdvance(std.bc.iterator* iterator, int _Off)
+    {
+        *(int*)(iterator) = *(int*)(iterator) + (_Off << 2);
+        return iterator;
+    }
+    public static int TileRowConstIteratorDifference(std.bc.const_iterator* iterator, std.bc.const_iterator* _Right)
+    {
+        // Dividing the byte gap by 4 turns it into a count of tile pointers.
+        return (*(int*)(iterator) - (int)(*(int*)(_Right)) >> 2);
+    }
+    public static sbyte* TreeNodeColor(std.eq._Node* _Pnode)
+    {
+        return (sbyte*)((int)(_Pnode) + 44);
+    }
+    [SpecialName]
+    public static std.eq* TreeNodeBaseConstruct(std.eq* value, std.dn* _Parg, std.ep* _Al)
+    {
+        return value;
+    }
+    /// <summary>
+    /// Each tree node takes 48 bytes, so n nodes need n*48 bytes.
+    /// </summary>
+    public static std.eq._Node* TreeNodeAllocatorAllocate(std.et* allocator, uint _Count)
+    {
+        return (std.eq._Node*)@new(_Count * 48u);
+    }
+    public static void TreeNodePtrAllocatorConstructAt(std.eu* allocator, std.eq._Node** _Ptr, std.eq._Node** _Val)
+    {
+        if (_Ptr != null)
+        {
+            *_Ptr = *_Val;
+        }
+    }
+    public static std.bc.const_iterator* TileRowEnd(std.bc* row, std.bc.const_iterator* result)
+    {
+        *(int*)(result) = *(int*)((int)(row) + 8);
+        return result;
+    }
+    public static uint TileAllocatorMaxSize(std.ek* allocator)
+    {
+        return 1073741823u;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool TileGridConstIteratorEqual(std.ay.const_iterator* iterator, std.ay.const_iterator* _Right)
+    {
+        return (int)(*(int*)(iterator)) == (int)(*(int*)(_Right));
+    }
+    [SpecialName]
+    public static std.ex* TreeValBaseConstruct(std.ex* value, std.dn _Parg)
+    {
+        return value;
+    }
+    public static void UninitializedFillTiles(SiteTile** _First, uint _Count, SiteTile** _Val, std.ek* _Al)
+    {
+        std._Scalar_ptr_iterator_tag category = default(std._Scalar_ptr_iterator_tag);
+        UninitializedFillTilesScalar(_First, _Count, _Val, _Al, category);
+    }
+    public static std.bc* CopyTileRows(std.bc* _First, std.bc* _Last, std.bc* _Dest)
+    {
+        std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
+        return CopyTileRowsNonscalar(_First, _Last, _Dest, category);
+    }
+    public static std.bc* TileGridUninitializedCopy(std.ay* grid, std.bc* _First, std.bc* _Last, std.bc* _Ptr)
+    {
+        std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
+        return bjb(_First, _Last, _Ptr, (std.ei*)(grid), category);
+    }
+    /// <summary>
+    /// Each 16-byte row is assigned through TileRowAssign so its tile buffer is deep-copied and not
+    /// shared.
+    /// </summary>
+    public static void FillTileRows(std.bc* _First, std.bc* _Last, std.bc* _Val)
+    {
+        if ((int)(_First) != (int)(_Last))
+        {
+            do
+            {
+                TileRowAssign(_First, _Val);
+                _First = (std.bc*)((int)(_First) + 16);
+            } while ((int)(_First) != (int)_Last);
+        }
+    }
+    public static std.bc* CopyTileRowsBackward(std.bc* _First, std.bc* _Last, std.bc* _Dest)
+    {
+        std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
+        return CopyTileRowsBackwardNonscalar(_First, _Last, _Dest, category);
+    }
+    public static void DestroyTreeNode(std.eq._Node* _Ptr)
+    {
+        TreeNodeDestruct(_Ptr);
+    }
+    public static void DestroyTreeNodePtr(std.eq._Node** _Ptr)
+    {
+    }
+    public static SiteTile** TileRowUninitializedCopy(std.bc* row, SiteTile** _First, SiteTile** _Last, SiteTile** _Ptr)
+    {
+        std._Scalar_ptr_iterator_tag category = default(std._Scalar_ptr_iterator_tag);
+        return UninitializedCopyTilesScalar(_First, _Last, _Ptr, (std.ek*)(row), category);
+    }
+    public static void FillTiles(SiteTile** _First, SiteTile** _Last, SiteTile** _Val)
+    {
+        if ((int)(_First) != (int)(_Last))
+        {
+            do
+            {
+                *_First = *_Val;
+                _First = _First + 1;
+            } while ((int)(_First) != (int)_Last);
+        }
+    }
+    public static SiteTile** CopyTilesBackward(SiteTile** _First, SiteTile** _Last, SiteTile** _Dest)
+    {
+        std._Scalar_ptr_iterator_tag category = default(std._Scalar_ptr_iterator_tag);
+        return CopyTilesBackwardScalar(_First, _Last, _Dest, category);
+    }
+    public static void UninitializedFillTileRows(std.bc* _First, uint _Count, std.bc* _Val, std.ei* _Al)
+    {
+        std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
+        biw(_First, _Count, _Val, _Al, category);
+    }
+    [SpecialName]
+    public static std.eu* TreeNodePtrAllocatorCopyConstruct(std.eu* allocator, std.ep* __unnamed000)
+    {
+        return allocator;
+    }
+    public static SiteTile** TileRowUninitializedCopyRange(std.bc* row, std.bc.const_iterator _First, std.bc.const_iterator _Last, SiteTile** _Ptr)
+    {
+        return UninitializedCopyTileRange(_First, _Last, _Ptr, (std.ek*)(row));
+    }
+    public static SiteTile** AllocateTiles(uint _Count, SiteTile** __unnamed001)
+    {
+        return (SiteTile**)@new(_Count << 2);
+    }
+    [SpecialName]
+    public static std.et* TreeNodeAllocatorCopyConstruct(std.et* allocator, std.ep* __unnamed000)
+    {
+        return allocator;
+    }
+    public static std.eq._Node* AllocateTreeNodes(uint _Count, std.eq._Node* __unnamed001)
+    {
+        return (std.eq._Node*)@new(_Count * 48u);
+    }
+    public static void ConstructTreeNodePtr(std.eq._Node** _Ptr, std.eq._Node** _Val)
+    {
+        if (_Ptr != null)
+        {
+            *_Ptr = *_Val;
+        }
+    }
+    /// <summary>
+    /// Bit 0 of flags chooses whether node memory is freed after destruction; without it only the
+    /// contents are torn down.
+    /// </summary>
+    public static void* TreeNodeDeletingDestruct(std.eq._Node* node, uint flags)
+    {
+        TreeNodeDestruct(node);
+        if ((flags & 1u) != 0u)
+        {
+            delete(node);
+        }
+        return node;
+    }
+    /// <summary>
+    /// The node's string sits at offset 12; a reserved count of 16 or more means the text lives in
+    /// a heap buffer at key+4, otherwise it is stored inline. Afterwards the string is reset to
+    /// empty inline form: reserved 15, length 0, first char 0.
+    /// </summary>
+    public static void TreeNodeDestruct(std.eq._Node* node)
+    {
+        std.eq._Node* key = (std.eq._Node*)((int)(node) + 12);
+        std.eq._Node* reserved = (std.eq._Node*)((int)(key) + 24);
+        if (16u <= (uint)*(int*)(reserved))
+        {
+            delete((void*)(*(int*)((int)(key) + 4)));
+        }
+        *(int*)(reserved) = 15;
+        *(int*)((int)(key) + 20) = default(int);
+        *(sbyte*)((int)(key) + 4) = default(sbyte);
+    }
+    /// <summary>
+    /// Same short-string rule as the tree node: reserved of 16 or more means the buffer at +4 is
+    /// heap memory and must be deleted before resetting to reserved 15, length 0 and an empty first
+    /// character.
+    /// </summary>
+    public static void StringTidy(std.es* text)
+    {
+        std.es* reserved = (std.es*)((int)(text) + 24);
+        if (16u <= (uint)*(int*)(reserved))
+        {
+            delete((void*)(*(int*)((int)(text) + 4)));
+        }
+        *(int*)(reserved) = 15;
+        *(int*)((int)(text) + 20) = default(int);
+        *(sbyte*)((int)(text) + 4) = default(sbyte);
+    }
+    /// <summary>
+    /// Assigning a row to itself is skipped because the copy paths below would read from storage
+    /// they are overwriting or freeing.
+    /// </summary>
+    public static std.bc* TileRowAssign(std.bc* row, std.bc* _Right)
+    {
+        if ((int)(row) != (int)(_Right))
+        {
+            SiteTile** rightFirst = (SiteTile**)(*(int*)((int)(_Right) + 4));
+            int rightCount = 0;
+            if (rightFirst != null)
+            {
+                rightCount = (*(int*)((int)(_Right) + 8) - (int)(rightFirst)) >> 2;
+            }
+            // An empty source frees the old buffer and zeroes all three pointers, so an empty row
+            // never keeps capacity after assignment.
+            if (rightCount == 0)
+            {
+                SiteTile** oldFirst = (SiteTile**)(*(int*)((int)(row) + 4));
+                if (oldFirst != null)
+                {
+                    delete(oldFirst);
+                }
+                *(int*)((int)(row) + 4) = default(int);
+                *(int*)((int)(row) + 8) = default(int);
+                *(int*)((int)(row) + 12) = default(int);
+                return row;
+            }
+            SiteTile** rightLast = (SiteTile**)(*(int*)((int)(_Right) + 8));
+            SiteTile** first = (SiteTile**)(*(int*)((int)(row) + 4));
+            int size;
+            if (first == null)
+            {
+                size = 0;
+            }
+            else
+            {
+                size = (*(int*)((int)(row) + 8) - (int)(first)) >> 2;
+            }
+            // If the source fits within the current size, tiles are copied over existing slots and
+            // the end pointer moves to first + count*4; for example 3 tiles give end = first + 12.
+            if ((uint)rightCount <= (uint)size)
+            {
+                CopyTilesScalar(rightFirst, rightLast, first, default(std._Scalar_ptr_iterator_tag));
+                *(int*)((int)(row) + 8) = rightCount * 4 + *(int*)((int)(row) + 4);
+            }
+            else
+            {
+                int capacity;
+                if (first == null)
+                {
+                    capacity = 0;
+                }
+                else
+                {
+                    capacity = (*(int*)((int)(row) + 12) - (int)(first)) >> 2;
+                }
+                // If the source fits in capacity but not in size, the first size tiles overwrite
+                // live slots and the rest are copied into the unused tail, and the end pointer is
+                // taken from that copy's return.
+                if ((uint)rightCount <= (uint)capacity)
+                {
+                    SiteTile** rightMid = rightFirst + wx(row);
+                    CopyTilesScalar(rightFirst, rightMid, first, default(std._Scalar_ptr_iterator_tag));
+                    SiteTile** last = (SiteTile**)(*(int*)((int)(row) + 8));
+                    *(int*)((int)(row) + 8) = (int)(UninitializedCopyTilesScalar(rightMid, rightLast, last, (std.ek*)(row), default(std._Scalar_ptr_iterator_tag)));
+                }
+                else
+                {
+                    // The old buffer is freed before the new one is bought, so the row holds no
+                    // valid storage between these steps.
+                    if (first != null)
+                    {
+                        delete(first);
+                    }
+                    // TileRowBuy returns false only for a zero count, which cannot happen here
+                    // since the empty case returned earlier.
+                    if (TileRowBuy(row, wx(_Right)))
+                    {
+                        SiteTile** newFirst = (SiteTile**)(*(int*)((int)(row) + 4));
+                        *(int*)((int)(row) + 8) = (int)(UninitializedCopyTilesScalar(rightFirst, rightLast, newFirst, (std.ek*)(row), default(std._Scalar_ptr_iterator_tag)));
+                    }
+                }
+            }
+        }
+        return row;
+    }
+    public static void TileRowTidy(std.bc* row)
+    {
+        uint first = (uint)*(int*)((int)(row) + 4);
+        if (first != 0u)
+        {
+            delete((void*)first);
+        }
+        *(int*)((int)(row) + 4) = default(int);
+        *(int*)((int)(row) + 8) = default(int);
+        *(int*)((int)(row) + 12) = default(int);
+    }
+    public static void UninitializedFillTilesScalar(SiteTile** _First, uint _Count, SiteTile** _Val, std.ek* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    {
+        uint remaining;
+        SiteTile** current = _First;
+        if (0u < _Count)
+        {
+            remaining = _Count;
+            do
+            {
+                *current = *_Val;
+                current = current + 1;
+                remaining = remaining - 1u;
+            } while (remaining > 0u);
+        }
+    }
+    public static std.bc* CopyTileRowsNonscalar(std.bc* _First, std.bc* _Last, std.bc* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
+    {
+        if ((int)(_First) != (int)(_Last))
+        {
+            do
+            {
+                TileRowAssign(_Dest, _First);
+                _Dest = (std.bc*)((int)(_Dest) + 16);
+                _First = (std.bc*)((int)(_First) + 16);
+            } while ((int)(_First) != (int)_Last);
+        }
+        return _Dest;
+    }
+    public static std.bc* UninitializedCopyTileRows(std.bc* _First, std.bc* _Last, std.bc* _Dest, std.ei* _Al)
+    {
+        std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
+        return bjb(_First, _Last, _Dest, _Al, category);
+    }
+    /// <summary>
+    /// Walking from the end lets overlapping ranges move toward higher addresses without
+    /// overwriting source rows before they are read.
+    /// </summary>
+    public static std.bc* CopyTileRowsBackwardNonscalar(std.bc* _First, std.bc* _Last, std.bc* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
+    {
+        if ((int)(_First) != (int)(_Last))
+        {
+            do
+            {
+                _Last = (std.bc*)((int)(_Last) - 16);
+                _Dest = (std.bc*)((int)(_Dest) - 16);
+                TileRowAssign(_Dest, _Last);
+            } while ((int)(_Last) != (int)_First);
+        }
+        return _Dest;
+    }
+    public static SiteTile** UninitializedCopyTiles(SiteTile** _First, SiteTile** _Last, SiteTile** _Dest, std.ek* _Al)
+    {
+        std._Scalar_ptr_iterator_tag category = default(std._Scalar_ptr_iterator_tag);
+        return UninitializedCopyTilesScalar(_First, _Last, _Dest, _Al, category);
+    }
+    /// <summary>
+    /// memmove handles overlap; the destination starts byteCount before _Dest, so _Dest marks the
+    /// end of the target, and the start of the copied block is returned.
+    /// </summary>
+    public static SiteTile** CopyTilesBackwardScalar(SiteTile** _First, SiteTile** _Last, SiteTile** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+        // The shift and multiply round the byte span down to whole 4-byte pointers.
+        uint byteCount = (uint)(((int)_Last - (int)_First >> 2) * 4);
+        return (SiteTile**)(memmove((byte*)_Dest - byteCount, _First, byteCount));
+    }
+    public static SiteTile** UninitializedCopyTileRange(std.bc.const_iterator _First, std.bc.const_iterator _Last, SiteTile** _Dest, std.ek* _Al)
+    {
+        std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
+        return bje(_First, _Last, _Dest, _Al, category);
+    }
+    public static SiteTile** CopyTiles(SiteTile** _First, SiteTile** _Last, SiteTile** _Dest)
+    {
+        std._Scalar_ptr_iterator_tag category = default(std._Scalar_ptr_iterator_tag);
+        return CopyTilesScalar(_First, _Last, _Dest, category);
+    }
+    public static void TileRowAllocatorConstructAt(std.ei* allocator, std.bc* _Ptr, std.bc* _Val)
+    {
+        ConstructTileRow(_Ptr, _Val);
+    }
+    public static void UninitializedFillTileCount(SiteTile** _First, uint _Count, SiteTile** _Val)
+    {
+        if (0u < _Count)
+        {
+            uint remaining = _Count;
+            do
+            {
+                *_First = *_Val;
+                _First = _First + 1;
+                remaining = remaining - 1u;
+            } while (remaining > 0u);
+        }
+    }
+    /// <summary>
+    /// Returns one past the last written slot; memmove gives the start and the byte count is added
+    /// on.
+    /// </summary>
+    public static SiteTile** UninitializedCopyTilesScalar(SiteTile** _First, SiteTile** _Last, SiteTile** _Dest, std.ek* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    {
+        uint byteCount = (uint)(((int)_Last - (int)_First >> 2) * 4);
+        return (SiteTile**)((byte*)memmove(_Dest, _First, byteCount) + byteCount);
+    }
+    public static std._Nonscalar_ptr_iterator_tag TileRangeCategory(std.bc.const_iterator* __unnamed000, SiteTile*** __unnamed001)
+    {
+        return default(std._Nonscalar_ptr_iterator_tag);
+    }
+    public static SiteTile** CopyTilesScalar(SiteTile** _First, SiteTile** _Last, SiteTile** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+    {
+        uint byteCount = (uint)(((int)_Last - (int)_First >> 2) * 4);
+        return (SiteTile**)((byte*)memmove(_Dest, _First, byteCount) + byteCount);
+    }
+    /// <summary>
+    /// If bfr throws, the finally block runs the matching placement delete on the same memory; a
+    /// null _Ptr counts as constructed.
+    /// </summary>
+    public static void ConstructTileRow(std.bc* _Ptr, std.bc* _Val)
+    {
+        std.bc* memory = _Ptr;
+        bool constructed = false;
+        try
+        {
+            if (_Ptr != null)
+            {
+                bfr(_Ptr, _Val);
+            }
+            constructed = true;
+        }
+        finally
+        {
+            if (!constructed)
+            {
+                delete(memory, _Ptr);
+            }
+        }
+    }
+    public static void TileAllocatorConstructAt(std.ek* allocator, SiteTile** _Ptr, SiteTile** _Val)
+    {
+        if (_Ptr != null)
+        {
+            *_Ptr = *_Val;
+        }
+    }
+    public static void TileAllocatorDestroyAt(std.ek* allocator, SiteTile** _Ptr)
+    {
+    }
+    public static std.bc.const_iterator* TileRowConstIteratorIncrement(std.bc.const_iterator* iterator)
+    {
+        *(int*)(iterator) = *(int*)(iterator) + 4;
+        return iterator;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool TileRowConstIteratorNotEqual(std.bc.const_iterator* iterator, std.bc.const_iterator* _Right)
+    {
+        int notEqual;
+        if ((int)(*(int*)(iterator)) == (int)(*(int*)(_Right)))
+        {
+            notEqual = 0;
+        }
+        else
+        {
+            notEqual = 1;
+        }
+        return notEqual != 0;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool TileRowConstIteratorEqual(std.bc.const_iterator* iterator, std.bc.const_iterator* _Right)
+    {
+        return (int)(*(int*)(iterator)) == (int)(*(int*)(_Right));
+    }
+    public static void ConstructTilePtr(SiteTile** _Ptr, SiteTile** _Val)
+    {
+        if (_Ptr != null)
+        {
+            *_Ptr = *_Val;
+        }
+    }
+    public static void DestroyTilePtr(SiteTile** _Ptr)
+    {
+    }
+    /// <summary>
+    /// Field order in memory is row, col, height, centerZ, centerX, which differs from the order of
+    /// the parameters; keep this in mind when reading the raw offsets.
+    /// </summary>
+    [SpecialName]
+    public static SiteTile* SiteTileConstruct(SiteTile* tile, double height, int row, int col, double centerZ, double centerX)
+    {
+        *(int*)(tile) = row;
+        *(int*)((int)(tile) + 4) = col;
+        *(double*)((int)(tile) + 8) = height;
+        *(double*)((int)(tile) + 16) = centerZ;
+        *(double*)((int)(tile) + 24) = centerX;
+        return tile;
+    }
+    public static void SiteTileDestruct(SiteTile* tile)
+    {
+    }
+    /// <summary>
+    /// Every targeter returns an empty list: ua gives the list head node stored at +4, and the size
+    /// at +8 is set to 0.
+    /// </summary>
+    public static std.m* TargeterGetTargets(Targeter* targeter, std.m* result, BattleTile* position, BattleData* battleData)
+    {
+        *(int*)((int)(result) + 4) = (int)(ua(result));
+        *(int*)((int)(result) + 8) = default(int);
+        return result;
+    }
+    public static std.m* MoveTargeterGetTargets(MoveTargeter* targeter, std.m* result, BattleTile* position, BattleData* battleData)
+    {
+        *(int*)((int)(result) + 4) = (int)(ua(result));
+        *(int*)((int)(result) + 8) = default(int);
+        return result;
+    }
+    public static std.m* BlastTargeterGetTargets(BlastTargeter* targeter, std.m* result, BattleTile* position, BattleData* battleData)
+    {
+        *(int*)((int)(result) + 4) = (int)(ua(result));
+        *(int*)((int)(result) + 8) = default(int);
+        return result;
+    }
+    public static std.m* AllUnitTargeterGetTargets(AllUnitTargeter* targeter, std.m* result, BattleTile* position, BattleData* battleData)
+    {
+        *(int*)((int)(result) + 4) = (int)(ua(result));
+        *(int*)((int)(result) + 8) = default(int);
+        return result;
+    }
+    /// <summary>
+    /// An empty list is a head node from ua plus a count of 0.
+    /// </summary>
+    [SpecialName]
+    public static std.m* ListConstruct(std.m* list)
+    {
+        *(int*)((int)(list) + 4) = (int)(ua(list));
+        *(int*)((int)(list) + 8) = default(int);
+        return list;
+    }
+    /// <summary>
+    /// The GL name starts at 0 until a texture is generated. The pixel pointer is stored as given,
+    /// not copied, so the caller's buffer must outlive the texture.
+    /// </summary>
+    [SpecialName]
+    public static Texture* TextureConstruct(Texture* texture, int width, int height, int depth, byte* pImg)
+    {
+        *(int*)(texture) = 0;
+        *(int*)((int)(texture) + 4) = width;
+        *(int*)((int)(texture) + 8) = height;
+        *(int*)((int)(texture) + 12) = depth;
+        *(int*)((int)(texture) + 16) = (int)(pImg);
+        *(sbyte*)((int)(texture) + 20) = default(sbyte);
+        return texture;
+    }
+    /// <summary>
+    /// Enabling the two texture-generation modes when envMap is set gives environment mapping;
+    /// disabling them otherwise stops a previous env-mapped bind from affecting this texture. The
+    /// texture name stored at offset 0 is then bound as a 2D texture.
+    /// </summary>
+    public static void TextureBind(Texture* texture, [MarshalAs(UnmanagedType.U1)] bool envMap)
+    {
+        if (envMap)
+        {
+            glEnable(3168u);
+            glEnable(3169u);
+        }
+        else
+        {
+            glDisable(3168u);
+            glDisable(3169u);
+        }
+        glBindTexture(3553u, (uint)*(int*)(texture));
+    }
+    /// <summary>
+    /// Same flag rule: bkg cleans up the texture, and bit 0 decides whether the Texture block
+    /// itself is deleted.
+    /// </summary>
+    public static void* TextureDeletingDestruct(Texture* texture, uint flags)
+    {
+        bkg(texture);
+        if ((flags & 1u) != 0u)
+        {
+            delete(texture);
+        }
+        return texture;
+    }
+    /// <summary>
+    /// Lazily creates the one shared loader in rn. A failed 12-byte allocation stores null, so the
+    /// next call tries again.
+    /// </summary>
+    public static TextureLoader* TextureLoaderInstance()
+    {
+        if (rn == null)
+        {
+            TextureLoader* memory = (TextureLoader*)@new(12u);
+            bool constructed = false;
+            TextureLoader* loader;
+            try
+            {
+                if (memory != null)
+                {
+                    loader = bkj(memory);
+                }
+                else
+                {
+                    loader = null;
+                }
+                constructed = true;
+            }
+            finally
+            {
+                // Runs only if bkj throws; the raw memory is freed so a failed construction leaks
+                // nothing and rn stays unset.
+                if (!constructed)
+                {
+                    delete(memory);
+                }
+            }
+            rn = loader;
+        }
+        return rn;
+    }
+    /// <summary>
+    /// rn is not cleared here, so calling Instance after Release returns the deleted pointer;
+    /// Release should be called only once, at shutdown.
+    /// </summary>
+    public static void TextureLoaderRelease()
+    {
+        if (rn != null)
+        {
+            TextureLoader* loader = rn;
+            bkl(rn);
+            delete(loader);
+        }
+    }
+    /// <summary>
+    /// Bit 0 of flags decides whether the loader memory is deleted after bkl tears it down.
+    /// </summary>
+    public static void* TextureLoaderDeletingDestruct(TextureLoader* loader, uint flags)
+    {
+        bkl(loader);
+        if ((flags & 1u) != 0u)
+        {
+            delete(loader);
+        }
+        return loader;
+    }
+    /// <summary>
+    /// Shifts out trailing zero bits; a power of two leaves exactly 1. For example 48 becomes 3 and
+    /// is rejected, 64 becomes 1 and is accepted. Zero is rejected first because the loop would
+    /// never end.
+    /// </summary>
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool IsPowerOfTwo(ushort n)
+    {
+        if (n == 0)
+        {
+            return false;
+        }
+        ushort value = n;
+        if ((n & 1) == 0)
+        {
+            do
+            {
+                value = (ushort)(value >> 1);
+            } while ((value & 1) == 0);
+        }
+        return value == 1;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool IsSupportedDepth(ushort depth, byte alpha)
+    {
+        if (depth == 24)
+        {
+            return alpha == 0;
+        }
+        return depth == 32 && alpha == 8;
+    }
+    /// <summary>
+    /// depth is bytes per pixel here, since it is used directly as a byte offset. Each row swaps
+    /// pixel c with pixel width-1-c for the first width/2 columns, so an odd middle column stays
+    /// put.
+    /// </summary>
+    public static void FlipImageHorizontal(byte* pImg, ushort width, ushort height, ushort depth)
+    {
+        int channel;
+        int column;
+        int line = 0;
+        if (0u < height)
+        {
+            byte* right;
+            byte* left;
+            int bytesPerPixel;
+            int rowWidth;
+            int pixelDepth;
+            uint halfWidth = (uint)width >> 1;
+            do
+            {
+                column = 0;
+                if (0 < (int)halfWidth)
+                {
+                    do
+                    {
+                        channel = 0;
+                        pixelDepth = (int)depth;
+                        if (0 < pixelDepth)
+                        {
+                            rowWidth = (int)width;
+                            bytesPerPixel = pixelDepth;
+                            // With width 4 and depth 3, row 1 column 0 pairs offset (4*1+0)*3 = 12
+                            // with ((1+1)*4-0-1)*3 = 21.
+                            left = pImg + (rowWidth * line + column) * bytesPerPixel;
+                            right = pImg + ((line + 1) * rowWidth - column - 1) * bytesPerPixel;
+                            do
+                            {
+                                byte swap = *(byte*)(channel + left);
+                                *(byte*)(channel + left) = *(byte*)(channel + right);
+                                *(byte*)(channel + right) = swap;
+                                channel = channel + 1;
+                            } while (channel < (int)depth);
+                        }
+                        column = column + 1;
+                    } while (column < (int)halfWidth);
+                }
+                line = line + 1;
+            } while (line < (int)(height));
+        }
+    }
+    /// <summary>
+    /// Swaps row r with row height-1-r for the first height/2 rows, byte by byte across each pixel;
+    /// the middle row of an odd height stays put.
+    /// </summary>
+    public static void FlipImageVertical(byte* pImg, ushort width, ushort height, ushort depth)
+    {
+        int channel;
+        int column;
+        int line = 0;
+        int rowWidth;
+        byte* bottom;
+        byte* top;
+        int bytesPerPixel;
+        int stride;
+        int pixelDepth;
+        uint halfHeight = (uint)height >> 1;
+        if (0 < (int)halfHeight)
+        {
+            do
+            {
+                column = 0;
+                rowWidth = (int)width;
+                if (0 < rowWidth)
+                {
+                    do
+                    {
+                        channel = 0;
+                        pixelDepth = (int)depth;
+                        if (0 < pixelDepth)
+                        {
+                            stride = rowWidth;
+                            bytesPerPixel = pixelDepth;
+                            top = pImg + (stride * line + column) * bytesPerPixel;
+                            // With height 5, width 2 and depth 4, line 0 column 1 swaps offset 4
+                            // with ((5-0-1)*2+1)*4 = 36.
+                            bottom = pImg + ((height - line - 1) * stride + column) * bytesPerPixel;
+                            do
+                            {
+                                byte swap = *(byte*)(channel + top);
+                                *(byte*)(channel + top) = *(byte*)(channel + bottom);
+                                *(byte*)(channel + bottom) = swap;
+                                channel = channel + 1;
+                            } while (channel < (int)depth);
+                        }
+                        column = column + 1;
+                        rowWidth = (int)width;
+                    } while (column < rowWidth);
+                }
+                line = line + 1;
+            } while (line < (int)halfHeight);
+        }
+    }
+    /// <summary>
+    /// The virtual base sits 100 bytes into the stream object and is torn down there first with
+    /// blm, then with axa.
+    /// </summary>
+    public static void FileStreamVbaseDestruct(std.fh* stream)
+    {
+        std.fh* baseStream = (std.fh*)((int)(stream) + 100);
+        blm(baseStream);
+        axa((std.t*)(baseStream));
+    }
+    /// <summary>
+    /// The map's head node pointer is at +4, and begin is read straight from it.
+    /// </summary>
+    public static std.fb.iterator* MapBegin(std.fb* map, std.fb.iterator* result)
+    {
+        *(int*)(result) = (int)(*(int*)((int)(map) + 4));
+        return result;
+    }
+    public static std.fj* MapIteratorValue(std.fb.iterator* iterator)
+    {
+        return (std.fj*)(*(int*)(iterator) + 12);
+    }
+    public static std.fb.iterator* MapIteratorIncrement(std.fb.iterator* iterator)
+    {
+        bnc((std.fb.const_iterator*)(iterator));
+        return iterator;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool MapConstIteratorNotEqual(std.fb.const_iterator* iterator, std.fb.const_iterator* _Right)
+    {
+        int notEqual;
+        if ((int)(*(int*)(iterator)) == (int)(*(int*)(_Right)))
+        {
+            notEqual = 0;
+        }
+        else
+        {
+            notEqual = 1;
+        }
+        return notEqual != 0;
+    }
+    /// <summary>
+    /// The file offset is the 64-bit position at +8, truncated to 32 bits, plus the int offset at
+    /// 0; positions beyond 2 GB do not round-trip.
+    /// </summary>
+    public static int StreamPosToOffset(std.s* pos)
+    {
+        return (int)((int)(*(long*)((int)(pos) + 8))) + *(int*)(pos);
+    }
+    /// <summary>
+    /// Map values use the same string layout at offset 0, so the reserved field at +24 decides
+    /// whether +4 holds a heap pointer to delete.
+    /// </summary>
+    public static void MapValueDestruct(std.fj* value)
+    {
+        std.fj* reserved = (std.fj*)((int)(value) + 24);
+        if (16u <= (uint)*(int*)(reserved))
+        {
+            delete((void*)(*(int*)((int)(value) + 4)));
+        }
+        *(int*)(reserved) = 15;
+        *(int*)((int)(value) + 20) = default(int);
+        *(sbyte*)((int)(value) + 4) = default(sbyte);
+    }
+    public static std.c* MapNodeKey(std.fk._Node* _Pnode)
+    {
+        return (std.c*)((int)(_Pnode) + 12);
+    }
+    public static std.fb.iterator* MapLowerBound(std.fb* map, std.fb.iterator* result, std.c* _Keyval)
+    {
+        *(int*)(result) = (int)(bmu(map, _Keyval));
+        return result;
+    }
+    /// <summary>
+    /// Erases right subtrees recursively and walks left iteratively, stopping at nil nodes, which
+    /// have the byte at offset 45 set. Each node's value is torn down with bob before it is freed.
+    /// </summary>
+    public static void MapErase(std.fb* map, std.fk._Node* _Rootnode)
+    {
+        std.fk._Node* next = _Rootnode;
+        if (*(sbyte*)((int)(_Rootnode) + 45) == 0)
+        {
+            do
+            {
+                MapErase(map, (std.fk._Node*)(*(int*)((int)(next) + 8)));
+                next = (std.fk._Node*)(*(int*)(next));
+                bob(_Rootnode);
+                delete(_Rootnode);
+                _Rootnode = next;
+            } while (*(sbyte*)((int)(next) + 45) == 0);
+        }
+    }
+    public static std.fk._Node** MapLeftmost(std.fb* map)
+    {
+        return (std.fk._Node**)(*(int*)((int)(map) + 4));
+    }
+    /// <summary>
+    /// The head node's parent, left and right links are at +4, +0 and +8, giving the root, leftmost
+    /// and rightmost nodes.
+    /// </summary>
+    public static std.fk._Node** MapRightmost(std.fb* map)
+    {
+        return (std.fk._Node**)(*(int*)((int)(map) + 4) + 8);
+    }
+    public static std.fk._Node** MapRoot(std.fb* map)
+    {
+        return (std.fk._Node**)(*(int*)((int)(map) + 4) + 4);
+    }
+    [SpecialName]
+    public static std.fi* MapAllocatorConstruct(std.fi* allocator)
+    {
+        return allocator;
+    }
+    [SpecialName]
+    public static std.fb.iterator* MapIteratorConstruct(std.fb.iterator* iterator, std.fk._Node* _Pnode)
+    {
+        *(int*)(iterator) = (int)(_Pnode);
+        return iterator;
+    }
+    public static std.fj* MapConstIteratorValue(std.fb.const_iterator* iterator)
+    {
+        return (std.fj*)(*(int*)(iterator) + 12);
+    }
+    public static std.fb.const_iterator* MapConstIteratorIncrement(std.fb.const_iterator* iterator)
+    {
+        bnc(iterator);
+        return iterator;
+    }
+    [return: MarshalAs(UnmanagedType.U1)]
+    public static bool MapConstIteratorEqual(std.fb.const_iterator* iterator, std.fb.const_iterator* _Right)
+    {
+        return (int)(*(int*)(iterator)) == (int)(*(int*)(_Right));
+    }
+    public static std.fk._Node* MapConstIteratorNode(std.fb.const_iterator* iterator)
+    {
+        return (std.fk._Node*)(*(int*)(iterator));
+    }
+    /// <summary>
+    /// The position fields at +8 and +16 are taken from the globals _Fpz and pe; only the offset
+    /// comes from the caller.
+    /// </summary>
+    [SpecialName]
+    public static std.s* StreamPosConstruct(std.s* pos, int _Off)
+    {
+        *(int*)(pos) = _Off;
+        *(long*)((int)(pos) + 8) = _Fpz;
+        *(int*)((int)(pos) + 16) = pe;
+        return pos;
+    }
+    /// <summary>
+    /// Offset 45 flags the sentinel head node; offset 44 holds the red/black color.
+    /// </summary>
+    public static sbyte* MapNodeIsNil(std.fk._Node* _Pnode)
+    {
+        return (sbyte*)((int)(_Pnode) + 45);
+    }
+    public static std.fk._Node** MapNodeLeft(std.fk._Node* _Pnode)
+    {
+        return (std.fk._Node**)(_Pnode);
+    }
+    public static std.fk._Node** MapNodeParent(std.fk._Node* _Pnode)
+    {
+        return (std.fk._Node**)((int)(_Pnode) + 4);
+    }
+    public static std.fk._Node** MapNodeRight(std.fk._Node* _Pnode)
+    {
+        return (std.fk._Node**)((int)(_Pnode) + 8);
+    }
+    public static std.fj* MapNodeValue(std.fk._Node* _Pnode)
+    {
+        return (std.fj*)((int)(_Pnode) + 12);
+    }
+    public static uint MapSize(std.fb* map)
+    {
+        return (uint)*(int*)((int)(map) + 8);
+    }
+    [SpecialName]
+    public static std.fm* MapValBaseConstruct(std.fm* value, std.dn* _Parg, std.fi* _Al)
+    {
+        return value;
+    }
+    public static std.c* MapValueKey(std.fj* _Val)
+    {
+        return (std.c*)(_Val);
+    }
+    [SpecialName]
+    public static std.fi* MapAllocatorConstruct(std.fi* allocator, std.fi* __unnamed000)
+    {
+        return allocator;
+    }
+    public static void MapNodeDeallocate(std.fn* allocator, std.fk._Node* _Ptr, uint __unnamed001)
+    {
+        delete(_Ptr);
+    }
+    public static void MapNodeDestroyAt(std.fn* allocator, std.fk._Node* _Ptr)
+    {
+        bob(_Ptr);
+    }
+    public static void MapNodePtrDestroyAt(std.fo* allocator, std.fk._Node** _Ptr)
+    {
+    }
+    [SpecialName]
+    public static std.fb.iterator* MapIteratorConstruct(std.fb.iterator* iterator)
+    {
+        *(int*)(iterator) = 0;
+        return iterator;
+    }
+    public static std.fb.iterator* MapIteratorDecrement(std.fb.iterator* iterator)
+    {
+        bnr((std.fb.const_iterator*)(iterator));
+        return iterator;
+    }
+    [SpecialName]
+    public static std.fb.const_iterator* MapConstIteratorConstruct(std.fb.const_iterator* iterator, std.fk._Node* _Pnode)
+    {
+        *(int*)(iterator) = (int)(_Pnode);
+        return iterator;
+    }
+    public static sbyte* MapNodeColor(std.fk._Node* _Pnode)
+    {
+        return (sbyte*)((int)(_Pnode) + 44);
+    }
+    /// <summary>
+    /// The maximum node count is fixed at 134217727.
+    /// </summary>
+    public static uint MapMaxSize(std.fb* map)
+    {
+        return 134217727u;
+    }
+    public static std.fk._Node** MapRootRef(std.fb* map)
+    {
+        return (std.fk._Node**)(*(int*)((int)(map) + 4) + 4);
+    }
+}
