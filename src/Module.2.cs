@@ -398,6 +398,39 @@ internal partial class Module
 	}
 
 	// Method
+	public static unsafe void abq(std.at* _First, uint _Count, std.at* _Val, std.az* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	{
+		if (0u < _Count)
+		{
+			uint num = _Count;
+			do
+			{
+				Module.ach(_First, _Val);
+				_First = (std.at*)((byte*)_First + 16);
+				num -= 1u;
+			}
+			while (num > 0u);
+		}
+	}
+
+	// Method
+	public static unsafe std.at* acc(std.at* _First, std.at* _Last, std.at* _Dest, std.az* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	{
+		// Builds each copy in place and returns one past the last one built.
+		if (_First != _Last)
+		{
+			do
+			{
+				Module.ach(_Dest, _First);
+				_Dest = (std.at*)((byte*)_Dest + 16);
+				_First = (std.at*)((byte*)_First + 16);
+			}
+			while (_First != _Last);
+		}
+		return _Dest;
+	}
+
+	// Method
 	public static unsafe std.at* abt(std.at* _First, std.at* _Last, std.at* _Dest, std.az* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag;
@@ -420,6 +453,18 @@ internal partial class Module
 				Module.abn(_Dest, _Last);
 			}
 			while (_Last != _First);
+		}
+		return _Dest;
+	}
+
+	// Method
+	public static unsafe BattleTile** acf(std.at.const_iterator _First, std.at.const_iterator _Last, BattleTile** _Dest, std.w* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	{
+		while (Module.acn(&_First, &_Last))
+		{
+			Module.ack(_Al, _Dest, Module.aad(&_First));
+			_Dest = (BattleTile**)((byte*)_Dest + 4);
+			Module.acm(&_First);
 		}
 		return _Dest;
 	}
@@ -662,10 +707,10 @@ internal partial class Module
 	// Method
 	public static unsafe void ade(BattleObj* b, Color* tint)
 	{
-		// The object's colour sits at +16. The Tuple copy through boi is followed by an explicit
-		// copy of the fourth component at +32.
+		// The object's colour sits at +16. The Tuple copy through AssignTuple is followed by an
+		// explicit copy of the fourth component at +32.
 		BattleObj* ptr = (BattleObj*)((byte*)b + 16);
-		boi((Tuple*)ptr, (Tuple*)tint);
+		AssignTuple((Tuple*)ptr, (Tuple*)tint);
 		*(double*)((byte*)ptr + 32) = *(double*)((byte*)tint + 32);
 	}
 
@@ -673,7 +718,7 @@ internal partial class Module
 	public static unsafe Color* adf(Color* b, Color* g)
 	{
 		// The Tuple copy covers +8..+24 only; alpha at +32 is copied separately.
-		boi((Tuple*)b, (Tuple*)g);
+		AssignTuple((Tuple*)b, (Tuple*)g);
 		*(double*)((byte*)b + 32) = *(double*)((byte*)g + 32);
 		return b;
 	}
@@ -823,6 +868,29 @@ internal partial class Module
 		return (double*)((byte*)b + 24);
 	}
 
+	// The shared camera, and the pitch limits that aev clamps to, just inside -pi/2 and pi/2.
+	public static unsafe Camera* ki;
+
+	public static float kg = -1.57f;
+
+	public static float jz = 1.57f;
+
+	// Method
+	[System.Runtime.CompilerServices.SpecialName]
+	public static unsafe Camera* aen(Camera* b)
+	{
+		// Yaw and pitch start at 0 and the distance at 10, inside the 1 to 128 that zoom keeps.
+		// Nothing is tracked, and the camera's own position is the origin.
+		*(double*)b = 0.0;
+		*(double*)((byte*)b + 8) = 0.0;
+		*(double*)((byte*)b + 16) = 10.0;
+		*(Tuple**)((byte*)b + 24) = null;
+		double zero = 0.0;
+		bof((Tuple*)((byte*)b + 32), &zero, &zero, &zero);
+		*(long*)((byte*)b + 64) = 0L;
+		return b;
+	}
+
 	// Method
 	public static unsafe void aeo(Camera* b)
 	{
@@ -868,13 +936,13 @@ internal partial class Module
 	// Method
 	public static unsafe void aeq()
 	{
-		// Tears down the shared camera. Module.ki is not reset to null here, so a later aep call
-		// returns the freed pointer.
+		// Tears down the shared camera and resets Module.ki, so a later aep call makes a new one.
 		if (Module.ki != null)
 		{
 			Camera* ptr = Module.ki;
 			Module.aeo(Module.ki);
 			delete((void*)ptr);
+			Module.ki = null;
 		}
 	}
 
@@ -908,7 +976,7 @@ internal partial class Module
 		// position at +32. That way the view does not jump back.
 		if (pTrack == null)
 		{
-			boi((Tuple*)((byte*)b + 32), *(Tuple**)((byte*)b + 24));
+			AssignTuple((Tuple*)((byte*)b + 32), *(Tuple**)((byte*)b + 24));
 		}
 		*(int*)((byte*)b + 24) = (int)((IntPtr)pTrack);
 	}
@@ -988,7 +1056,7 @@ internal partial class Module
 	// Method
 	public static unsafe std.u* afk(std.t* b)
 	{
-		return *(std.u**)((byte*)b + 40);
+		return (std.u*)(*(int*)((byte*)b + 40));
 	}
 
 	// Method
@@ -1006,6 +1074,32 @@ internal partial class Module
 			num = _State;
 		}
 		bqi((std.ios_base*)b, num, _Except);
+	}
+
+	// Method
+	public static unsafe void bqi(std.ios_base* b, int _State, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Reraise)
+	{
+		// Keeps the eof, fail, bad and hard-fail bits. A bit that is also in the exception mask at
+		// +12 throws, named by the worst one.
+		*(int*)((byte*)b + 8) = _State & 23;
+		int num = *(int*)((byte*)b + 8) & *(int*)((byte*)b + 12);
+		if (num != 0)
+		{
+			string message;
+			if ((num & 4) != 0)
+			{
+				message = "ios_base::badbit set";
+			}
+			else if ((num & 2) != 0)
+			{
+				message = "ios_base::failbit set";
+			}
+			else
+			{
+				message = "ios_base::eofbit set";
+			}
+			throw new System.IO.IOException(message);
+		}
 	}
 
 	// Method
@@ -1056,7 +1150,7 @@ internal partial class Module
 	// Method
 	public static unsafe std.j* agc(std.t* b)
 	{
-		return *(std.j**)((byte*)b + 44);
+		return (std.j*)(*(int*)((byte*)b + 44));
 	}
 
 	// Method
@@ -1180,14 +1274,14 @@ internal partial class Module
 	// Method
 	public static unsafe std.c* ags(std.bu* b, std.c* g)
 	{
-		Module.tn(g, *(int*)((byte*)b + 8));
+		Module.tn(g, (sbyte*)(*(int*)((byte*)b + 8)));
 		return g;
 	}
 
 	// Method
 	public static unsafe std.c* agt(std.bu* b, std.c* g)
 	{
-		sbyte* name = *(sbyte**)((byte*)b + 16);
+		sbyte* name = (sbyte*)(*(int*)((byte*)b + 16));
 		*(int*)((byte*)g + 24) = 15;
 		*(int*)((byte*)g + 20) = 0;
 		*(sbyte*)((byte*)g + 4) = 0;
@@ -1199,7 +1293,7 @@ internal partial class Module
 	// Method
 	public static unsafe std.c* agu(std.bu* b, std.c* g)
 	{
-		sbyte* name = *(sbyte**)((byte*)b + 20);
+		sbyte* name = (sbyte*)(*(int*)((byte*)b + 20));
 		*(int*)((byte*)g + 24) = 15;
 		*(int*)((byte*)g + 20) = 0;
 		*(sbyte*)((byte*)g + 4) = 0;
@@ -1250,6 +1344,17 @@ internal partial class Module
 			*(int*)_Ppf = (int)facet;
 		}
 		return 4u;
+	}
+
+	// Method
+	[System.Runtime.CompilerServices.SpecialName]
+	public static unsafe std.bt* ahi(std.bt* b, uint _Refs)
+	{
+		*(int*)b = 0;
+		*(uint*)((byte*)b + 4) = _Refs;
+		*(int*)((byte*)b + 8) = 0;
+		*(int*)((byte*)b + 12) = 0;
+		return b;
 	}
 
 	// Method

@@ -4,6 +4,11 @@ using System.Runtime.InteropServices;
 internal unsafe partial class Module
 {
     /// <summary>
+    /// The shared texture loader, and the zero conversion state of a stream position.
+    /// </summary>
+    public static TextureLoader* rn;
+    public static int pe;
+    /// <summary>
     /// Destroying a node through its allocator only releases the node's own buffer; the node memory
     /// itself is not freed here.
     /// </summary>
@@ -54,6 +59,10 @@ internal unsafe partial class Module
         *(int*)((int)(row) + 8) = buffer;
         *(int*)((int)(row) + 12) = (int)(byteCount + buffer);
         return true;
+    }
+    public static void bhf(std.bc* row)
+    {
+        throw new System.ArgumentException("vector<T> too long");
     }
     [SpecialName]
     public static std.ev* TileRowValConstruct(std.ev* value, std.ek* _Al)
@@ -249,8 +258,8 @@ internal unsafe partial class Module
         {
             do
             {
-                *_First = *_Val;
-                _First = _First + 1;
+                *(int*)(_First) = *(int*)(_Val);
+                _First = (SiteTile**)((int)(_First) + 4);
             } while ((int)(_First) != (int)_Last);
         }
     }
@@ -401,7 +410,7 @@ internal unsafe partial class Module
                 // taken from that copy's return.
                 if ((uint)rightCount <= (uint)capacity)
                 {
-                    SiteTile** rightMid = rightFirst + wx(row);
+                    SiteTile** rightMid = (SiteTile**)((int)(rightFirst) + (int)(wx(row) * 4u));
                     CopyTilesScalar(rightFirst, rightMid, first, default(std._Scalar_ptr_iterator_tag));
                     SiteTile** last = (SiteTile**)(*(int*)((int)(row) + 8));
                     *(int*)((int)(row) + 8) = (int)(UninitializedCopyTilesScalar(rightMid, rightLast, last, (std.ek*)(row), default(std._Scalar_ptr_iterator_tag)));
@@ -446,8 +455,8 @@ internal unsafe partial class Module
             remaining = _Count;
             do
             {
-                *current = *_Val;
-                current = current + 1;
+                *(int*)(current) = *(int*)(_Val);
+                current = (SiteTile**)((int)(current) + 4);
                 remaining = remaining - 1u;
             } while (remaining > 0u);
         }
@@ -469,6 +478,29 @@ internal unsafe partial class Module
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
         return bjb(_First, _Last, _Dest, _Al, category);
+    }
+    /// <summary>
+    /// Builds _Count rows at _First, each a copy of _Val with its own tile buffer.
+    /// </summary>
+    public static void biw(std.bc* _First, uint _Count, std.bc* _Val, std.ei* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+    {
+        for (uint remaining = _Count; remaining > 0u; remaining = remaining - 1u)
+        {
+            ConstructTileRow(_First, _Val);
+            _First = (std.bc*)((int)(_First) + 16);
+        }
+    }
+    /// <summary>
+    /// Builds a copy of each row of [_First, _Last) at _Dest and returns one past the last built.
+    /// </summary>
+    public static std.bc* bjb(std.bc* _First, std.bc* _Last, std.bc* _Dest, std.ei* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+    {
+        for (; (int)(_First) != (int)(_Last); _First = (std.bc*)((int)(_First) + 16))
+        {
+            ConstructTileRow(_Dest, _First);
+            _Dest = (std.bc*)((int)(_Dest) + 16);
+        }
+        return _Dest;
     }
     /// <summary>
     /// Walking from the end lets overlapping ranges move toward higher addresses without
@@ -507,6 +539,15 @@ internal unsafe partial class Module
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
         return bje(_First, _Last, _Dest, _Al, category);
     }
+    public static SiteTile** bje(std.bc.const_iterator _First, std.bc.const_iterator _Last, SiteTile** _Dest, std.ek* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+    {
+        for (; TileRowConstIteratorNotEqual(&_First, &_Last); TileRowConstIteratorIncrement(&_First))
+        {
+            *(int*)(_Dest) = *(int*)(yu(&_First));
+            _Dest = (SiteTile**)((int)(_Dest) + 4);
+        }
+        return _Dest;
+    }
     public static SiteTile** CopyTiles(SiteTile** _First, SiteTile** _Last, SiteTile** _Dest)
     {
         std._Scalar_ptr_iterator_tag category = default(std._Scalar_ptr_iterator_tag);
@@ -523,8 +564,8 @@ internal unsafe partial class Module
             uint remaining = _Count;
             do
             {
-                *_First = *_Val;
-                _First = _First + 1;
+                *(int*)(_First) = *(int*)(_Val);
+                _First = (SiteTile**)((int)(_First) + 4);
                 remaining = remaining - 1u;
             } while (remaining > 0u);
         }
@@ -570,6 +611,19 @@ internal unsafe partial class Module
                 delete(memory, _Ptr);
             }
         }
+    }
+    /// <summary>
+    /// Copy constructor: buys room for _Right's tiles and copies the pointers into it.
+    /// </summary>
+    public static std.bc* bfr(std.bc* row, std.bc* _Right)
+    {
+        if (TileRowBuy(row, wx(_Right)))
+        {
+            std.bc.const_iterator first;
+            std.bc.const_iterator last;
+            *(int*)((int)(row) + 8) = (int)(TileRowUninitializedCopyRange(row, *yh(_Right, &first), *TileRowEnd(_Right, &last), (SiteTile**)(*(int*)((int)(row) + 4))));
+        }
+        return row;
     }
     public static void TileAllocatorConstructAt(std.ek* allocator, SiteTile** _Ptr, SiteTile** _Val)
     {
@@ -705,6 +759,12 @@ internal unsafe partial class Module
         glBindTexture(3553u, (uint)*(int*)(texture));
     }
     /// <summary>
+    /// The pixels stay the caller's and no GL name is made, so a texture frees nothing.
+    /// </summary>
+    public static void bkg(Texture* texture)
+    {
+    }
+    /// <summary>
     /// Same flag rule: bkg cleans up the texture, and bit 0 decides whether the Texture block
     /// itself is deleted.
     /// </summary>
@@ -754,8 +814,28 @@ internal unsafe partial class Module
         return rn;
     }
     /// <summary>
-    /// rn is not cleared here, so calling Instance after Release returns the deleted pointer;
-    /// Release should be called only once, at shutdown.
+    /// An empty map: a black nil head node whose three links point at itself, and a size of 0.
+    /// </summary>
+    [SpecialName]
+    public static TextureLoader* bkj(TextureLoader* loader)
+    {
+        std.fk._Node* head = AllocateNodes((std.fn*)(loader), 1u);
+        *(int*)(head) = (int)(head);
+        *(int*)((int)(head) + 4) = (int)(head);
+        *(int*)((int)(head) + 8) = (int)(head);
+        *MapNodeColor(head) = 1;
+        *MapNodeIsNil(head) = 1;
+        *(int*)((int)(loader) + 4) = (int)(head);
+        *(int*)((int)(loader) + 8) = default(int);
+        return loader;
+    }
+    public static void bkl(TextureLoader* loader)
+    {
+        MapErase((std.fb*)(loader), (std.fk._Node*)(*(int*)(MapRoot((std.fb*)(loader)))));
+        delete((void*)(*(int*)((int)(loader) + 4)));
+    }
+    /// <summary>
+    /// rn is cleared here, so calling Instance after Release makes a fresh loader.
     /// </summary>
     public static void TextureLoaderRelease()
     {
@@ -764,6 +844,7 @@ internal unsafe partial class Module
             TextureLoader* loader = rn;
             bkl(rn);
             delete(loader);
+            rn = null;
         }
     }
     /// <summary>
@@ -985,8 +1066,31 @@ internal unsafe partial class Module
         return result;
     }
     /// <summary>
+    /// Going down from the root, the last node passed on the left is the first whose key is not
+    /// less than _Keyval; the head when there is none.
+    /// </summary>
+    public static std.fk._Node* bmu(std.fb* map, std.c* _Keyval)
+    {
+        std.fk._Node* wherenode = (std.fk._Node*)(*(int*)((int)(map) + 4));
+        std.fk._Node* node = (std.fk._Node*)(*(int*)(MapRoot(map)));
+        while (*MapNodeIsNil(node) == 0)
+        {
+            std.c* key = MapNodeKey(node);
+            if (abl(key, 0u, tp(key), tu(_Keyval), tp(_Keyval)) < 0)
+            {
+                node = (std.fk._Node*)(*(int*)((int)(node) + 8));
+            }
+            else
+            {
+                wherenode = node;
+                node = (std.fk._Node*)(*(int*)(node));
+            }
+        }
+        return wherenode;
+    }
+    /// <summary>
     /// Erases right subtrees recursively and walks left iteratively, stopping at nil nodes, which
-    /// have the byte at offset 45 set. Each node's value is torn down with bob before it is freed.
+    /// have the byte at offset 45 set. Each node's value is torn down with DestroyNodeValue before it is freed.
     /// </summary>
     public static void MapErase(std.fb* map, std.fk._Node* _Rootnode)
     {
@@ -997,7 +1101,7 @@ internal unsafe partial class Module
             {
                 MapErase(map, (std.fk._Node*)(*(int*)((int)(next) + 8)));
                 next = (std.fk._Node*)(*(int*)(next));
-                bob(_Rootnode);
+                DestroyNodeValue(_Rootnode);
                 delete(_Rootnode);
                 _Rootnode = next;
             } while (*(sbyte*)((int)(next) + 45) == 0);
@@ -1107,7 +1211,7 @@ internal unsafe partial class Module
     }
     public static void MapNodeDestroyAt(std.fn* allocator, std.fk._Node* _Ptr)
     {
-        bob(_Ptr);
+        DestroyNodeValue(_Ptr);
     }
     public static void MapNodePtrDestroyAt(std.fo* allocator, std.fk._Node** _Ptr)
     {
@@ -1143,5 +1247,60 @@ internal unsafe partial class Module
     public static std.fk._Node** MapRootRef(std.fb* map)
     {
         return (std.fk._Node**)(*(int*)((int)(map) + 4) + 4);
+    }
+    /// <summary>
+    /// The next node in key order: the leftmost of the right subtree, else the first ancestor
+    /// reached from its left. Past the last node is the head, and the head stays put.
+    /// </summary>
+    public static void bnc(std.fb.const_iterator* iterator)
+    {
+        std.fk._Node* node = MapConstIteratorNode(iterator);
+        if (*MapNodeIsNil(node) != 0)
+        {
+            return;
+        }
+        std.fk._Node* next = (std.fk._Node*)(*(int*)((int)(node) + 8));
+        if (*MapNodeIsNil(next) == 0)
+        {
+            while (*MapNodeIsNil((std.fk._Node*)(*(int*)(next))) == 0)
+            {
+                next = (std.fk._Node*)(*(int*)(next));
+            }
+        }
+        else
+        {
+            while (*MapNodeIsNil(next = (std.fk._Node*)(*(int*)((int)(node) + 4))) == 0 && (int)(node) == *(int*)((int)(next) + 8))
+            {
+                node = next;
+            }
+        }
+        *(int*)(iterator) = (int)(next);
+    }
+    /// <summary>
+    /// The previous node in key order; from the head, the rightmost node.
+    /// </summary>
+    public static void bnr(std.fb.const_iterator* iterator)
+    {
+        std.fk._Node* node = MapConstIteratorNode(iterator);
+        std.fk._Node* previous;
+        if (*MapNodeIsNil(node) != 0)
+        {
+            previous = (std.fk._Node*)(*(int*)((int)(node) + 8));
+        }
+        else if (*MapNodeIsNil(previous = (std.fk._Node*)(*(int*)(node))) == 0)
+        {
+            while (*MapNodeIsNil((std.fk._Node*)(*(int*)((int)(previous) + 8))) == 0)
+            {
+                previous = (std.fk._Node*)(*(int*)((int)(previous) + 8));
+            }
+        }
+        else
+        {
+            while (*MapNodeIsNil(previous = (std.fk._Node*)(*(int*)((int)(node) + 4))) == 0 && (int)(node) == *(int*)(previous))
+            {
+                node = previous;
+            }
+        }
+        *(int*)(iterator) = (int)(previous);
     }
 }

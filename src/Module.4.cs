@@ -159,6 +159,19 @@ internal partial class Module
         glEnd();
     }
 
+    [System.Runtime.CompilerServices.SpecialName]
+    public unsafe static Tuple* bof(Tuple* self, double* x, double* y, double* z)
+    {
+        *(double*)((nint)(self) + 8) = *x;
+        *(double*)((nint)(self) + 16) = *y;
+        *(double*)((nint)(self) + 24) = *z;
+        return self;
+    }
+
+    public unsafe static void boh(Tuple* self)
+    {
+    }
+
     public unsafe static Tuple* AssignTuple(Tuple* self, Tuple* toCopy)
     {
         // Copying onto itself is skipped. Only the three values at 8, 16 and 24 are copied, and
@@ -310,6 +323,15 @@ internal partial class Module
         return System.Math.Sqrt(x * x + y * y + z * z);
     }
 
+    /// <summary>
+    /// The scaled copy is built in result, so toMultiply keeps its values.
+    /// </summary>
+    public unsafe static Tuple* bow(Tuple* result, Tuple* toMultiply, double* scaleFactor)
+    {
+        bof(result, (double*)((nint)(toMultiply) + 8), (double*)((nint)(toMultiply) + 16), (double*)((nint)(toMultiply) + 24));
+        return MultiplyTuple(result, scaleFactor);
+    }
+
     public unsafe static Tuple* MultiplyScalarByTuple(Tuple* self, double* scaleFactor, Tuple* toMultiply)
     {
         bow(self, toMultiply, scaleFactor);
@@ -451,6 +473,12 @@ internal partial class Module
         return (Tuple*)((nint)(self) + 72);
     }
 
+    public unsafe static Tuplex* bow(Tuplex* result, Tuplex* toMultiply, double* scaleFactor)
+    {
+        AssignTuplex(result, toMultiply);
+        return MultiplyTuplex(result, scaleFactor);
+    }
+
     public unsafe static Tuplex* MultiplyScalarByTuplex(Tuplex* self, double* scaleFactor, Tuplex* toMultiply)
     {
         bow(self, toMultiply, scaleFactor);
@@ -480,6 +508,11 @@ internal partial class Module
     public unsafe static double* VertexV(Vertex* self)
     {
         return (double*)((nint)(self) + 48);
+    }
+
+    public unsafe static void bdb(Normal* self)
+    {
+        glNormal3d(*(double*)((nint)(self) + 8), *(double*)((nint)(self) + 16), *(double*)((nint)(self) + 24));
     }
 
     public unsafe static void EmitVertex(Vertex* self)

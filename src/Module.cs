@@ -52,6 +52,17 @@ internal partial class Module {
     }
 
     /// <summary>
+    /// Counts one more reference to the locale implementation at that address, stopping at
+    /// uint.MaxValue.
+    /// </summary>
+    public static unsafe void td(int implementation) {
+        uint* references = (uint*)((nint)implementation + 4);
+        if (*references < uint.MaxValue) {
+            *references = *references + 1u;
+        }
+    }
+
+    /// <summary>
     /// Copies the implementation handle and passes it to td before returning, so b and _Right both
     /// hold it afterwards.
     /// </summary>
@@ -134,6 +145,14 @@ internal partial class Module {
         return b;
     }
 
+    public static unsafe void bju(Targeter* b) {
+
+    }
+
+    public static unsafe void aij(Effect* b) {
+
+    }
+
     /// <summary>
     /// Puts b into the empty short state first (capacity 15, length 0, terminator at offset 4),
     /// then copies all of _Right through ts. uint.MaxValue as the count means "to the end of
@@ -177,6 +196,50 @@ internal partial class Module {
     }
 
     /// <summary>
+    /// Characters from inside b are taken through the other overload. Otherwise a count above the
+    /// capacity buys a heap buffer of count + 1 bytes and frees the old heap buffer, if any.
+    /// </summary>
+    public static unsafe std.c* ts(std.c* b, sbyte* _Ptr, uint _Count) {
+        if (uu(b, _Ptr)) {
+            return ts(b, b, (uint)(_Ptr - tu(b)), _Count);
+        }
+        if ((uint)(*(int*)((nint)b + 24)) < _Count) {
+            int buffer = (int)@new(_Count + 1u);
+            if (16u <= (uint)(*(int*)((nint)b + 24))) {
+                delete((void*)*(int*)((nint)b + 4));
+            }
+            *(int*)((nint)b + 4) = buffer;
+            *(int*)((nint)b + 24) = (int)_Count;
+        }
+        ss(tu(b), _Ptr, _Count);
+        *(int*)((nint)b + 20) = (int)_Count;
+        *(sbyte*)((nint)tu(b) + _Count) = 0;
+        return b;
+    }
+
+    /// <summary>
+    /// Takes up to _Count characters of _Right from _Off; uint.MaxValue takes the rest. An offset
+    /// past the length goes to bqd. When _Right is b, only that part of b is kept.
+    /// </summary>
+    public static unsafe std.c* ts(std.c* b, std.c* _Right, uint _Off, uint _Count) {
+        uint length = tp(_Right);
+        if (length < _Off) {
+            bqd((std._String_base*)_Right);
+        }
+        uint count = length - _Off;
+        if (_Count < count) {
+            count = _Count;
+        }
+        if (b != _Right) {
+            return ts(b, tu(_Right) + _Off, count);
+        }
+        ss(tu(b), tu(b) + _Off, count);
+        *(int*)((nint)b + 20) = (int)count;
+        *(sbyte*)((nint)tu(b) + count) = 0;
+        return b;
+    }
+
+    /// <summary>
     /// A capacity of 16 or more means offset 4 holds a pointer to heap storage; otherwise the
     /// characters are stored inline starting at offset 4. Example: capacity 15 returns b+4,
     /// capacity 31 returns the pointer read from b+4.
@@ -208,6 +271,32 @@ internal partial class Module {
         uk(b);
         delete((void*)*(int*)((nint)b + 4));
         *(int*)((nint)b + 4) = 0;
+    }
+
+    /// <summary>
+    /// A new head node from un whose next and prev point at itself.
+    /// </summary>
+    public static unsafe std.ab._Node* ua(std.m* b) {
+        std.ab._Node* node = un((std.ae*)b, 1u);
+        *(int*)node = (int)node;
+        *(int*)((nint)node + 4) = (int)node;
+        return node;
+    }
+
+    /// <summary>
+    /// Frees every node but the head, links the head to itself and sets the size to 0.
+    /// </summary>
+    public static unsafe void uk(std.m* b) {
+        std.ab._Node* head = (std.ab._Node*)*(int*)((nint)b + 4);
+        std.ab._Node* node = (std.ab._Node*)*(int*)head;
+        *(int*)head = (int)head;
+        *(int*)((nint)head + 4) = (int)head;
+        *(int*)((nint)b + 8) = 0;
+        while (node != head) {
+            std.ab._Node* next = (std.ab._Node*)*(int*)node;
+            delete(node);
+            node = next;
+        }
     }
 
     public static unsafe std.ac* uc(std.ac* b, std.w* _Al) {
@@ -325,6 +414,22 @@ internal partial class Module {
     public static unsafe void uz(std.m* b, std.m.iterator _Where, std.m.const_iterator _First, std.m.const_iterator _Last) {
         std.forward_iterator_tag tag;
         vi(b, _Where, _First, _Last, tag);
+    }
+
+    /// <summary>
+    /// Links a new node holding a copy of each value in [_First, _Last) before _Where, in order,
+    /// and counts each one into the size at offset 8.
+    /// </summary>
+    public static unsafe void vi(std.m* b, std.m.iterator _Where, std.m.const_iterator _First, std.m.const_iterator _Last, std.forward_iterator_tag __unnamed004) {
+        std.ab._Node* next = (std.ab._Node*)*(int*)&_Where;
+        while (vo(&_First, &_Last)) {
+            std.ab._Node* prev = (std.ab._Node*)*(int*)((nint)next + 4);
+            std.ab._Node* node = vw(un((std.ae*)b, 1u), next, prev, vm(&_First));
+            *(int*)((nint)next + 4) = (int)node;
+            *(int*)prev = (int)node;
+            *(int*)((nint)b + 8) = *(int*)((nint)b + 8) + 1;
+            ur(&_First, (std.ab._Node*)*(int*)vu(&_First));
+        }
     }
 
     public static unsafe std.af* va(std.af* b, std.w* __unnamed000) {
@@ -503,6 +608,26 @@ internal partial class Module {
         *(int*)((nint)b + 4) = 0;
     }
 
+    public static unsafe std.be._Node* xt(std.au* b) {
+        std.be._Node* node = zh((std.bk*)b, 1u);
+        *(int*)node = (int)node;
+        *(int*)((nint)node + 4) = (int)node;
+        return node;
+    }
+
+    public static unsafe void zd(std.au* b) {
+        std.be._Node* head = (std.be._Node*)*(int*)((nint)b + 4);
+        std.be._Node* node = (std.be._Node*)*(int*)head;
+        *(int*)head = (int)head;
+        *(int*)((nint)head + 4) = (int)head;
+        *(int*)((nint)b + 8) = 0;
+        while (node != head) {
+            std.be._Node* next = (std.be._Node*)*(int*)node;
+            delete(node);
+            node = next;
+        }
+    }
+
     public static unsafe std.au.const_iterator* wp(std.au* b, std.au.const_iterator* g) {
         *(int*)g = *(int*)((nint)b + 4);
         return g;
@@ -517,6 +642,18 @@ internal partial class Module {
         *(int*)((nint)b + 4) = 0;
         *(int*)((nint)b + 8) = 0;
         *(int*)((nint)b + 12) = 0;
+        return b;
+    }
+
+    /// <summary>
+    /// Copy constructor: buys room for _Right's size through yd and copies the pointers; an empty
+    /// _Right leaves b empty.
+    /// </summary>
+    public static unsafe std.at* wt(std.at* b, std.at* _Right) {
+        if (yd(b, yb(_Right))) {
+            std.at.const_iterator first, last;
+            *(int*)((nint)b + 8) = (int)abk(b, *xz(_Right, &first), *ya(_Right, &last), (BattleTile**)*(int*)((nint)b + 4));
+        }
         return b;
     }
 
@@ -629,6 +766,10 @@ internal partial class Module {
         *(int*)((nint)b + 8) = buffer;
         *(int*)((nint)b + 12) = (int)(byteCount) + buffer;
         return 1 != 0;
+    }
+
+    public static unsafe void yz(std.ba* b) {
+        throw new System.ArgumentException("vector<T> too long");
     }
 
     public static unsafe void xm(std.ba* b) {
@@ -751,6 +892,10 @@ internal partial class Module {
         *(int*)((nint)b + 8) = buffer;
         *(int*)((nint)b + 12) = (int)(byteCount) + buffer;
         return 1 != 0;
+    }
+
+    public static unsafe void zo(std.at* b) {
+        throw new System.ArgumentException("vector<T> too long");
     }
 
     public static unsafe void ye(std.at* b) {
