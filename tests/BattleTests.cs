@@ -40,6 +40,9 @@ public unsafe class BattleTests
         std.at* second = (std.at*)(*(int*)((byte*)grid + 4) + 16);
         Assert.Equal(new[] { (int)tile, (int)tile }, new ReadOnlySpan<int>((void*)*(int*)((byte*)second + 4), 2).ToArray());
         Assert.NotEqual(*(int*)((byte*)row + 4), *(int*)((byte*)second + 4));
+        std.at* copies = (std.at*)Heap.New(32);
+        Assert.True(Module.aav(grid, (std.at*)*(int*)((byte*)grid + 4), second + 1, copies) == copies + 2);
+        Assert.Equal(2u, Module.yb(copies + 1));
 
         BattleTile* other = Tile(2);
         std.at* single = (std.at*)Heap.New(16);

@@ -45,6 +45,10 @@ public unsafe class TileTests
         Assert.Equal(sites, Tiles(grid));
         Assert.Equal(sites, Tiles(second));
         Assert.Equal(3, new HashSet<int> { *(int*)((byte*)row + 4), *(int*)((byte*)grid + 4), *(int*)((byte*)second + 4) }.Count);
+
+        std.bc* copies = (std.bc*)Heap.New(32);
+        Assert.True(Module.UninitializedCopyTileRows(grid, (std.bc*)((byte*)grid + 32), copies, null) == (byte*)copies + 32);
+        Assert.Equal(sites, Tiles((byte*)copies + 16));
     }
 
     [Fact]
