@@ -1090,7 +1090,8 @@ internal unsafe partial class Module
     }
     /// <summary>
     /// Erases right subtrees recursively and walks left iteratively, stopping at nil nodes, which
-    /// have the byte at offset 45 set. Each node's value is torn down with DestroyNodeValue before it is freed.
+    /// have the byte at offset 45 set. Each node's value is torn down with DestroyNodeValue before
+    /// it is freed.
     /// </summary>
     public static void MapErase(std.fb* map, std.fk._Node* _Rootnode)
     {
