@@ -1003,11 +1003,11 @@ internal unsafe partial class Module
         axa((std.t*)(baseStream));
     }
     /// <summary>
-    /// The map's head node pointer is at +4, and begin is read straight from it.
+    /// The map's head node pointer is at +4, and begin is the head's left link, the leftmost node.
     /// </summary>
     public static std.fb.iterator* MapBegin(std.fb* map, std.fb.iterator* result)
     {
-        *(int*)(result) = (int)(*(int*)((int)(map) + 4));
+        *(int*)(result) = (int)(*(int*)(MapLeftmost(map)));
         return result;
     }
     public static std.fj* MapIteratorValue(std.fb.iterator* iterator)

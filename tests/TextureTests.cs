@@ -68,7 +68,7 @@ public unsafe class TextureTests
         });
 
         std.fb.iterator step;
-        Module.MapIteratorConstruct(&step, (std.fk._Node*)*(int*)Module.MapLeftmost(map));
+        Module.MapBegin(map, &step);
         string forward = Key(&step);
         for (int i = 0; i < 4; i++)
         {
