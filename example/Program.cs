@@ -12,38 +12,38 @@ internal static unsafe class Program
         SiteTile** sites = (SiteTile**)Module.@new(8);
         *(int*)sites = (int)Module.SiteTileConstruct((SiteTile*)Module.@new(32), 0.5, 0, 0, 1, 1);
         *(int*)((byte*)sites + 4) = (int)Module.SiteTileConstruct((SiteTile*)Module.@new(32), 1.0, 0, 1, 1, 3);
-        std.bc* row = (std.bc*)Module.@new(16);
+        std.TileRow* row = (std.TileRow*)Module.@new(16);
         Module.TileRowBuy(row, 2);
         *(int*)((byte*)row + 8) = (int)Module.TileRowUninitializedCopy(row, sites, (SiteTile**)((byte*)sites + 8), (SiteTile**)*(int*)((byte*)row + 4));
-        std.bc* grid = (std.bc*)Module.@new(32);
+        std.TileRow* grid = (std.TileRow*)Module.@new(32);
         Module.UninitializedFillTileRows(grid, 2, row, null);
-        BattleTile* tile = Module.adp((BattleTile*)Module.@new(4), (SiteTile*)*(int*)*(int*)((byte*)grid + 4));
+        BattleTile* tile = Module.BattleTileConstruct((BattleTile*)Module.@new(4), (SiteTile*)*(int*)*(int*)((byte*)grid + 4));
 
         // A tinted unit is defeated, then revived.
         BattleObjUnit* unit = (BattleObjUnit*)Module.@new(68);
         Color* tint = (Color*)Module.@new(40);
-        *Module.ahs(tint) = 1;
-        *Module.aht(tint) = 0.5;
-        *Module.ahu(tint) = 0.25;
-        *Module.ahv(tint) = 1;
-        Module.ade((BattleObj*)unit, tint);
-        Module.adn(unit);
-        Module.ado(unit, 25);
+        *Module.ColorRed(tint) = 1;
+        *Module.ColorGreen(tint) = 0.5;
+        *Module.ColorBlue(tint) = 0.25;
+        *Module.ColorAlpha(tint) = 1;
+        Module.BattleObjSetTint((BattleObj*)unit, tint);
+        Module.BattleObjUnitDefeat(unit);
+        Module.BattleObjUnitRevive(unit, 25);
 
         // An action asks its targeting range for targets, then is torn down.
-        Action* action = Module.tg((Action*)Module.@new(12), (Targeter*)Module.@new(4), (Targeter*)Module.@new(4), (Effect*)Module.@new(4));
-        std.m* targets = Module.TargeterGetTargets((Targeter*)*(int*)action, (std.m*)Module.@new(12), tile, null);
+        Action* action = Module.ActionConstruct((Action*)Module.@new(12), (Targeter*)Module.@new(4), (Targeter*)Module.@new(4), (Effect*)Module.@new(4));
+        std.BattleTileList* targets = Module.TargeterGetTargets((Targeter*)*(int*)action, (std.BattleTileList*)Module.@new(12), tile, null);
         int targetCount = *(int*)((byte*)targets + 8);
-        Module.tr(targets);
-        Module.th(action);
+        Module.BattleTileListDestruct(targets);
+        Module.ActionDestruct(action);
 
         // The shared camera sets the projection, turns and zooms in.
-        Camera* camera = Module.aep();
-        Module.aes(camera);
-        Module.aev(camera, 32, 48, 640, 480);
-        Module.aew(camera, 4);
+        Camera* camera = Module.CameraInstance();
+        Module.CameraSetPerspective(camera);
+        Module.CameraRotate(camera, 32, 48, 640, 480);
+        Module.CameraZoomIn(camera, 4);
         double yaw = *(double*)camera, pitch = *(double*)((byte*)camera + 8), distance = *(double*)((byte*)camera + 16);
-        Module.aeq();
+        Module.CameraRelease();
 
         // A texture is bound through the shared loader's lifetime and a textured triangle drawn.
         Module.TextureLoaderInstance();
@@ -52,7 +52,7 @@ internal static unsafe class Program
         Vertex*[] corners = new Vertex*[3];
         Normal* up = (Normal*)Module.@new(32);
         double zero = 0, one = 1;
-        Module.bof((Tuple*)up, &zero, &one, &zero);
+        Module.TupleConstruct((Tuple*)up, &zero, &one, &zero);
         for (int i = 0; i < 3; i++)
         {
             corners[i] = (Vertex*)Module.@new(56);
@@ -66,7 +66,7 @@ internal static unsafe class Program
         Module.TextureDeletingDestruct(texture, 1u);
         Module.TextureLoaderRelease();
 
-        Console.WriteLine("unit health: " + Module.adh(unit) + (Module.adj(unit) ? " (defeated)" : ""));
+        Console.WriteLine("unit health: " + Module.BattleObjUnitHealth(unit) + (Module.BattleObjUnitIsDefeated(unit) ? " (defeated)" : ""));
         Console.WriteLine("camera yaw " + yaw.ToString("0.###") + ", pitch " + pitch.ToString("0.###") + ", distance " + distance);
         Console.WriteLine("targets: " + targetCount);
         Console.WriteLine("OpenGL calls:");

@@ -3,72 +3,72 @@ using System;
 internal partial class Module
 {
 	// Method
-	public static unsafe void aat(BattleTile** _First, uint _Count, BattleTile** _Val, std.w* _Al)
+	public static unsafe void UninitializedFillBattleTiles(BattleTile** _First, uint _Count, BattleTile** _Val, std.BattleTileAllocator* _Al)
 	{
 		std._Scalar_ptr_iterator_tag tag;
 		std._Scalar_ptr_iterator_tag _Ptr_iter_cat_result = (tag = tag);
-		abs(_First, _Count, _Val, _Al, _Ptr_iter_cat_result);
+		UninitializedFillBattleTilesScalar(_First, _Count, _Val, _Al, _Ptr_iter_cat_result);
 	}
 
 	// Method
-	public static unsafe void aau(std.at* _First, std.at* _Last, std.az* _Al)
+	public static unsafe void DestroyBattleTileRowRange(std.BattleTileRow* _First, std.BattleTileRow* _Last, std.BattleTileRowAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag;
 		std._Nonscalar_ptr_iterator_tag _Ptr_iter_cat_result = (tag = tag);
-		aau(_First, _Last, _Al, _Ptr_iter_cat_result);
+		DestroyBattleTileRowRange(_First, _Last, _Al, _Ptr_iter_cat_result);
 	}
 
 	// Method
-	public static unsafe std.at* aav(std.ba* b, std.at* _First, std.at* _Last, std.at* _Ptr)
+	public static unsafe std.BattleTileRow* BattleTileGridUninitializedCopy(std.BattleTileGrid* self, std.BattleTileRow* _First, std.BattleTileRow* _Last, std.BattleTileRow* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag tag;
 		std._Nonscalar_ptr_iterator_tag _Ptr_iter_cat_result = (tag = tag);
-		return acc(_First, _Last, _Ptr, (std.az*)b, _Ptr_iter_cat_result);
+		return UninitializedCopyBattleTileRowsNonscalar(_First, _Last, _Ptr, (std.BattleTileRowAllocator*)self, _Ptr_iter_cat_result);
 	}
 
 	// Method
-	public static unsafe void aaw(std.at* _First, std.at* _Last, std.at* _Val)
+	public static unsafe void FillBattleTileRows(std.BattleTileRow* _First, std.BattleTileRow* _Last, std.BattleTileRow* _Val)
 	{
 		if (_First != _Last)
 		{
 			do
 			{
-				abn(_First, _Val);
-				_First = (std.at*)((byte*)_First + 16);
+				BattleTileRowAssign(_First, _Val);
+				_First = (std.BattleTileRow*)((byte*)_First + 16);
 			}
 			while (_First != _Last);
 		}
 	}
 
 	// Method
-	public static unsafe std.at* aax(std.at* _First, std.at* _Last, std.at* _Dest)
+	public static unsafe std.BattleTileRow* CopyBattleTileRowsBackward(std.BattleTileRow* _First, std.BattleTileRow* _Last, std.BattleTileRow* _Dest)
 	{
 		std._Nonscalar_ptr_iterator_tag tag;
 		std._Nonscalar_ptr_iterator_tag _Ptr_iter_cat_result = (tag = tag);
-		return abu(_First, _Last, _Dest, _Ptr_iter_cat_result);
+		return CopyBattleTileRowsBackwardNonscalar(_First, _Last, _Dest, _Ptr_iter_cat_result);
 	}
 
 	// Method
-	public static unsafe std.at* aay(uint _Count, std.at* __unnamed001)
+	public static unsafe std.BattleTileRow* AllocateBattleTileRows(uint _Count, std.BattleTileRow* __unnamed001)
 	{
-		return (std.at*)@new(_Count * 16u);
+		return (std.BattleTileRow*)@new(_Count * 16u);
 	}
 
 	// Method
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.bl* aaz(std.bl* b, std.bb* __unnamed000)
+	public static unsafe std.BattleObjListNodePtrAllocator* BattleObjListNodePtrAllocatorConstruct(std.BattleObjListNodePtrAllocator* self, std.BattleObjAllocator* __unnamed000)
 	{
-		return b;
+		return self;
 	}
 
 	// Method
-	public static unsafe std.be._Node* aba(uint _Count, std.be._Node* __unnamed001)
+	public static unsafe std.BattleObjListNodeBase._Node* AllocateBattleObjListNodes(uint _Count, std.BattleObjListNodeBase._Node* __unnamed001)
 	{
-		return (std.be._Node*)@new(_Count * 12u);
+		return (std.BattleObjListNodeBase._Node*)@new(_Count * 12u);
 	}
 
 	// Method
-	public static unsafe void abb(std.be._Node** _Ptr, std.be._Node** _Val)
+	public static unsafe void ConstructBattleObjListNodePtr(std.BattleObjListNodeBase._Node** _Ptr, std.BattleObjListNodeBase._Node** _Val)
 	{
 		if (null != _Ptr)
 		{
@@ -77,25 +77,25 @@ internal partial class Module
 	}
 
 	// Method
-	public static unsafe void abc(std.be._Node** _Ptr)
+	public static unsafe void DestroyBattleObjListNodePtr(std.BattleObjListNodeBase._Node** _Ptr)
 	{
 	}
 
 	// Method
-	public static unsafe void abd(BattleTile** _First, BattleTile** _Last, std.w* _Al)
+	public static unsafe void DestroyBattleTileRange(BattleTile** _First, BattleTile** _Last, std.BattleTileAllocator* _Al)
 	{
 	}
 
 	// Method
-	public static unsafe BattleTile** abe(std.at* b, BattleTile** _First, BattleTile** _Last, BattleTile** _Ptr)
+	public static unsafe BattleTile** BattleTileRowUninitializedCopy(std.BattleTileRow* self, BattleTile** _First, BattleTile** _Last, BattleTile** _Ptr)
 	{
 		std._Scalar_ptr_iterator_tag tag;
 		std._Scalar_ptr_iterator_tag _Ptr_iter_cat_result = (tag = tag);
-		return acd(_First, _Last, _Ptr, (std.w*)b, _Ptr_iter_cat_result);
+		return UninitializedCopyBattleTilesScalar(_First, _Last, _Ptr, (std.BattleTileAllocator*)self, _Ptr_iter_cat_result);
 	}
 
 	// Method
-	public static unsafe void abf(BattleTile** _First, BattleTile** _Last, BattleTile** _Val)
+	public static unsafe void FillBattleTiles(BattleTile** _First, BattleTile** _Last, BattleTile** _Val)
 	{
 		if (_First != _Last)
 		{
@@ -109,62 +109,62 @@ internal partial class Module
 	}
 
 	// Method
-	public static unsafe BattleTile** abg(BattleTile** _First, BattleTile** _Last, BattleTile** _Dest)
+	public static unsafe BattleTile** CopyBattleTilesBackward(BattleTile** _First, BattleTile** _Last, BattleTile** _Dest)
 	{
 		std._Scalar_ptr_iterator_tag tag;
 		std._Scalar_ptr_iterator_tag _Ptr_iter_cat_result = (tag = tag);
-		return abw(_First, _Last, _Dest, _Ptr_iter_cat_result);
+		return CopyBattleTilesBackwardScalar(_First, _Last, _Dest, _Ptr_iter_cat_result);
 	}
 
 	// Method
-	public static unsafe BattleTile** abh(uint _Count, BattleTile** __unnamed001)
+	public static unsafe BattleTile** AllocateBattleTiles(uint _Count, BattleTile** __unnamed001)
 	{
 		return (BattleTile**)@new(_Count * 4u);
 	}
 
 	// Method
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.bk* abi(std.bk* b, std.bb* __unnamed000)
+	public static unsafe std.BattleObjListNodeAllocator* BattleObjListNodeAllocatorConstruct(std.BattleObjListNodeAllocator* self, std.BattleObjAllocator* __unnamed000)
 	{
-		return b;
+		return self;
 	}
 
 	// Method
-	public static unsafe void abj(std.be._Node* _Ptr)
+	public static unsafe void DestroyBattleObjListNode(std.BattleObjListNodeBase._Node* _Ptr)
 	{
 	}
 
 	// Method
-	public static unsafe BattleTile** abk(std.at* b, std.at.const_iterator _First, std.at.const_iterator _Last, BattleTile** _Ptr)
+	public static unsafe BattleTile** BattleTileRowUninitializedCopyRange(std.BattleTileRow* self, std.BattleTileRow.const_iterator _First, std.BattleTileRow.const_iterator _Last, BattleTile** _Ptr)
 	{
-		return abx(_First, _Last, _Ptr, (std.w*)b);
+		return UninitializedCopyBattleTileRange(_First, _Last, _Ptr, (std.BattleTileAllocator*)self);
 	}
 
 	// Method
-	public static unsafe int abl(std.c* b, sbyte* _Ptr)
+	public static unsafe int StringCompare(std.String* self, sbyte* _Ptr)
 	{
 		// Compares the whole string against a null-terminated C string, using the current length
 		// at +20 as the span.
 		uint num = strlen(_Ptr);
-		return Module.abl(b, 0u, (uint)(*(int*)((byte*)b + 20)), _Ptr, num);
+		return Module.StringCompare(self, 0u, (uint)(*(int*)((byte*)self + 20)), _Ptr, num);
 	}
 
 	// Method
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.d* abm(std.d* b, int* _Val1, int* _Val2)
+	public static unsafe std.IntPair* IntPairConstruct(std.IntPair* self, int* _Val1, int* _Val2)
 	{
-		*(int*)b = *_Val1;
-		*(int*)((byte*)b + 4) = *_Val2;
-		return b;
+		*(int*)self = *_Val1;
+		*(int*)((byte*)self + 4) = *_Val2;
+		return self;
 	}
 
 	// Method
-	public static unsafe std.at* abn(std.at* b, std.at* _Right)
+	public static unsafe std.BattleTileRow* BattleTileRowAssign(std.BattleTileRow* self, std.BattleTileRow* _Right)
 	{
 		// Copy-assign of a 16-byte tile list whose begin, end and capacity pointers sit at +4, +8
 		// and +12. Self-assignment is skipped, because freeing the buffer first would destroy the
 		// source.
-		if (b != _Right)
+		if (self != _Right)
 		{
 			uint rightFirst = (uint)(*(int*)((byte*)_Right + 4));
 			int rightLast = 0;
@@ -180,18 +180,18 @@ internal partial class Module
 			// keeping spare capacity.
 			if (rightCount == 0)
 			{
-				uint num = (uint)(*(int*)((byte*)b + 4));
+				uint num = (uint)(*(int*)((byte*)self + 4));
 				if (0u != num)
 				{
 					delete(num);
 				}
-				*(int*)((byte*)b + 4) = 0;
-				*(int*)((byte*)b + 8) = 0;
-				*(int*)((byte*)b + 12) = 0;
+				*(int*)((byte*)self + 4) = 0;
+				*(int*)((byte*)self + 8) = 0;
+				*(int*)((byte*)self + 12) = 0;
 			}
 			else
 			{
-				uint first = (uint)(*(int*)((byte*)b + 4));
+				uint first = (uint)(*(int*)((byte*)self + 4));
 				int size;
 				if (0u == first)
 				{
@@ -199,7 +199,7 @@ internal partial class Module
 				}
 				else
 				{
-					size = *(int*)((byte*)b + 8) - (int)first >> 2;
+					size = *(int*)((byte*)self + 8) - (int)first >> 2;
 				}
 				std._Scalar_ptr_iterator_tag tag = default(std._Scalar_ptr_iterator_tag);
 				// If the source fits in the current element count, it is copied over the front and
@@ -207,7 +207,7 @@ internal partial class Module
 				// end is begin plus count times 4.
 				if ((uint)rightCount <= (uint)size)
 				{
-					Module.acg((BattleTile**)rightFirst, (BattleTile**)rightLast, (BattleTile**)first, tag);
+					Module.CopyBattleTilesScalar((BattleTile**)rightFirst, (BattleTile**)rightLast, (BattleTile**)first, tag);
 					uint num4 = (uint)(*(int*)((byte*)_Right + 4));
 					int num5;
 					if (0u == num4)
@@ -218,7 +218,7 @@ internal partial class Module
 					{
 						num5 = *(int*)((byte*)_Right + 8) - (int)num4 >> 2;
 					}
-					*(int*)((byte*)b + 8) = num5 * 4 + *(int*)((byte*)b + 4);
+					*(int*)((byte*)self + 8) = num5 * 4 + *(int*)((byte*)self + 4);
 				}
 				else
 				{
@@ -229,53 +229,53 @@ internal partial class Module
 					}
 					else
 					{
-						capacity = *(int*)((byte*)b + 12) - (int)first >> 2;
+						capacity = *(int*)((byte*)self + 12) - (int)first >> 2;
 					}
-					// If the source fits in capacity but not in the current size, the first yb(b)
-					// elements overwrite the live range. The rest are appended after the old end,
-					// which avoids reallocating.
+					// If the source fits in capacity but not in the current size, the first
+					// BattleTileRowSize(self) elements overwrite the live range. The rest are
+					// appended after the old end, which avoids reallocating.
 					if ((uint)rightCount <= (uint)capacity)
 					{
-						BattleTile** mid = (BattleTile**)(rightFirst + Module.yb(b) * 4u);
-						Module.acg((BattleTile**)rightFirst, mid, (BattleTile**)first, tag);
-						int last = *(int*)((byte*)b + 8);
+						BattleTile** mid = (BattleTile**)(rightFirst + Module.BattleTileRowSize(self) * 4u);
+						Module.CopyBattleTilesScalar((BattleTile**)rightFirst, mid, (BattleTile**)first, tag);
+						int last = *(int*)((byte*)self + 8);
 						int rightEnd = *(int*)((byte*)_Right + 8);
-						*(int*)((byte*)b + 8) = (int)Module.acd(mid, (BattleTile**)rightEnd, (BattleTile**)last, (std.w*)b, tag);
+						*(int*)((byte*)self + 8) = (int)Module.UninitializedCopyBattleTilesScalar(mid, (BattleTile**)rightEnd, (BattleTile**)last, (std.BattleTileAllocator*)self, tag);
 					}
 					else
 					{
-						// If the source exceeds capacity, the old buffer is freed before yd
-						// reserves room for the source count. If yd returns false, nothing is
-						// copied.
+						// If the source exceeds capacity, the old buffer is freed before
+						// BattleTileRowBuy reserves room for the source count. If BattleTileRowBuy
+						// returns false, nothing is copied.
 						if (0u != first)
 						{
 							delete(first);
 						}
-						if (Module.yd(b, Module.yb(_Right)))
+						if (Module.BattleTileRowBuy(self, Module.BattleTileRowSize(_Right)))
 						{
-							int dest = *(int*)((byte*)b + 4);
+							int dest = *(int*)((byte*)self + 4);
 							int rightEnd = *(int*)((byte*)_Right + 8);
 							int rightBegin = *(int*)((byte*)_Right + 4);
-							*(int*)((byte*)b + 8) = (int)Module.acd((BattleTile**)rightBegin, (BattleTile**)rightEnd, (BattleTile**)dest, (std.w*)b, tag);
+							*(int*)((byte*)self + 8) = (int)Module.UninitializedCopyBattleTilesScalar((BattleTile**)rightBegin, (BattleTile**)rightEnd, (BattleTile**)dest, (std.BattleTileAllocator*)self, tag);
 						}
 					}
 				}
 			}
 		}
-		return b;
+		return self;
 	}
 
 	// Method
-	public static unsafe int abl(std.c* b, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
+	public static unsafe int StringCompare(std.String* self, uint _Off, uint _N0, sbyte* _Ptr, uint _Count)
 	{
-		// An offset past the current length (at +20) is reported through bqd before any read.
-		if ((uint)(*(int*)((byte*)b + 20)) < _Off)
+		// An offset past the current length (at +20) is reported through _Xran before any read.
+		if ((uint)(*(int*)((byte*)self + 20)) < _Off)
 		{
-			bqd((std._String_base*)b);
+			_Xran((std._String_base*)self);
 		}
 		// The compared span is clamped to what remains after the offset. For example, length 10,
 		// offset 7 and _N0 of 5 give 3.
-		uint value = (uint)(*(int*)((byte*)b + 20)) - _Off;
+		uint value = (uint)(*(int*)((byte*)self + 20)) - _Off;
 		if (value < _N0)
 		{
 			_N0 = value;
@@ -295,13 +295,13 @@ internal partial class Module
 			byte* value2;
 			// Short-string layout: when capacity (at +24) is 16 or more, the text lives on the
 			// heap through the pointer at +4. Otherwise it is stored inline starting at +4.
-			if (16u <= (uint)(*(int*)((byte*)b + 24)))
+			if (16u <= (uint)(*(int*)((byte*)self + 24)))
 			{
-				value2 = (byte*)(*(int*)((byte*)b + 4));
+				value2 = (byte*)(*(int*)((byte*)self + 4));
 			}
 			else
 			{
-				value2 = (byte*)b + 4;
+				value2 = (byte*)self + 4;
 			}
 			uint num2 = (uint)memcmp((void*)(value2 + _Off), (void*)_Ptr, num);
 			if (num2 != 0u)
@@ -333,34 +333,34 @@ internal partial class Module
 	}
 
 	// Method
-	public static unsafe void abo(std.at* b)
+	public static unsafe void BattleTileRowRelease(std.BattleTileRow* self)
 	{
-		uint num = (uint)(*(int*)((byte*)b + 4));
+		uint num = (uint)(*(int*)((byte*)self + 4));
 		if (0u != num)
 		{
 			delete(num);
 		}
-		*(int*)((byte*)b + 4) = 0;
-		*(int*)((byte*)b + 8) = 0;
-		*(int*)((byte*)b + 12) = 0;
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		*(int*)((byte*)self + 12) = 0;
 	}
 
 	// Method
-	public static unsafe std._Nonscalar_ptr_iterator_tag abp(std.at** __unnamed000, std.at** __unnamed001)
+	public static unsafe std._Nonscalar_ptr_iterator_tag BattleTileRowPtrCategory(std.BattleTileRow** __unnamed000, std.BattleTileRow** __unnamed001)
 	{
 		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag;
 		return _Nonscalar_ptr_iterator_tag;
 	}
 
 	// Method
-	public static unsafe std._Scalar_ptr_iterator_tag abr(BattleTile** __unnamed000, BattleTile** __unnamed001)
+	public static unsafe std._Scalar_ptr_iterator_tag BattleTilePtrCategory(BattleTile** __unnamed000, BattleTile** __unnamed001)
 	{
 		std._Scalar_ptr_iterator_tag _Scalar_ptr_iterator_tag;
 		return _Scalar_ptr_iterator_tag;
 	}
 
 	// Method
-	public static unsafe void abs(BattleTile** _First, uint _Count, BattleTile** _Val, std.w* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+	public static unsafe void UninitializedFillBattleTilesScalar(BattleTile** _First, uint _Count, BattleTile** _Val, std.BattleTileAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
 	{
 		BattleTile** ptr = _First;
 		if (0u < _Count)
@@ -377,7 +377,7 @@ internal partial class Module
 	}
 
 	// Method
-	public static unsafe void aau(std.at* _First, std.at* _Last, std.az* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	public static unsafe void DestroyBattleTileRowRange(std.BattleTileRow* _First, std.BattleTileRow* _Last, std.BattleTileRowAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		if (_First != _Last)
 		{
@@ -391,22 +391,22 @@ internal partial class Module
 				*(int*)((byte*)_First + 4) = 0;
 				*(int*)((byte*)_First + 8) = 0;
 				*(int*)((byte*)_First + 12) = 0;
-				_First = (std.at*)((byte*)_First + 16);
+				_First = (std.BattleTileRow*)((byte*)_First + 16);
 			}
 			while (_First != _Last);
 		}
 	}
 
 	// Method
-	public static unsafe void abq(std.at* _First, uint _Count, std.at* _Val, std.az* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	public static unsafe void UninitializedFillBattleTileRowsNonscalar(std.BattleTileRow* _First, uint _Count, std.BattleTileRow* _Val, std.BattleTileRowAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
 		if (0u < _Count)
 		{
 			uint num = _Count;
 			do
 			{
-				Module.ach(_First, _Val);
-				_First = (std.at*)((byte*)_First + 16);
+				Module.ConstructBattleTileRow(_First, _Val);
+				_First = (std.BattleTileRow*)((byte*)_First + 16);
 				num -= 1u;
 			}
 			while (num > 0u);
@@ -414,16 +414,16 @@ internal partial class Module
 	}
 
 	// Method
-	public static unsafe std.at* acc(std.at* _First, std.at* _Last, std.at* _Dest, std.az* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	public static unsafe std.BattleTileRow* UninitializedCopyBattleTileRowsNonscalar(std.BattleTileRow* _First, std.BattleTileRow* _Last, std.BattleTileRow* _Dest, std.BattleTileRowAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
 		// Builds each copy in place and returns one past the last one built.
 		if (_First != _Last)
 		{
 			do
 			{
-				Module.ach(_Dest, _First);
-				_Dest = (std.at*)((byte*)_Dest + 16);
-				_First = (std.at*)((byte*)_First + 16);
+				Module.ConstructBattleTileRow(_Dest, _First);
+				_Dest = (std.BattleTileRow*)((byte*)_Dest + 16);
+				_First = (std.BattleTileRow*)((byte*)_First + 16);
 			}
 			while (_First != _Last);
 		}
@@ -431,15 +431,15 @@ internal partial class Module
 	}
 
 	// Method
-	public static unsafe std.at* abt(std.at* _First, std.at* _Last, std.at* _Dest, std.az* _Al)
+	public static unsafe std.BattleTileRow* UninitializedCopyBattleTileRows(std.BattleTileRow* _First, std.BattleTileRow* _Last, std.BattleTileRow* _Dest, std.BattleTileRowAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag;
 		std._Nonscalar_ptr_iterator_tag _Ptr_iter_cat_result = (tag = tag);
-		return acc(_First, _Last, _Dest, _Al, _Ptr_iter_cat_result);
+		return UninitializedCopyBattleTileRowsNonscalar(_First, _Last, _Dest, _Al, _Ptr_iter_cat_result);
 	}
 
 	// Method
-	public static unsafe std.at* abu(std.at* _First, std.at* _Last, std.at* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
+	public static unsafe std.BattleTileRow* CopyBattleTileRowsBackwardNonscalar(std.BattleTileRow* _First, std.BattleTileRow* _Last, std.BattleTileRow* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
 	{
 		// Copies 16-byte lists backward from the ends, so a destination that overlaps the source
 		// to the right is not overwritten before it is read. The return value is the new start of
@@ -448,9 +448,9 @@ internal partial class Module
 		{
 			do
 			{
-				_Last = (std.at*)((byte*)_Last - 16);
-				_Dest = (std.at*)((byte*)_Dest - 16);
-				Module.abn(_Dest, _Last);
+				_Last = (std.BattleTileRow*)((byte*)_Last - 16);
+				_Dest = (std.BattleTileRow*)((byte*)_Dest - 16);
+				Module.BattleTileRowAssign(_Dest, _Last);
 			}
 			while (_Last != _First);
 		}
@@ -458,32 +458,32 @@ internal partial class Module
 	}
 
 	// Method
-	public static unsafe BattleTile** acf(std.at.const_iterator _First, std.at.const_iterator _Last, BattleTile** _Dest, std.w* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+	public static unsafe BattleTile** UninitializedCopyBattleTileRangeNonscalar(std.BattleTileRow.const_iterator _First, std.BattleTileRow.const_iterator _Last, BattleTile** _Dest, std.BattleTileAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
-		while (Module.acn(&_First, &_Last))
+		while (Module.BattleTileRowConstIteratorNotEqual(&_First, &_Last))
 		{
-			Module.ack(_Al, _Dest, Module.aad(&_First));
+			Module.BattleTileAllocatorConstructAt(_Al, _Dest, Module.BattleTileRowConstIteratorValue(&_First));
 			_Dest = (BattleTile**)((byte*)_Dest + 4);
-			Module.acm(&_First);
+			Module.BattleTileRowConstIteratorIncrement(&_First);
 		}
 		return _Dest;
 	}
 
 	// Method
-	public static unsafe void abd(BattleTile** _First, BattleTile** _Last, std.w* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
+	public static unsafe void DestroyBattleTileRange(BattleTile** _First, BattleTile** _Last, std.BattleTileAllocator* _Al, std._Scalar_ptr_iterator_tag __unnamed003)
 	{
 	}
 
 	// Method
-	public static unsafe BattleTile** abv(BattleTile** _First, BattleTile** _Last, BattleTile** _Dest, std.w* _Al)
+	public static unsafe BattleTile** UninitializedCopyBattleTiles(BattleTile** _First, BattleTile** _Last, BattleTile** _Dest, std.BattleTileAllocator* _Al)
 	{
 		std._Scalar_ptr_iterator_tag tag;
 		std._Scalar_ptr_iterator_tag _Ptr_iter_cat_result = (tag = tag);
-		return acd(_First, _Last, _Dest, _Al, _Ptr_iter_cat_result);
+		return UninitializedCopyBattleTilesScalar(_First, _Last, _Dest, _Al, _Ptr_iter_cat_result);
 	}
 
 	// Method
-	public static unsafe BattleTile** abw(BattleTile** _First, BattleTile** _Last, BattleTile** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+	public static unsafe BattleTile** CopyBattleTilesBackwardScalar(BattleTile** _First, BattleTile** _Last, BattleTile** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
 	{
 		// Copies a block that ends at _Dest, and returns its start. memmove keeps overlapping
 		// ranges correct.
@@ -492,29 +492,29 @@ internal partial class Module
 	}
 
 	// Method
-	public static unsafe BattleTile** abx(std.at.const_iterator _First, std.at.const_iterator _Last, BattleTile** _Dest, std.w* _Al)
+	public static unsafe BattleTile** UninitializedCopyBattleTileRange(std.BattleTileRow.const_iterator _First, std.BattleTileRow.const_iterator _Last, BattleTile** _Dest, std.BattleTileAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag;
 		std._Nonscalar_ptr_iterator_tag _Ptr_iter_cat_result = (tag = tag);
-		return acf(_First, _Last, _Dest, _Al, _Ptr_iter_cat_result);
+		return UninitializedCopyBattleTileRangeNonscalar(_First, _Last, _Dest, _Al, _Ptr_iter_cat_result);
 	}
 
 	// Method
-	public static unsafe BattleTile** aby(BattleTile** _First, BattleTile** _Last, BattleTile** _Dest)
+	public static unsafe BattleTile** CopyBattleTiles(BattleTile** _First, BattleTile** _Last, BattleTile** _Dest)
 	{
 		std._Scalar_ptr_iterator_tag tag;
 		std._Scalar_ptr_iterator_tag _Ptr_iter_cat_result = (tag = tag);
-		return acg(_First, _Last, _Dest, _Ptr_iter_cat_result);
+		return CopyBattleTilesScalar(_First, _Last, _Dest, _Ptr_iter_cat_result);
 	}
 
 	// Method
-	public static unsafe void abz(std.az* b, std.at* _Ptr, std.at* _Val)
+	public static unsafe void BattleTileRowAllocatorConstructAt(std.BattleTileRowAllocator* self, std.BattleTileRow* _Ptr, std.BattleTileRow* _Val)
 	{
-		Module.ach(_Ptr, _Val);
+		Module.ConstructBattleTileRow(_Ptr, _Val);
 	}
 
 	// Method
-	public static unsafe void aca(std.az* b, std.at* _Ptr)
+	public static unsafe void BattleTileRowAllocatorDestroyAt(std.BattleTileRowAllocator* self, std.BattleTileRow* _Ptr)
 	{
 		uint num = (uint)(*(int*)((byte*)_Ptr + 4));
 		if (0u != num)
@@ -527,7 +527,7 @@ internal partial class Module
 	}
 
 	// Method
-	public static unsafe void acb(BattleTile** _First, uint _Count, BattleTile** _Val)
+	public static unsafe void UninitializedFillBattleTileCount(BattleTile** _First, uint _Count, BattleTile** _Val)
 	{
 		if (0u < _Count)
 		{
@@ -543,7 +543,7 @@ internal partial class Module
 	}
 
 	// Method
-	public static unsafe BattleTile** acd(BattleTile** _First, BattleTile** _Last, BattleTile** _Dest, std.w* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+	public static unsafe BattleTile** UninitializedCopyBattleTilesScalar(BattleTile** _First, BattleTile** _Last, BattleTile** _Dest, std.BattleTileAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
 	{
 		// Returns one past the last pointer written, so calls can be chained to append.
 		uint value = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
@@ -551,26 +551,26 @@ internal partial class Module
 	}
 
 	// Method
-	public static unsafe std._Nonscalar_ptr_iterator_tag ace(std.at.const_iterator* __unnamed000, BattleTile*** __unnamed001)
+	public static unsafe std._Nonscalar_ptr_iterator_tag BattleTileRangeCategory(std.BattleTileRow.const_iterator* __unnamed000, BattleTile*** __unnamed001)
 	{
 		std._Nonscalar_ptr_iterator_tag _Nonscalar_ptr_iterator_tag;
 		return _Nonscalar_ptr_iterator_tag;
 	}
 
 	// Method
-	public static unsafe BattleTile** acg(BattleTile** _First, BattleTile** _Last, BattleTile** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
+	public static unsafe BattleTile** CopyBattleTilesScalar(BattleTile** _First, BattleTile** _Last, BattleTile** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
 	{
 		uint value = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
 		return (BattleTile**)((byte*)memmove((void*)_Dest, (void*)_First, value) + value);
 	}
 
 	// Method
-	public static unsafe void ach(std.at* _Ptr, std.at* _Val)
+	public static unsafe void ConstructBattleTileRow(std.BattleTileRow* _Ptr, std.BattleTileRow* _Val)
 	{
-		std.at* ptr = _Ptr;
+		std.BattleTileRow* ptr = _Ptr;
 		bool flag = false;
-		// The flag stays false only if wt throws. In that case the finally block releases the
-		// slot; after normal completion it is left alone.
+		// The flag stays false only if BattleTileRowConstruct throws. In that case the finally
+		// block releases the slot; after normal completion it is left alone.
 		try
 		{
 			if (null == _Ptr)
@@ -579,7 +579,7 @@ internal partial class Module
 			}
 			else
 			{
-				wt(_Ptr, _Val);
+				BattleTileRowConstruct(_Ptr, _Val);
 				flag = true;
 			}
 		}
@@ -593,7 +593,7 @@ internal partial class Module
 	}
 
 	// Method
-	public static unsafe void aci(std.at* _Ptr)
+	public static unsafe void DestroyBattleTileRow(std.BattleTileRow* _Ptr)
 	{
 		uint num = (uint)(*(int*)((byte*)_Ptr + 4));
 		if (0u != num)
@@ -606,27 +606,27 @@ internal partial class Module
 	}
 
 	// Method
-	public static unsafe void* acj(std.at* b, uint g)
+	public static unsafe void* BattleTileRowDeletingDestruct(std.BattleTileRow* self, uint flags)
 	{
-		uint num = (uint)(*(int*)((byte*)b + 4));
+		uint num = (uint)(*(int*)((byte*)self + 4));
 		if (0u != num)
 		{
 			delete(num);
 		}
-		*(int*)((byte*)b + 4) = 0;
-		*(int*)((byte*)b + 8) = 0;
-		*(int*)((byte*)b + 12) = 0;
-		// Bit 0 of g selects whether the object's own memory is freed as well as its buffer.
+		*(int*)((byte*)self + 4) = 0;
+		*(int*)((byte*)self + 8) = 0;
+		*(int*)((byte*)self + 12) = 0;
+		// Bit 0 of flags selects whether the object's own memory is freed as well as its buffer.
 		// Without it, only the contents are cleared.
-		if ((g & 1u) != 0u)
+		if ((flags & 1u) != 0u)
 		{
-			delete((void*)b);
+			delete((void*)self);
 		}
-		return (void*)b;
+		return (void*)self;
 	}
 
 	// Method
-	public static unsafe void ack(std.w* b, BattleTile** _Ptr, BattleTile** _Val)
+	public static unsafe void BattleTileAllocatorConstructAt(std.BattleTileAllocator* self, BattleTile** _Ptr, BattleTile** _Val)
 	{
 		if (null != _Ptr)
 		{
@@ -635,33 +635,33 @@ internal partial class Module
 	}
 
 	// Method
-	public static unsafe void acl(std.w* b, BattleTile** _Ptr)
+	public static unsafe void BattleTileAllocatorDestroyAt(std.BattleTileAllocator* self, BattleTile** _Ptr)
 	{
 	}
 
 	// Method
-	public static unsafe std.at.const_iterator* acm(std.at.const_iterator* b)
+	public static unsafe std.BattleTileRow.const_iterator* BattleTileRowConstIteratorIncrement(std.BattleTileRow.const_iterator* self)
 	{
-		*(int*)b = *(int*)b + 4;
-		return b;
-	}
-
-	// Method
-	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool acn(std.at.const_iterator* b, std.at.const_iterator* _Right)
-	{
-		return ! (*(int*)b == *(int*)_Right);
+		*(int*)self = *(int*)self + 4;
+		return self;
 	}
 
 	// Method
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool aco(std.at.const_iterator* b, std.at.const_iterator* _Right)
+	public static unsafe bool BattleTileRowConstIteratorNotEqual(std.BattleTileRow.const_iterator* self, std.BattleTileRow.const_iterator* _Right)
 	{
-		return *(int*)b == *(int*)_Right;
+		return ! (*(int*)self == *(int*)_Right);
 	}
 
 	// Method
-	public static unsafe void acp(BattleTile** _Ptr, BattleTile** _Val)
+	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+	public static unsafe bool BattleTileRowConstIteratorEqual(std.BattleTileRow.const_iterator* self, std.BattleTileRow.const_iterator* _Right)
+	{
+		return *(int*)self == *(int*)_Right;
+	}
+
+	// Method
+	public static unsafe void ConstructBattleTilePtr(BattleTile** _Ptr, BattleTile** _Val)
 	{
 		if (null != _Ptr)
 		{
@@ -670,239 +670,240 @@ internal partial class Module
 	}
 
 	// Method
-	public static unsafe void acq(BattleTile** _Ptr)
+	public static unsafe void DestroyBattleTilePtr(BattleTile** _Ptr)
 	{
 	}
 
 	// Method
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe BattleData* acr(BattleData* b)
+	public static unsafe BattleData* BattleDataConstruct(BattleData* self)
 	{
-		return b;
+		return self;
 	}
 
 	// Method
-	public static unsafe void acs(BattleData* b)
+	public static unsafe void BattleDataDestruct(BattleData* self)
 	{
 	}
 
 	// Method
-	public static unsafe double act(SiteTile* b)
+	public static unsafe double SiteTileCenterX(SiteTile* self)
 	{
-		return *(double*)((byte*)b + 24);
+		return *(double*)((byte*)self + 24);
 	}
 
 	// Method
-	public static unsafe double acu(SiteTile* b)
+	public static unsafe double SiteTileHeight(SiteTile* self)
 	{
-		return *(double*)((byte*)b + 8);
+		return *(double*)((byte*)self + 8);
 	}
 
 	// Method
-	public static unsafe double acv(SiteTile* b)
+	public static unsafe double SiteTileCenterZ(SiteTile* self)
 	{
-		return *(double*)((byte*)b + 16);
+		return *(double*)((byte*)self + 16);
 	}
 
 	// Method
-	public static unsafe void ade(BattleObj* b, Color* tint)
+	public static unsafe void BattleObjSetTint(BattleObj* self, Color* tint)
 	{
 		// The object's colour sits at +16. The Tuple copy through AssignTuple is followed by an
 		// explicit copy of the fourth component at +32.
-		BattleObj* ptr = (BattleObj*)((byte*)b + 16);
+		BattleObj* ptr = (BattleObj*)((byte*)self + 16);
 		AssignTuple((Tuple*)ptr, (Tuple*)tint);
 		*(double*)((byte*)ptr + 32) = *(double*)((byte*)tint + 32);
 	}
 
 	// Method
-	public static unsafe Color* adf(Color* b, Color* g)
+	public static unsafe Color* AssignColor(Color* self, Color* toCopy)
 	{
 		// The Tuple copy covers +8..+24 only; alpha at +32 is copied separately.
-		AssignTuple((Tuple*)b, (Tuple*)g);
-		*(double*)((byte*)b + 32) = *(double*)((byte*)g + 32);
-		return b;
+		AssignTuple((Tuple*)self, (Tuple*)toCopy);
+		*(double*)((byte*)self + 32) = *(double*)((byte*)toCopy + 32);
+		return self;
 	}
 
 	// Method
-	public static unsafe int adg(CharacterData* b)
+	public static unsafe int CharacterDataLevel(CharacterData* self)
 	{
-		return *(int*)((byte*)b + 28);
+		return *(int*)((byte*)self + 28);
 	}
 
 	// Method
-	public static unsafe int adh(BattleObjUnit* b)
+	public static unsafe int BattleObjUnitHealth(BattleObjUnit* self)
 	{
-		return *(int*)((byte*)b + 60);
+		return *(int*)((byte*)self + 60);
 	}
 
 	// Method
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool adj(BattleObjUnit* b)
+	public static unsafe bool BattleObjUnitIsDefeated(BattleObjUnit* self)
 	{
-		return *(sbyte*)((byte*)b + 64) != 0;
+		return *(sbyte*)((byte*)self + 64) != 0;
 	}
 
 	// Method
-	public static unsafe void adn(BattleObjUnit* b)
+	public static unsafe void BattleObjUnitDefeat(BattleObjUnit* self)
 	{
-		*(int*)((byte*)b + 60) = 0;
-		*(sbyte*)((byte*)b + 64) = 1;
+		*(int*)((byte*)self + 60) = 0;
+		*(sbyte*)((byte*)self + 64) = 1;
 	}
 
 	// Method
-	public static unsafe void ado(BattleObjUnit* b, int health)
+	public static unsafe void BattleObjUnitRevive(BattleObjUnit* self, int health)
 	{
 		// Revival happens only for a unit flagged defeated. Calling it on a living unit leaves its
 		// health unchanged.
-		if (*(sbyte*)((byte*)b + 64) != 0)
+		if (*(sbyte*)((byte*)self + 64) != 0)
 		{
-			*(sbyte*)((byte*)b + 64) = 0;
-			*(int*)((byte*)b + 60) = health;
+			*(sbyte*)((byte*)self + 64) = 0;
+			*(int*)((byte*)self + 60) = health;
 		}
 	}
 
 	// Method
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe BattleTile* adp(BattleTile* b, SiteTile* siteTile)
+	public static unsafe BattleTile* BattleTileConstruct(BattleTile* self, SiteTile* siteTile)
 	{
-		*(int*)b = (int)siteTile;
-		return b;
+		*(int*)self = (int)siteTile;
+		return self;
 	}
 
 	// Method
-	public static unsafe void adq(BattleTile* b)
+	public static unsafe void BattleTileDestruct(BattleTile* self)
 	{
 	}
 
 	// Method
-	public static unsafe int adr(sbyte* _Ch)
+	public static unsafe int CharToIntType(sbyte* _Ch)
 	{
 		return (byte)(*_Ch);
 	}
 
 	// Method
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool ads(int* _Left, int* _Right)
+	public static unsafe bool CharEqIntType(int* _Left, int* _Right)
 	{
 		return *_Left == *_Right;
 	}
 
 	// Method
-	public static int adt()
+	public static int CharEof()
 	{
 		return -1;
 	}
 
 	// Method
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.locale.id* adv(std.locale.id* b, uint _Val)
+	public static unsafe std.locale.id* LocaleIdConstruct(std.locale.id* self, uint _Val)
 	{
-		*(int*)b = unchecked((int)_Val);
-		return b;
+		*(int*)self = unchecked((int)_Val);
+		return self;
 	}
 
 	// Method
-	public static unsafe int aec(std.ios_base* b)
+	public static unsafe int IosBaseRdstate(std.ios_base* self)
 	{
-		return *(int*)((byte*)b + 8);
-	}
-
-	// Method
-	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool aed(std.ios_base* b)
-	{
-		return *(int*)((byte*)b + 8) == 0;
+		return *(int*)((byte*)self + 8);
 	}
 
 	// Method
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool aee(std.ios_base* b)
+	public static unsafe bool IosBaseGood(std.ios_base* self)
+	{
+		return *(int*)((byte*)self + 8) == 0;
+	}
+
+	// Method
+	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+	public static unsafe bool IosBaseFail(std.ios_base* self)
 	{
 		// True when failbit (2) or badbit (4) is set; eofbit alone does not count.
-		return (*(int*)((byte*)b + 8) & 6) != 0;
+		return (*(int*)((byte*)self + 8) & 6) != 0;
 	}
 
 	// Method
-	public static unsafe int aef(std.ios_base* b)
+	public static unsafe int IosBaseFlags(std.ios_base* self)
 	{
-		return *(int*)((byte*)b + 16);
+		return *(int*)((byte*)self + 16);
 	}
 
 	// Method
-	public static unsafe int aeg(std.ios_base* b)
+	public static unsafe int IosBaseWidth(std.ios_base* self)
 	{
-		return *(int*)((byte*)b + 24);
+		return *(int*)((byte*)self + 24);
 	}
 
 	// Method
-	public static unsafe int aeg(std.ios_base* b, int _Newwidth)
+	public static unsafe int IosBaseWidth(std.ios_base* self, int _Newwidth)
 	{
-		int result = *(int*)((byte*)b + 24);
-		*(int*)((byte*)b + 24) = _Newwidth;
+		int result = *(int*)((byte*)self + 24);
+		*(int*)((byte*)self + 24) = _Newwidth;
 		return result;
 	}
 
 	// Method
-	public static unsafe std.j* aei(std.j* _Ostr)
+	public static unsafe std.Ostream* Endl(std.Ostream* _Ostr)
 	{
-		afh(_Ostr, 10);
-		afi(_Ostr);
+		OstreamPut(_Ostr, 10);
+		OstreamFlush(_Ostr);
 		return _Ostr;
 	}
 
 	// Method
-	public static unsafe double* aej(Tuple* b)
+	public static unsafe double* TupleX(Tuple* self)
 	{
-		return (double*)((byte*)b + 8);
+		return (double*)((byte*)self + 8);
 	}
 
 	// Method
-	public static unsafe double* aek(Tuple* b)
+	public static unsafe double* TupleY(Tuple* self)
 	{
-		return (double*)((byte*)b + 16);
+		return (double*)((byte*)self + 16);
 	}
 
 	// Method
-	public static unsafe double* ael(Tuple* b)
+	public static unsafe double* TupleZ(Tuple* self)
 	{
-		return (double*)((byte*)b + 24);
+		return (double*)((byte*)self + 24);
 	}
 
-	// The shared camera, and the pitch limits that aev clamps to, just inside -pi/2 and pi/2.
-	public static unsafe Camera* ki;
+	// The shared camera, and the pitch limits that CameraRotate clamps to, just inside -pi/2 and
+	// pi/2.
+	public static unsafe Camera* SharedCamera;
 
-	public static float kg = -1.57f;
+	public static float MinPitch = -1.57f;
 
-	public static float jz = 1.57f;
+	public static float MaxPitch = 1.57f;
 
 	// Method
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe Camera* aen(Camera* b)
+	public static unsafe Camera* CameraConstruct(Camera* self)
 	{
 		// Yaw and pitch start at 0 and the distance at 10, inside the 1 to 128 that zoom keeps.
 		// Nothing is tracked, and the camera's own position is the origin.
-		*(double*)b = 0.0;
-		*(double*)((byte*)b + 8) = 0.0;
-		*(double*)((byte*)b + 16) = 10.0;
-		*(Tuple**)((byte*)b + 24) = null;
+		*(double*)self = 0.0;
+		*(double*)((byte*)self + 8) = 0.0;
+		*(double*)((byte*)self + 16) = 10.0;
+		*(Tuple**)((byte*)self + 24) = null;
 		double zero = 0.0;
-		bof((Tuple*)((byte*)b + 32), &zero, &zero, &zero);
-		*(long*)((byte*)b + 64) = 0L;
-		return b;
+		TupleConstruct((Tuple*)((byte*)self + 32), &zero, &zero, &zero);
+		*(long*)((byte*)self + 64) = 0L;
+		return self;
 	}
 
 	// Method
-	public static unsafe void aeo(Camera* b)
+	public static unsafe void CameraDestruct(Camera* self)
 	{
-		boh((Tuple*)((byte*)b + 32));
+		TupleDestruct((Tuple*)((byte*)self + 32));
 	}
 
 	// Method
-	public static unsafe Camera* aep()
+	public static unsafe Camera* CameraInstance()
 	{
-		// Lazily creates the single shared camera in Module.ki. The 72-byte block is freed if
-		// construction through aen throws.
-		if (Module.ki == null)
+		// Lazily creates the single shared camera in Module.SharedCamera. The 72-byte block is
+		// freed if construction through CameraConstruct throws.
+		if (Module.SharedCamera == null)
 		{
 			Camera* ptr = (Camera*)@new(72u);
 			Camera* ptr2 = ptr;
@@ -917,7 +918,7 @@ internal partial class Module
 				}
 				else
 				{
-					camera = Module.aen(ptr);
+					camera = Module.CameraConstruct(ptr);
 					flag = true;
 				}
 			}
@@ -928,37 +929,38 @@ internal partial class Module
 					delete((void*)ptr2);
 				}
 			}
-			Module.ki = camera;
+			Module.SharedCamera = camera;
 		}
-		return Module.ki;
+		return Module.SharedCamera;
 	}
 
 	// Method
-	public static unsafe void aeq()
+	public static unsafe void CameraRelease()
 	{
-		// Tears down the shared camera and resets Module.ki, so a later aep call makes a new one.
-		if (Module.ki != null)
+		// Tears down the shared camera and resets Module.SharedCamera, so a later CameraInstance
+		// call makes a new one.
+		if (Module.SharedCamera != null)
 		{
-			Camera* ptr = Module.ki;
-			Module.aeo(Module.ki);
+			Camera* ptr = Module.SharedCamera;
+			Module.CameraDestruct(Module.SharedCamera);
 			delete((void*)ptr);
-			Module.ki = null;
+			Module.SharedCamera = null;
 		}
 	}
 
 	// Method
-	public static unsafe void* aer(Camera* b, uint g)
+	public static unsafe void* CameraDeletingDestruct(Camera* self, uint flags)
 	{
-		Module.aeo(b);
-		if ((g & 1u) != 0u)
+		Module.CameraDestruct(self);
+		if ((flags & 1u) != 0u)
 		{
-			delete((void*)b);
+			delete((void*)self);
 		}
-		return (void*)b;
+		return (void*)self;
 	}
 
 	// Method
-	public static unsafe void aes(Camera* b)
+	public static unsafe void CameraSetPerspective(Camera* self)
 	{
 		// Resets projection (5889) to a 45-degree perspective with aspect 1 and a near/far range
 		// of 1 to 3000. It then leaves modelview (5888) as the current matrix at identity.
@@ -970,78 +972,78 @@ internal partial class Module
 	}
 
 	// Method
-	public static unsafe void aeu(Camera* b, Tuple* pTrack)
+	public static unsafe void CameraTrack(Camera* self, Tuple* pTrack)
 	{
 		// Stopping tracking (null) first copies the last tracked position into the camera's own
 		// position at +32. That way the view does not jump back.
 		if (pTrack == null)
 		{
-			AssignTuple((Tuple*)((byte*)b + 32), *(Tuple**)((byte*)b + 24));
+			AssignTuple((Tuple*)((byte*)self + 32), *(Tuple**)((byte*)self + 24));
 		}
-		*(int*)((byte*)b + 24) = (int)((IntPtr)pTrack);
+		*(int*)((byte*)self + 24) = (int)((IntPtr)pTrack);
 	}
 
 	// Method
-	public static unsafe void aev(Camera* b, double dx, double dy, double width, double height)
+	public static unsafe void CameraRotate(Camera* self, double dx, double dy, double width, double height)
 	{
-		*(double*)b -= dx / width * 3.1415899999999999;
-		double num = dy / height * 3.1415899999999999 + *(double*)((byte*)b + 8);
-		*(double*)((byte*)b + 8) = num;
-		// The vertical angle is clamped to the range from kg to jz, so the camera cannot flip over
-		// the top or bottom.
-		if (num < (double)Module.kg)
+		*(double*)self -= dx / width * 3.1415899999999999;
+		double num = dy / height * 3.1415899999999999 + *(double*)((byte*)self + 8);
+		*(double*)((byte*)self + 8) = num;
+		// The vertical angle is clamped to the range from MinPitch to MaxPitch, so the camera
+		// cannot flip over the top or bottom.
+		if (num < (double)Module.MinPitch)
 		{
-			*(double*)((byte*)b + 8) = (double)Module.kg;
+			*(double*)((byte*)self + 8) = (double)Module.MinPitch;
 		}
-		if (*(double*)((byte*)b + 8) > (double)Module.jz)
+		if (*(double*)((byte*)self + 8) > (double)Module.MaxPitch)
 		{
-			*(double*)((byte*)b + 8) = (double)Module.jz;
+			*(double*)((byte*)self + 8) = (double)Module.MaxPitch;
 		}
 	}
 
 	// Method
-	public static unsafe void aew(Camera* b, double dist)
+	public static unsafe void CameraZoomIn(Camera* self, double dist)
 	{
 		// Zooming in decreases the distance at +16, clamped to the range 1 to 128. For example, 5
 		// minus 10 gives 1.
-		double num = *(double*)((byte*)b + 16) - dist;
-		*(double*)((byte*)b + 16) = num;
+		double num = *(double*)((byte*)self + 16) - dist;
+		*(double*)((byte*)self + 16) = num;
 		if (num < 1.0)
 		{
-			*(double*)((byte*)b + 16) = 1.0;
+			*(double*)((byte*)self + 16) = 1.0;
 		}
-		if (*(double*)((byte*)b + 16) > 128.0)
+		if (*(double*)((byte*)self + 16) > 128.0)
 		{
-			*(double*)((byte*)b + 16) = 128.0;
+			*(double*)((byte*)self + 16) = 128.0;
 		}
 	}
 
 	// Method
-	public static unsafe void aex(Camera* b, double dist)
+	public static unsafe void CameraZoomOut(Camera* self, double dist)
 	{
 		// Zooming out increases the same distance, with the same 1 to 128 clamp.
-		double num = dist + *(double*)((byte*)b + 16);
-		*(double*)((byte*)b + 16) = num;
+		double num = dist + *(double*)((byte*)self + 16);
+		*(double*)((byte*)self + 16) = num;
 		if (num < 1.0)
 		{
-			*(double*)((byte*)b + 16) = 1.0;
+			*(double*)((byte*)self + 16) = 1.0;
 		}
-		if (*(double*)((byte*)b + 16) > 128.0)
+		if (*(double*)((byte*)self + 16) > 128.0)
 		{
-			*(double*)((byte*)b + 16) = 128.0;
+			*(double*)((byte*)self + 16) = 128.0;
 		}
 	}
 
 	// Method
-	public static unsafe void afj(std.t* b, int _State, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Except)
+	public static unsafe void BasicIosSetstate(std.BasicIos* self, int _State, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Except)
 	{
 		if (_State != 0)
 		{
 			// New state bits are ORed into the current state. With no stream buffer attached (+40
 			// is null), badbit (4) is always added.
-			int num = *(int*)((byte*)b + 8) | _State;
+			int num = *(int*)((byte*)self + 8) | _State;
 			int num2;
-			if (*(int*)((byte*)b + 40) == 0)
+			if (*(int*)((byte*)self + 40) == 0)
 			{
 				num2 = (num | 4);
 			}
@@ -1049,23 +1051,23 @@ internal partial class Module
 			{
 				num2 = num;
 			}
-			bqi((std.ios_base*)b, num2, _Except);
+			IosBaseClear((std.ios_base*)self, num2, _Except);
 		}
 	}
 
 	// Method
-	public static unsafe std.u* afk(std.t* b)
+	public static unsafe std.Streambuf* BasicIosRdbuf(std.BasicIos* self)
 	{
-		return (std.u*)(*(int*)((byte*)b + 40));
+		return (std.Streambuf*)(*(int*)((byte*)self + 40));
 	}
 
 	// Method
-	public static unsafe void afl(std.t* b, int _State, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Except)
+	public static unsafe void BasicIosClear(std.BasicIos* self, int _State, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Except)
 	{
 		int num;
 		// Replaces the whole state rather than merging it, again forcing badbit when there is no
 		// stream buffer.
-		if (*(int*)((byte*)b + 40) == 0)
+		if (*(int*)((byte*)self + 40) == 0)
 		{
 			num = (_State | 4);
 		}
@@ -1073,16 +1075,16 @@ internal partial class Module
 		{
 			num = _State;
 		}
-		bqi((std.ios_base*)b, num, _Except);
+		IosBaseClear((std.ios_base*)self, num, _Except);
 	}
 
 	// Method
-	public static unsafe void bqi(std.ios_base* b, int _State, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Reraise)
+	public static unsafe void IosBaseClear(std.ios_base* self, int _State, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Reraise)
 	{
 		// Keeps the eof, fail, bad and hard-fail bits. A bit that is also in the exception mask at
 		// +12 throws, named by the worst one.
-		*(int*)((byte*)b + 8) = _State & 23;
-		int num = *(int*)((byte*)b + 8) & *(int*)((byte*)b + 12);
+		*(int*)((byte*)self + 8) = _State & 23;
+		int num = *(int*)((byte*)self + 8) & *(int*)((byte*)self + 12);
 		if (num != 0)
 		{
 			string message;
@@ -1103,64 +1105,64 @@ internal partial class Module
 	}
 
 	// Method
-	public static unsafe sbyte afm(std.t* b)
+	public static unsafe sbyte BasicIosFill(std.BasicIos* self)
 	{
-		return *(sbyte*)((byte*)b + 48);
+		return *(sbyte*)((byte*)self + 48);
 	}
 
 	// Method
-	public static unsafe void afp(std.u* b)
+	public static unsafe void StreambufLock(std.Streambuf* self)
 	{
-		bqj((std._Mutex*)((byte*)b + 4));
-	}
-
-	// Method
-	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool afu(std.j.sentry* b)
-	{
-		return *(sbyte*)((byte*)b + 4) != 0;
-	}
-
-	// Method
-	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.bs* afy(std.bs* b, std.u* _Sb)
-	{
-		*(sbyte*)b = 0;
-		*(int*)((byte*)b + 4) = (int)((IntPtr)_Sb);
-		return b;
+		MutexLock((std._Mutex*)((byte*)self + 4));
 	}
 
 	// Method
 	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
-	public static unsafe bool afz(std.bs* b)
+	public static unsafe bool OstreamSentryOk(std.Ostream.sentry* self)
 	{
-		return *(sbyte*)b != 0;
+		return *(sbyte*)((byte*)self + 4) != 0;
 	}
 
 	// Method
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.c* tn(std.c* b)
+	public static unsafe std.OstreambufIterator* OstreambufIteratorConstruct(std.OstreambufIterator* self, std.Streambuf* _Sb)
 	{
-		*(int*)((byte*)b + 24) = 15;
-		*(int*)((byte*)b + 20) = 0;
-		*(sbyte*)((byte*)b + 4) = 0;
-		return b;
+		*(sbyte*)self = 0;
+		*(int*)((byte*)self + 4) = (int)((IntPtr)_Sb);
+		return self;
 	}
 
 	// Method
-	public static unsafe std.j* agc(std.t* b)
+	[return: System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)]
+	public static unsafe bool OstreambufIteratorFailed(std.OstreambufIterator* self)
 	{
-		return (std.j*)(*(int*)((byte*)b + 44));
+		return *(sbyte*)self != 0;
 	}
 
 	// Method
-	public static unsafe void agd(std.u* b)
+	[System.Runtime.CompilerServices.SpecialName]
+	public static unsafe std.String* StringConstruct(std.String* self)
 	{
-		bqk((std._Mutex*)((byte*)b + 4));
+		*(int*)((byte*)self + 24) = 15;
+		*(int*)((byte*)self + 20) = 0;
+		*(sbyte*)((byte*)self + 4) = 0;
+		return self;
 	}
 
 	// Method
-	public static unsafe sbyte* agh(std.bt* b, sbyte* _Fmt, sbyte _Spec, int _Flags)
+	public static unsafe std.Ostream* BasicIosTie(std.BasicIos* self)
+	{
+		return (std.Ostream*)(*(int*)((byte*)self + 44));
+	}
+
+	// Method
+	public static unsafe void StreambufUnlock(std.Streambuf* self)
+	{
+		MutexUnlock((std._Mutex*)((byte*)self + 4));
+	}
+
+	// Method
+	public static unsafe sbyte* NumPutFloatFormat(std.NumPut* self, sbyte* _Fmt, sbyte _Spec, int _Flags)
 	{
 		*_Fmt = 37;
 		sbyte* ptr = (sbyte*)((byte*)_Fmt + 1);
@@ -1208,7 +1210,7 @@ internal partial class Module
 	}
 
 	// Method
-	public static unsafe sbyte* agj(std.bt* b, sbyte* _Fmt, sbyte* _Spec, int _Flags)
+	public static unsafe sbyte* NumPutIntFormat(std.NumPut* self, sbyte* _Fmt, sbyte* _Spec, int _Flags)
 	{
 		*_Fmt = 37;
 		sbyte* ptr = (sbyte*)((byte*)_Fmt + 1);
@@ -1260,67 +1262,67 @@ internal partial class Module
 	}
 
 	// Method
-	public static unsafe sbyte agq(std.bu* b)
+	public static unsafe sbyte NumpunctDecimalPoint(std.Numpunct* self)
 	{
-		return *(sbyte*)((byte*)b + 12);
+		return *(sbyte*)((byte*)self + 12);
 	}
 
 	// Method
-	public static unsafe sbyte agr(std.bu* b)
+	public static unsafe sbyte NumpunctThousandsSep(std.Numpunct* self)
 	{
-		return *(sbyte*)((byte*)b + 13);
+		return *(sbyte*)((byte*)self + 13);
 	}
 
 	// Method
-	public static unsafe std.c* ags(std.bu* b, std.c* g)
+	public static unsafe std.String* NumpunctGrouping(std.Numpunct* self, std.String* result)
 	{
-		Module.tn(g, (sbyte*)(*(int*)((byte*)b + 8)));
-		return g;
+		Module.StringConstruct(result, (sbyte*)(*(int*)((byte*)self + 8)));
+		return result;
 	}
 
 	// Method
-	public static unsafe std.c* agt(std.bu* b, std.c* g)
+	public static unsafe std.String* NumpunctFalseName(std.Numpunct* self, std.String* result)
 	{
-		sbyte* name = (sbyte*)(*(int*)((byte*)b + 16));
-		*(int*)((byte*)g + 24) = 15;
-		*(int*)((byte*)g + 20) = 0;
-		*(sbyte*)((byte*)g + 4) = 0;
+		sbyte* name = (sbyte*)(*(int*)((byte*)self + 16));
+		*(int*)((byte*)result + 24) = 15;
+		*(int*)((byte*)result + 20) = 0;
+		*(sbyte*)((byte*)result + 4) = 0;
 		uint num3 = strlen(name);
-		ts(g, name, num3);
-		return g;
+		StringAssign(result, name, num3);
+		return result;
 	}
 
 	// Method
-	public static unsafe std.c* agu(std.bu* b, std.c* g)
+	public static unsafe std.String* NumpunctTrueName(std.Numpunct* self, std.String* result)
 	{
-		sbyte* name = (sbyte*)(*(int*)((byte*)b + 20));
-		*(int*)((byte*)g + 24) = 15;
-		*(int*)((byte*)g + 20) = 0;
-		*(sbyte*)((byte*)g + 4) = 0;
+		sbyte* name = (sbyte*)(*(int*)((byte*)self + 20));
+		*(int*)((byte*)result + 24) = 15;
+		*(int*)((byte*)result + 20) = 0;
+		*(sbyte*)((byte*)result + 4) = 0;
 		uint num3 = strlen(name);
-		ts(g, name, num3);
-		return g;
+		StringAssign(result, name, num3);
+		return result;
 	}
 
 	// Method
-	public static unsafe void ahb(std.bu* b)
+	public static unsafe void NumpunctTidy(std.Numpunct* self)
 	{
-		bqg(*(int*)((byte*)b + 8));
-		bqg(*(int*)((byte*)b + 16));
-		bqg(*(int*)((byte*)b + 20));
+		DeleteArray(*(int*)((byte*)self + 8));
+		DeleteArray(*(int*)((byte*)self + 16));
+		DeleteArray(*(int*)((byte*)self + 20));
 	}
 
 	// Method
-	public static unsafe uint ahg(std.locale.facet** _Ppf)
+	public static unsafe uint NumPutGetcat(std.locale.facet** _Ppf)
 	{
 		// Creates the facet only when the slot exists and is still empty; an existing facet is
-		// left untouched. The 16-byte block is freed if ahi throws.
+		// left untouched. The 16-byte block is freed if NumPutConstruct throws.
 		if (_Ppf != null && *(int*)_Ppf == 0)
 		{
-			std.bt* ptr = (std.bt*)@new(16u);
-			std.bt* ptr2 = ptr;
+			std.NumPut* ptr = (std.NumPut*)@new(16u);
+			std.NumPut* ptr2 = ptr;
 			bool flag = false;
-			std.bt* facet;
+			std.NumPut* facet;
 			try
 			{
 				if (null == ptr)
@@ -1330,7 +1332,7 @@ internal partial class Module
 				}
 				else
 				{
-					facet = ahi(ptr, 0u);
+					facet = NumPutConstruct(ptr, 0u);
 					flag = true;
 				}
 			}
@@ -1348,21 +1350,21 @@ internal partial class Module
 
 	// Method
 	[System.Runtime.CompilerServices.SpecialName]
-	public static unsafe std.bt* ahi(std.bt* b, uint _Refs)
+	public static unsafe std.NumPut* NumPutConstruct(std.NumPut* self, uint _Refs)
 	{
-		*(int*)b = 0;
-		*(uint*)((byte*)b + 4) = _Refs;
-		*(int*)((byte*)b + 8) = 0;
-		*(int*)((byte*)b + 12) = 0;
-		return b;
+		*(int*)self = 0;
+		*(uint*)((byte*)self + 4) = _Refs;
+		*(int*)((byte*)self + 8) = 0;
+		*(int*)((byte*)self + 12) = 0;
+		return self;
 	}
 
 	// Method
-	public static unsafe sbyte* ahl(sbyte* _Ptr, sbyte* __unnamed001, _Cvtvec* __unnamed002)
+	public static unsafe sbyte* MakeLocaleString(sbyte* _Ptr, sbyte* __unnamed001, _Cvtvec* __unnamed002)
 	{
 		// The count includes the terminator, so the copy is null-terminated.
 		uint value = strlen(_Ptr) + 1u;
-		sbyte* ptr = (sbyte*)bqr(value);
+		sbyte* ptr = (sbyte*)NewArray(value);
 		sbyte* ptr2 = ptr;
 		if (0u < value)
 		{
@@ -1380,11 +1382,11 @@ internal partial class Module
 	}
 
 	// Method
-	public static unsafe void aho(Character* b, std.c* filename)
+	public static unsafe void CharacterLoad(Character* self, std.String* filename)
 	{
 		// Releases any heap buffer (capacity 16 or more) and restores the empty short-string
 		// state: capacity 15, length 0, first char 0.
-		std.c* ptr = (std.c*)((byte*)filename + 24);
+		std.String* ptr = (std.String*)((byte*)filename + 24);
 		if (16u <= (uint)(*(int*)ptr))
 		{
 			delete(*(int*)((byte*)filename + 4));
@@ -1395,86 +1397,86 @@ internal partial class Module
 	}
 
 	// Method
-	public static unsafe void ahq(CharacterData* b)
+	public static unsafe void CharacterDataDestruct(CharacterData* self)
 	{
-		CharacterData* ptr = (CharacterData*)((byte*)b + 24);
+		CharacterData* ptr = (CharacterData*)((byte*)self + 24);
 		if (16u <= (uint)(*(int*)ptr))
 		{
-			delete(*(int*)((byte*)b + 4));
+			delete(*(int*)((byte*)self + 4));
 		}
 		*(int*)ptr = 15;
-		*(int*)((byte*)b + 20) = 0;
-		*(sbyte*)((byte*)b + 4) = 0;
+		*(int*)((byte*)self + 20) = 0;
+		*(sbyte*)((byte*)self + 4) = 0;
 	}
 
 	// Method
-	public static unsafe void ahr(CharacterData* b, int amount)
+	public static unsafe void CharacterDataChangeLevel(CharacterData* self, int amount)
 	{
-		*(int*)((byte*)b + 28) = *(int*)((byte*)b + 28) + amount;
-		if (*(int*)((byte*)b + 28) < 1)
+		*(int*)((byte*)self + 28) = *(int*)((byte*)self + 28) + amount;
+		if (*(int*)((byte*)self + 28) < 1)
 		{
-			*(int*)((byte*)b + 28) = 1;
+			*(int*)((byte*)self + 28) = 1;
 		}
 	}
 
 	// Method
-	public static unsafe double* ahs(Color* b)
+	public static unsafe double* ColorRed(Color* self)
 	{
-		return (double*)((byte*)b + 8);
+		return (double*)((byte*)self + 8);
 	}
 
 	// Method
-	public static unsafe double* aht(Color* b)
+	public static unsafe double* ColorGreen(Color* self)
 	{
-		return (double*)((byte*)b + 16);
+		return (double*)((byte*)self + 16);
 	}
 
 	// Method
-	public static unsafe double* ahu(Color* b)
+	public static unsafe double* ColorBlue(Color* self)
 	{
-		return (double*)((byte*)b + 24);
+		return (double*)((byte*)self + 24);
 	}
 
 	// Method
-	public static unsafe double* ahv(Color* b)
+	public static unsafe double* ColorAlpha(Color* self)
 	{
-		return (double*)((byte*)b + 32);
+		return (double*)((byte*)self + 32);
 	}
 
 	// Method
-	public static unsafe void aif(Color* b)
+	public static unsafe void ColorDestruct(Color* self)
 	{
-		boh((Tuple*)b);
+		TupleDestruct((Tuple*)self);
 	}
 
 	// Method
-	public static unsafe void aig(Color* b)
+	public static unsafe void ColorApply(Color* self)
 	{
-		glColor4d(*(double*)((byte*)b + 8), *(double*)((byte*)b + 16), *(double*)((byte*)b + 24), *(double*)((byte*)b + 32));
+		glColor4d(*(double*)((byte*)self + 8), *(double*)((byte*)self + 16), *(double*)((byte*)self + 24), *(double*)((byte*)self + 32));
 	}
 
 	// Method
-	public static unsafe void aik(Effect* b, BattleObjUnit* actingUnit, std.m* affectedTiles)
-	{
-	}
-
-	// Method
-	public static unsafe void ain(MoveEffect* b, BattleObjUnit* actingUnit, std.m* affectedTiles)
+	public static unsafe void EffectApply(Effect* self, BattleObjUnit* actingUnit, std.BattleTileList* affectedTiles)
 	{
 	}
 
 	// Method
-	public static unsafe void aiq(AttackEffect* b, BattleObjUnit* actingUnit, std.m* affectedTiles)
+	public static unsafe void MoveEffectApply(MoveEffect* self, BattleObjUnit* actingUnit, std.BattleTileList* affectedTiles)
 	{
 	}
 
 	// Method
-	public static unsafe void ait(HealEffect* b, BattleObjUnit* actingUnit, std.m* affectedTiles)
+	public static unsafe void AttackEffectApply(AttackEffect* self, BattleObjUnit* actingUnit, std.BattleTileList* affectedTiles)
 	{
 	}
 
 	// Method
-	public static unsafe sbyte aiu(int* _Meta)
+	public static unsafe void HealEffectApply(HealEffect* self, BattleObjUnit* actingUnit, std.BattleTileList* affectedTiles)
+	{
+	}
+
+	// Method
+	public static unsafe sbyte CharToCharType(int* _Meta)
 	{
 		return (sbyte)(*_Meta);
 	}

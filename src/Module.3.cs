@@ -6,26 +6,26 @@ internal unsafe partial class Module
     /// <summary>
     /// The shared texture loader, and the zero conversion state of a stream position.
     /// </summary>
-    public static TextureLoader* rn;
-    public static int pe;
+    public static TextureLoader* SharedTextureLoader;
+    public static int _Stinit;
     /// <summary>
     /// Destroying a node through its allocator only releases the node's own buffer; the node memory
     /// itself is not freed here.
     /// </summary>
-    public static void TreeNodeAllocatorDestroyAt(std.et* allocator, std.eq._Node* _Ptr)
+    public static void TreeNodeAllocatorDestroyAt(std.TreeNodeAllocator* allocator, std.TreeNodeBase._Node* _Ptr)
     {
         TreeNodeDestruct(_Ptr);
     }
-    public static void TreeNodePtrAllocatorDestroyAt(std.eu* allocator, std.eq._Node** _Ptr)
+    public static void TreeNodePtrAllocatorDestroyAt(std.TreeNodePtrAllocator* allocator, std.TreeNodeBase._Node** _Ptr)
     {
     }
     [SpecialName]
-    public static std.em.const_iterator* TreeConstIteratorConstruct(std.em.const_iterator* iterator, std.eq._Node* _Pnode)
+    public static std.Tree.const_iterator* TreeConstIteratorConstruct(std.Tree.const_iterator* iterator, std.TreeNodeBase._Node* _Pnode)
     {
         *(int*)(iterator) = (int)(_Pnode);
         return iterator;
     }
-    public static std.bc.iterator* TileRowBegin(std.bc* row, std.bc.iterator* result)
+    public static std.TileRow.iterator* TileRowBegin(std.TileRow* row, std.TileRow.iterator* result)
     {
         *(int*)(result) = *(int*)((int)(row) + 4);
         return result;
@@ -35,7 +35,7 @@ internal unsafe partial class Module
     /// zeroed first so a zero request leaves an empty row.
     /// </summary>
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool TileRowBuy(std.bc* row, uint _Capacity)
+    public static bool TileRowBuy(std.TileRow* row, uint _Capacity)
     {
         *(int*)((int)(row) + 4) = default(int);
         *(int*)((int)(row) + 8) = default(int);
@@ -45,10 +45,10 @@ internal unsafe partial class Module
             return false;
         }
         // 1073741823 is the largest count whose byte size, count*4, still fits in 32 bits; larger
-        // counts go to bhf before any allocation.
+        // counts go to TileRowXlen before any allocation.
         if (1073741823u < _Capacity)
         {
-            bhf(row);
+            TileRowXlen(row);
         }
         int buffer;
         // Each slot is one 4-byte tile pointer, so a capacity of 10 gives 40 bytes and end of
@@ -60,22 +60,22 @@ internal unsafe partial class Module
         *(int*)((int)(row) + 12) = (int)(byteCount + buffer);
         return true;
     }
-    public static void bhf(std.bc* row)
+    public static void TileRowXlen(std.TileRow* row)
     {
         throw new System.ArgumentException("vector<T> too long");
     }
     [SpecialName]
-    public static std.ev* TileRowValConstruct(std.ev* value, std.ek* _Al)
+    public static std.TileRowVal* TileRowValConstruct(std.TileRowVal* value, std.TileAllocator* _Al)
     {
         return value;
     }
     [SpecialName]
-    public static std.ek* TileAllocatorConstruct(std.ek* allocator)
+    public static std.TileAllocator* TileAllocatorConstruct(std.TileAllocator* allocator)
     {
         return allocator;
     }
     [SpecialName]
-    public static std.ay.iterator* TileGridIteratorConstruct(std.ay.iterator* iterator, std.bc* _Ptr)
+    public static std.TileGrid.iterator* TileGridIteratorConstruct(std.TileGrid.iterator* iterator, std.TileRow* _Ptr)
     {
         *(int*)(iterator) = (int)(_Ptr);
         return iterator;
@@ -83,18 +83,18 @@ internal unsafe partial class Module
     /// <summary>
     /// Grid rows are 16 bytes, so advancing by n moves the raw pointer by n*16.
     /// </summary>
-    public static std.ay.iterator* TileGridIteratorAdvance(std.ay.iterator* iterator, int _Off)
+    public static std.TileGrid.iterator* TileGridIteratorAdvance(std.TileGrid.iterator* iterator, int _Off)
     {
         *(int*)(iterator) = *(int*)(iterator) + _Off * 16;
         return iterator;
     }
     [SpecialName]
-    public static std.bc.iterator* TileRowIteratorConstruct(std.bc.iterator* iterator, SiteTile** _Ptr)
+    public static std.TileRow.iterator* TileRowIteratorConstruct(std.TileRow.iterator* iterator, SiteTile** _Ptr)
     {
         *(int*)(iterator) = (int)(_Ptr);
         return iterator;
     }
-    public static uint TileGridCapacity(std.ay* grid)
+    public static uint TileGridCapacity(std.TileGrid* grid)
     {
         uint first = (uint)*(int*)((int)(grid) + 4);
         int capacity;
@@ -110,37 +110,37 @@ internal unsafe partial class Module
         }
         return (uint)capacity;
     }
-    public static std.bc* TileGridUninitializedFill(std.ay* grid, std.bc* _Ptr, uint _Count, std.bc* _Val)
+    public static std.TileRow* TileGridUninitializedFill(std.TileGrid* grid, std.TileRow* _Ptr, uint _Count, std.TileRow* _Val)
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
-        biw(_Ptr, _Count, _Val, (std.ei*)(grid), category);
+        UninitializedFillTileRowsNonscalar(_Ptr, _Count, _Val, (std.TileRowAllocator*)(grid), category);
         // The returned pointer is one past the filled rows: _Ptr + _Count*16.
-        return (std.bc*)((int)(_Count * 16u) + (int)(_Ptr));
+        return (std.TileRow*)((int)(_Count * 16u) + (int)(_Ptr));
     }
-    public static std.eq._Node** TreeRoot(std.em* tree)
+    public static std.TreeNodeBase._Node** TreeRoot(std.Tree* tree)
     {
-        return (std.eq._Node**)(*(int*)((int)(tree) + 4) + 4);
+        return (std.TreeNodeBase._Node**)(*(int*)((int)(tree) + 4) + 4);
     }
     [SpecialName]
-    public static std.ew* TreePtrBaseConstruct(std.ew* value, std.dn* _Parg, std.ep* _Al)
+    public static std.TreePtrBase* TreePtrBaseConstruct(std.TreePtrBase* value, std.KeyCompare* _Parg, std.TreeAllocator* _Al)
     {
         return value;
     }
-    public static uint TileRowMaxSize(std.bc* row)
+    public static uint TileRowMaxSize(std.TileRow* row)
     {
         return 1073741823u;
     }
     [SpecialName]
-    public static std.ek* TileAllocatorConstruct(std.ek* allocator, std.ek* __unnamed000)
+    public static std.TileAllocator* TileAllocatorConstruct(std.TileAllocator* allocator, std.TileAllocator* __unnamed000)
     {
         return allocator;
     }
-    public static SiteTile** TileAllocatorAllocate(std.ek* allocator, uint _Count)
+    public static SiteTile** TileAllocatorAllocate(std.TileAllocator* allocator, uint _Count)
     {
         return (SiteTile**)@new(_Count << 2);
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool TileGridConstIteratorNotEqual(std.ay.const_iterator* iterator, std.ay.const_iterator* _Right)
+    public static bool TileGridConstIteratorNotEqual(std.TileGrid.const_iterator* iterator, std.TileGrid.const_iterator* _Right)
     {
         int notEqual;
         if ((int)(*(int*)(iterator)) == (int)(*(int*)(_Right)))
@@ -153,104 +153,104 @@ internal unsafe partial class Module
         }
         return notEqual != 0;
     }
-    public static std.bc.iterator* TileRowIteratorAdvance(std.bc.iterator* iterator, int _Off)
+    public static std.TileRow.iterator* TileRowIteratorAdvance(std.TileRow.iterator* iterator, int _Off)
     {
         *(int*)(iterator) = *(int*)(iterator) + (_Off << 2);
         return iterator;
     }
-    public static int TileRowConstIteratorDifference(std.bc.const_iterator* iterator, std.bc.const_iterator* _Right)
+    public static int TileRowConstIteratorDifference(std.TileRow.const_iterator* iterator, std.TileRow.const_iterator* _Right)
     {
         // Dividing the byte gap by 4 turns it into a count of tile pointers.
         return (*(int*)(iterator) - (int)(*(int*)(_Right)) >> 2);
     }
-    public static sbyte* TreeNodeColor(std.eq._Node* _Pnode)
+    public static sbyte* TreeNodeColor(std.TreeNodeBase._Node* _Pnode)
     {
         return (sbyte*)((int)(_Pnode) + 44);
     }
     [SpecialName]
-    public static std.eq* TreeNodeBaseConstruct(std.eq* value, std.dn* _Parg, std.ep* _Al)
+    public static std.TreeNodeBase* TreeNodeBaseConstruct(std.TreeNodeBase* value, std.KeyCompare* _Parg, std.TreeAllocator* _Al)
     {
         return value;
     }
     /// <summary>
     /// Each tree node takes 48 bytes, so n nodes need n*48 bytes.
     /// </summary>
-    public static std.eq._Node* TreeNodeAllocatorAllocate(std.et* allocator, uint _Count)
+    public static std.TreeNodeBase._Node* TreeNodeAllocatorAllocate(std.TreeNodeAllocator* allocator, uint _Count)
     {
-        return (std.eq._Node*)@new(_Count * 48u);
+        return (std.TreeNodeBase._Node*)@new(_Count * 48u);
     }
-    public static void TreeNodePtrAllocatorConstructAt(std.eu* allocator, std.eq._Node** _Ptr, std.eq._Node** _Val)
+    public static void TreeNodePtrAllocatorConstructAt(std.TreeNodePtrAllocator* allocator, std.TreeNodeBase._Node** _Ptr, std.TreeNodeBase._Node** _Val)
     {
         if (_Ptr != null)
         {
             *_Ptr = *_Val;
         }
     }
-    public static std.bc.const_iterator* TileRowEnd(std.bc* row, std.bc.const_iterator* result)
+    public static std.TileRow.const_iterator* TileRowEnd(std.TileRow* row, std.TileRow.const_iterator* result)
     {
         *(int*)(result) = *(int*)((int)(row) + 8);
         return result;
     }
-    public static uint TileAllocatorMaxSize(std.ek* allocator)
+    public static uint TileAllocatorMaxSize(std.TileAllocator* allocator)
     {
         return 1073741823u;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool TileGridConstIteratorEqual(std.ay.const_iterator* iterator, std.ay.const_iterator* _Right)
+    public static bool TileGridConstIteratorEqual(std.TileGrid.const_iterator* iterator, std.TileGrid.const_iterator* _Right)
     {
         return (int)(*(int*)(iterator)) == (int)(*(int*)(_Right));
     }
     [SpecialName]
-    public static std.ex* TreeValBaseConstruct(std.ex* value, std.dn _Parg)
+    public static std.TreeValBase* TreeValBaseConstruct(std.TreeValBase* value, std.KeyCompare _Parg)
     {
         return value;
     }
-    public static void UninitializedFillTiles(SiteTile** _First, uint _Count, SiteTile** _Val, std.ek* _Al)
+    public static void UninitializedFillTiles(SiteTile** _First, uint _Count, SiteTile** _Val, std.TileAllocator* _Al)
     {
         std._Scalar_ptr_iterator_tag category = default(std._Scalar_ptr_iterator_tag);
         UninitializedFillTilesScalar(_First, _Count, _Val, _Al, category);
     }
-    public static std.bc* CopyTileRows(std.bc* _First, std.bc* _Last, std.bc* _Dest)
+    public static std.TileRow* CopyTileRows(std.TileRow* _First, std.TileRow* _Last, std.TileRow* _Dest)
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
         return CopyTileRowsNonscalar(_First, _Last, _Dest, category);
     }
-    public static std.bc* TileGridUninitializedCopy(std.ay* grid, std.bc* _First, std.bc* _Last, std.bc* _Ptr)
+    public static std.TileRow* TileGridUninitializedCopy(std.TileGrid* grid, std.TileRow* _First, std.TileRow* _Last, std.TileRow* _Ptr)
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
-        return bjb(_First, _Last, _Ptr, (std.ei*)(grid), category);
+        return UninitializedCopyTileRowsNonscalar(_First, _Last, _Ptr, (std.TileRowAllocator*)(grid), category);
     }
     /// <summary>
     /// Each 16-byte row is assigned through TileRowAssign so its tile buffer is deep-copied and not
     /// shared.
     /// </summary>
-    public static void FillTileRows(std.bc* _First, std.bc* _Last, std.bc* _Val)
+    public static void FillTileRows(std.TileRow* _First, std.TileRow* _Last, std.TileRow* _Val)
     {
         if ((int)(_First) != (int)(_Last))
         {
             do
             {
                 TileRowAssign(_First, _Val);
-                _First = (std.bc*)((int)(_First) + 16);
+                _First = (std.TileRow*)((int)(_First) + 16);
             } while ((int)(_First) != (int)_Last);
         }
     }
-    public static std.bc* CopyTileRowsBackward(std.bc* _First, std.bc* _Last, std.bc* _Dest)
+    public static std.TileRow* CopyTileRowsBackward(std.TileRow* _First, std.TileRow* _Last, std.TileRow* _Dest)
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
         return CopyTileRowsBackwardNonscalar(_First, _Last, _Dest, category);
     }
-    public static void DestroyTreeNode(std.eq._Node* _Ptr)
+    public static void DestroyTreeNode(std.TreeNodeBase._Node* _Ptr)
     {
         TreeNodeDestruct(_Ptr);
     }
-    public static void DestroyTreeNodePtr(std.eq._Node** _Ptr)
+    public static void DestroyTreeNodePtr(std.TreeNodeBase._Node** _Ptr)
     {
     }
-    public static SiteTile** TileRowUninitializedCopy(std.bc* row, SiteTile** _First, SiteTile** _Last, SiteTile** _Ptr)
+    public static SiteTile** TileRowUninitializedCopy(std.TileRow* row, SiteTile** _First, SiteTile** _Last, SiteTile** _Ptr)
     {
         std._Scalar_ptr_iterator_tag category = default(std._Scalar_ptr_iterator_tag);
-        return UninitializedCopyTilesScalar(_First, _Last, _Ptr, (std.ek*)(row), category);
+        return UninitializedCopyTilesScalar(_First, _Last, _Ptr, (std.TileAllocator*)(row), category);
     }
     public static void FillTiles(SiteTile** _First, SiteTile** _Last, SiteTile** _Val)
     {
@@ -268,34 +268,34 @@ internal unsafe partial class Module
         std._Scalar_ptr_iterator_tag category = default(std._Scalar_ptr_iterator_tag);
         return CopyTilesBackwardScalar(_First, _Last, _Dest, category);
     }
-    public static void UninitializedFillTileRows(std.bc* _First, uint _Count, std.bc* _Val, std.ei* _Al)
+    public static void UninitializedFillTileRows(std.TileRow* _First, uint _Count, std.TileRow* _Val, std.TileRowAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
-        biw(_First, _Count, _Val, _Al, category);
+        UninitializedFillTileRowsNonscalar(_First, _Count, _Val, _Al, category);
     }
     [SpecialName]
-    public static std.eu* TreeNodePtrAllocatorCopyConstruct(std.eu* allocator, std.ep* __unnamed000)
+    public static std.TreeNodePtrAllocator* TreeNodePtrAllocatorCopyConstruct(std.TreeNodePtrAllocator* allocator, std.TreeAllocator* __unnamed000)
     {
         return allocator;
     }
-    public static SiteTile** TileRowUninitializedCopyRange(std.bc* row, std.bc.const_iterator _First, std.bc.const_iterator _Last, SiteTile** _Ptr)
+    public static SiteTile** TileRowUninitializedCopyRange(std.TileRow* row, std.TileRow.const_iterator _First, std.TileRow.const_iterator _Last, SiteTile** _Ptr)
     {
-        return UninitializedCopyTileRange(_First, _Last, _Ptr, (std.ek*)(row));
+        return UninitializedCopyTileRange(_First, _Last, _Ptr, (std.TileAllocator*)(row));
     }
     public static SiteTile** AllocateTiles(uint _Count, SiteTile** __unnamed001)
     {
         return (SiteTile**)@new(_Count << 2);
     }
     [SpecialName]
-    public static std.et* TreeNodeAllocatorCopyConstruct(std.et* allocator, std.ep* __unnamed000)
+    public static std.TreeNodeAllocator* TreeNodeAllocatorCopyConstruct(std.TreeNodeAllocator* allocator, std.TreeAllocator* __unnamed000)
     {
         return allocator;
     }
-    public static std.eq._Node* AllocateTreeNodes(uint _Count, std.eq._Node* __unnamed001)
+    public static std.TreeNodeBase._Node* AllocateTreeNodes(uint _Count, std.TreeNodeBase._Node* __unnamed001)
     {
-        return (std.eq._Node*)@new(_Count * 48u);
+        return (std.TreeNodeBase._Node*)@new(_Count * 48u);
     }
-    public static void ConstructTreeNodePtr(std.eq._Node** _Ptr, std.eq._Node** _Val)
+    public static void ConstructTreeNodePtr(std.TreeNodeBase._Node** _Ptr, std.TreeNodeBase._Node** _Val)
     {
         if (_Ptr != null)
         {
@@ -306,7 +306,7 @@ internal unsafe partial class Module
     /// Bit 0 of flags chooses whether node memory is freed after destruction; without it only the
     /// contents are torn down.
     /// </summary>
-    public static void* TreeNodeDeletingDestruct(std.eq._Node* node, uint flags)
+    public static void* TreeNodeDeletingDestruct(std.TreeNodeBase._Node* node, uint flags)
     {
         TreeNodeDestruct(node);
         if ((flags & 1u) != 0u)
@@ -320,10 +320,10 @@ internal unsafe partial class Module
     /// a heap buffer at key+4, otherwise it is stored inline. Afterwards the string is reset to
     /// empty inline form: reserved 15, length 0, first char 0.
     /// </summary>
-    public static void TreeNodeDestruct(std.eq._Node* node)
+    public static void TreeNodeDestruct(std.TreeNodeBase._Node* node)
     {
-        std.eq._Node* key = (std.eq._Node*)((int)(node) + 12);
-        std.eq._Node* reserved = (std.eq._Node*)((int)(key) + 24);
+        std.TreeNodeBase._Node* key = (std.TreeNodeBase._Node*)((int)(node) + 12);
+        std.TreeNodeBase._Node* reserved = (std.TreeNodeBase._Node*)((int)(key) + 24);
         if (16u <= (uint)*(int*)(reserved))
         {
             delete((void*)(*(int*)((int)(key) + 4)));
@@ -352,7 +352,7 @@ internal unsafe partial class Module
     /// Assigning a row to itself is skipped because the copy paths below would read from storage
     /// they are overwriting or freeing.
     /// </summary>
-    public static std.bc* TileRowAssign(std.bc* row, std.bc* _Right)
+    public static std.TileRow* TileRowAssign(std.TileRow* row, std.TileRow* _Right)
     {
         if ((int)(row) != (int)(_Right))
         {
@@ -410,10 +410,10 @@ internal unsafe partial class Module
                 // taken from that copy's return.
                 if ((uint)rightCount <= (uint)capacity)
                 {
-                    SiteTile** rightMid = (SiteTile**)((int)(rightFirst) + (int)(wx(row) * 4u));
+                    SiteTile** rightMid = (SiteTile**)((int)(rightFirst) + (int)(TileRowSize(row) * 4u));
                     CopyTilesScalar(rightFirst, rightMid, first, default(std._Scalar_ptr_iterator_tag));
                     SiteTile** last = (SiteTile**)(*(int*)((int)(row) + 8));
-                    *(int*)((int)(row) + 8) = (int)(UninitializedCopyTilesScalar(rightMid, rightLast, last, (std.ek*)(row), default(std._Scalar_ptr_iterator_tag)));
+                    *(int*)((int)(row) + 8) = (int)(UninitializedCopyTilesScalar(rightMid, rightLast, last, (std.TileAllocator*)(row), default(std._Scalar_ptr_iterator_tag)));
                 }
                 else
                 {
@@ -425,17 +425,17 @@ internal unsafe partial class Module
                     }
                     // TileRowBuy returns false only for a zero count, which cannot happen here
                     // since the empty case returned earlier.
-                    if (TileRowBuy(row, wx(_Right)))
+                    if (TileRowBuy(row, TileRowSize(_Right)))
                     {
                         SiteTile** newFirst = (SiteTile**)(*(int*)((int)(row) + 4));
-                        *(int*)((int)(row) + 8) = (int)(UninitializedCopyTilesScalar(rightFirst, rightLast, newFirst, (std.ek*)(row), default(std._Scalar_ptr_iterator_tag)));
+                        *(int*)((int)(row) + 8) = (int)(UninitializedCopyTilesScalar(rightFirst, rightLast, newFirst, (std.TileAllocator*)(row), default(std._Scalar_ptr_iterator_tag)));
                     }
                 }
             }
         }
         return row;
     }
-    public static void TileRowTidy(std.bc* row)
+    public static void TileRowTidy(std.TileRow* row)
     {
         uint first = (uint)*(int*)((int)(row) + 4);
         if (first != 0u)
@@ -446,7 +446,7 @@ internal unsafe partial class Module
         *(int*)((int)(row) + 8) = default(int);
         *(int*)((int)(row) + 12) = default(int);
     }
-    public static void UninitializedFillTilesScalar(SiteTile** _First, uint _Count, SiteTile** _Val, std.ek* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static void UninitializedFillTilesScalar(SiteTile** _First, uint _Count, SiteTile** _Val, std.TileAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
         uint remaining;
         SiteTile** current = _First;
@@ -461,44 +461,44 @@ internal unsafe partial class Module
             } while (remaining > 0u);
         }
     }
-    public static std.bc* CopyTileRowsNonscalar(std.bc* _First, std.bc* _Last, std.bc* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
+    public static std.TileRow* CopyTileRowsNonscalar(std.TileRow* _First, std.TileRow* _Last, std.TileRow* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
     {
         if ((int)(_First) != (int)(_Last))
         {
             do
             {
                 TileRowAssign(_Dest, _First);
-                _Dest = (std.bc*)((int)(_Dest) + 16);
-                _First = (std.bc*)((int)(_First) + 16);
+                _Dest = (std.TileRow*)((int)(_Dest) + 16);
+                _First = (std.TileRow*)((int)(_First) + 16);
             } while ((int)(_First) != (int)_Last);
         }
         return _Dest;
     }
-    public static std.bc* UninitializedCopyTileRows(std.bc* _First, std.bc* _Last, std.bc* _Dest, std.ei* _Al)
+    public static std.TileRow* UninitializedCopyTileRows(std.TileRow* _First, std.TileRow* _Last, std.TileRow* _Dest, std.TileRowAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
-        return bjb(_First, _Last, _Dest, _Al, category);
+        return UninitializedCopyTileRowsNonscalar(_First, _Last, _Dest, _Al, category);
     }
     /// <summary>
     /// Builds _Count rows at _First, each a copy of _Val with its own tile buffer.
     /// </summary>
-    public static void biw(std.bc* _First, uint _Count, std.bc* _Val, std.ei* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+    public static void UninitializedFillTileRowsNonscalar(std.TileRow* _First, uint _Count, std.TileRow* _Val, std.TileRowAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
     {
         for (uint remaining = _Count; remaining > 0u; remaining = remaining - 1u)
         {
             ConstructTileRow(_First, _Val);
-            _First = (std.bc*)((int)(_First) + 16);
+            _First = (std.TileRow*)((int)(_First) + 16);
         }
     }
     /// <summary>
     /// Builds a copy of each row of [_First, _Last) at _Dest and returns one past the last built.
     /// </summary>
-    public static std.bc* bjb(std.bc* _First, std.bc* _Last, std.bc* _Dest, std.ei* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+    public static std.TileRow* UninitializedCopyTileRowsNonscalar(std.TileRow* _First, std.TileRow* _Last, std.TileRow* _Dest, std.TileRowAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
     {
-        for (; (int)(_First) != (int)(_Last); _First = (std.bc*)((int)(_First) + 16))
+        for (; (int)(_First) != (int)(_Last); _First = (std.TileRow*)((int)(_First) + 16))
         {
             ConstructTileRow(_Dest, _First);
-            _Dest = (std.bc*)((int)(_Dest) + 16);
+            _Dest = (std.TileRow*)((int)(_Dest) + 16);
         }
         return _Dest;
     }
@@ -506,20 +506,20 @@ internal unsafe partial class Module
     /// Walking from the end lets overlapping ranges move toward higher addresses without
     /// overwriting source rows before they are read.
     /// </summary>
-    public static std.bc* CopyTileRowsBackwardNonscalar(std.bc* _First, std.bc* _Last, std.bc* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
+    public static std.TileRow* CopyTileRowsBackwardNonscalar(std.TileRow* _First, std.TileRow* _Last, std.TileRow* _Dest, std._Nonscalar_ptr_iterator_tag __unnamed003)
     {
         if ((int)(_First) != (int)(_Last))
         {
             do
             {
-                _Last = (std.bc*)((int)(_Last) - 16);
-                _Dest = (std.bc*)((int)(_Dest) - 16);
+                _Last = (std.TileRow*)((int)(_Last) - 16);
+                _Dest = (std.TileRow*)((int)(_Dest) - 16);
                 TileRowAssign(_Dest, _Last);
             } while ((int)(_Last) != (int)_First);
         }
         return _Dest;
     }
-    public static SiteTile** UninitializedCopyTiles(SiteTile** _First, SiteTile** _Last, SiteTile** _Dest, std.ek* _Al)
+    public static SiteTile** UninitializedCopyTiles(SiteTile** _First, SiteTile** _Last, SiteTile** _Dest, std.TileAllocator* _Al)
     {
         std._Scalar_ptr_iterator_tag category = default(std._Scalar_ptr_iterator_tag);
         return UninitializedCopyTilesScalar(_First, _Last, _Dest, _Al, category);
@@ -534,16 +534,16 @@ internal unsafe partial class Module
         uint byteCount = (uint)(((int)_Last - (int)_First >> 2) * 4);
         return (SiteTile**)(memmove((byte*)_Dest - byteCount, _First, byteCount));
     }
-    public static SiteTile** UninitializedCopyTileRange(std.bc.const_iterator _First, std.bc.const_iterator _Last, SiteTile** _Dest, std.ek* _Al)
+    public static SiteTile** UninitializedCopyTileRange(std.TileRow.const_iterator _First, std.TileRow.const_iterator _Last, SiteTile** _Dest, std.TileAllocator* _Al)
     {
         std._Nonscalar_ptr_iterator_tag category = default(std._Nonscalar_ptr_iterator_tag);
-        return bje(_First, _Last, _Dest, _Al, category);
+        return UninitializedCopyTileRangeNonscalar(_First, _Last, _Dest, _Al, category);
     }
-    public static SiteTile** bje(std.bc.const_iterator _First, std.bc.const_iterator _Last, SiteTile** _Dest, std.ek* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
+    public static SiteTile** UninitializedCopyTileRangeNonscalar(std.TileRow.const_iterator _First, std.TileRow.const_iterator _Last, SiteTile** _Dest, std.TileAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
     {
         for (; TileRowConstIteratorNotEqual(&_First, &_Last); TileRowConstIteratorIncrement(&_First))
         {
-            *(int*)(_Dest) = *(int*)(yu(&_First));
+            *(int*)(_Dest) = *(int*)(TileRowConstIteratorValue(&_First));
             _Dest = (SiteTile**)((int)(_Dest) + 4);
         }
         return _Dest;
@@ -553,7 +553,7 @@ internal unsafe partial class Module
         std._Scalar_ptr_iterator_tag category = default(std._Scalar_ptr_iterator_tag);
         return CopyTilesScalar(_First, _Last, _Dest, category);
     }
-    public static void TileRowAllocatorConstructAt(std.ei* allocator, std.bc* _Ptr, std.bc* _Val)
+    public static void TileRowAllocatorConstructAt(std.TileRowAllocator* allocator, std.TileRow* _Ptr, std.TileRow* _Val)
     {
         ConstructTileRow(_Ptr, _Val);
     }
@@ -574,12 +574,12 @@ internal unsafe partial class Module
     /// Returns one past the last written slot; memmove gives the start and the byte count is added
     /// on.
     /// </summary>
-    public static SiteTile** UninitializedCopyTilesScalar(SiteTile** _First, SiteTile** _Last, SiteTile** _Dest, std.ek* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
+    public static SiteTile** UninitializedCopyTilesScalar(SiteTile** _First, SiteTile** _Last, SiteTile** _Dest, std.TileAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
     {
         uint byteCount = (uint)(((int)_Last - (int)_First >> 2) * 4);
         return (SiteTile**)((byte*)memmove(_Dest, _First, byteCount) + byteCount);
     }
-    public static std._Nonscalar_ptr_iterator_tag TileRangeCategory(std.bc.const_iterator* __unnamed000, SiteTile*** __unnamed001)
+    public static std._Nonscalar_ptr_iterator_tag TileRangeCategory(std.TileRow.const_iterator* __unnamed000, SiteTile*** __unnamed001)
     {
         return default(std._Nonscalar_ptr_iterator_tag);
     }
@@ -589,18 +589,18 @@ internal unsafe partial class Module
         return (SiteTile**)((byte*)memmove(_Dest, _First, byteCount) + byteCount);
     }
     /// <summary>
-    /// If bfr throws, the finally block runs the matching placement delete on the same memory; a
-    /// null _Ptr counts as constructed.
+    /// If TileRowConstruct throws, the finally block runs the matching placement delete on the same
+    /// memory; a null _Ptr counts as constructed.
     /// </summary>
-    public static void ConstructTileRow(std.bc* _Ptr, std.bc* _Val)
+    public static void ConstructTileRow(std.TileRow* _Ptr, std.TileRow* _Val)
     {
-        std.bc* memory = _Ptr;
+        std.TileRow* memory = _Ptr;
         bool constructed = false;
         try
         {
             if (_Ptr != null)
             {
-                bfr(_Ptr, _Val);
+                TileRowConstruct(_Ptr, _Val);
             }
             constructed = true;
         }
@@ -615,33 +615,33 @@ internal unsafe partial class Module
     /// <summary>
     /// Copy constructor: buys room for _Right's tiles and copies the pointers into it.
     /// </summary>
-    public static std.bc* bfr(std.bc* row, std.bc* _Right)
+    public static std.TileRow* TileRowConstruct(std.TileRow* row, std.TileRow* _Right)
     {
-        if (TileRowBuy(row, wx(_Right)))
+        if (TileRowBuy(row, TileRowSize(_Right)))
         {
-            std.bc.const_iterator first;
-            std.bc.const_iterator last;
-            *(int*)((int)(row) + 8) = (int)(TileRowUninitializedCopyRange(row, *yh(_Right, &first), *TileRowEnd(_Right, &last), (SiteTile**)(*(int*)((int)(row) + 4))));
+            std.TileRow.const_iterator first;
+            std.TileRow.const_iterator last;
+            *(int*)((int)(row) + 8) = (int)(TileRowUninitializedCopyRange(row, *TileRowBegin(_Right, &first), *TileRowEnd(_Right, &last), (SiteTile**)(*(int*)((int)(row) + 4))));
         }
         return row;
     }
-    public static void TileAllocatorConstructAt(std.ek* allocator, SiteTile** _Ptr, SiteTile** _Val)
+    public static void TileAllocatorConstructAt(std.TileAllocator* allocator, SiteTile** _Ptr, SiteTile** _Val)
     {
         if (_Ptr != null)
         {
             *_Ptr = *_Val;
         }
     }
-    public static void TileAllocatorDestroyAt(std.ek* allocator, SiteTile** _Ptr)
+    public static void TileAllocatorDestroyAt(std.TileAllocator* allocator, SiteTile** _Ptr)
     {
     }
-    public static std.bc.const_iterator* TileRowConstIteratorIncrement(std.bc.const_iterator* iterator)
+    public static std.TileRow.const_iterator* TileRowConstIteratorIncrement(std.TileRow.const_iterator* iterator)
     {
         *(int*)(iterator) = *(int*)(iterator) + 4;
         return iterator;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool TileRowConstIteratorNotEqual(std.bc.const_iterator* iterator, std.bc.const_iterator* _Right)
+    public static bool TileRowConstIteratorNotEqual(std.TileRow.const_iterator* iterator, std.TileRow.const_iterator* _Right)
     {
         int notEqual;
         if ((int)(*(int*)(iterator)) == (int)(*(int*)(_Right)))
@@ -655,7 +655,7 @@ internal unsafe partial class Module
         return notEqual != 0;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool TileRowConstIteratorEqual(std.bc.const_iterator* iterator, std.bc.const_iterator* _Right)
+    public static bool TileRowConstIteratorEqual(std.TileRow.const_iterator* iterator, std.TileRow.const_iterator* _Right)
     {
         return (int)(*(int*)(iterator)) == (int)(*(int*)(_Right));
     }
@@ -687,40 +687,40 @@ internal unsafe partial class Module
     {
     }
     /// <summary>
-    /// Every targeter returns an empty list: ua gives the list head node stored at +4, and the size
-    /// at +8 is set to 0.
+    /// Every targeter returns an empty list: BattleTileListBuyNode gives the list head node stored
+    /// at +4, and the size at +8 is set to 0.
     /// </summary>
-    public static std.m* TargeterGetTargets(Targeter* targeter, std.m* result, BattleTile* position, BattleData* battleData)
+    public static std.BattleTileList* TargeterGetTargets(Targeter* targeter, std.BattleTileList* result, BattleTile* position, BattleData* battleData)
     {
-        *(int*)((int)(result) + 4) = (int)(ua(result));
+        *(int*)((int)(result) + 4) = (int)(BattleTileListBuyNode(result));
         *(int*)((int)(result) + 8) = default(int);
         return result;
     }
-    public static std.m* MoveTargeterGetTargets(MoveTargeter* targeter, std.m* result, BattleTile* position, BattleData* battleData)
+    public static std.BattleTileList* MoveTargeterGetTargets(MoveTargeter* targeter, std.BattleTileList* result, BattleTile* position, BattleData* battleData)
     {
-        *(int*)((int)(result) + 4) = (int)(ua(result));
+        *(int*)((int)(result) + 4) = (int)(BattleTileListBuyNode(result));
         *(int*)((int)(result) + 8) = default(int);
         return result;
     }
-    public static std.m* BlastTargeterGetTargets(BlastTargeter* targeter, std.m* result, BattleTile* position, BattleData* battleData)
+    public static std.BattleTileList* BlastTargeterGetTargets(BlastTargeter* targeter, std.BattleTileList* result, BattleTile* position, BattleData* battleData)
     {
-        *(int*)((int)(result) + 4) = (int)(ua(result));
+        *(int*)((int)(result) + 4) = (int)(BattleTileListBuyNode(result));
         *(int*)((int)(result) + 8) = default(int);
         return result;
     }
-    public static std.m* AllUnitTargeterGetTargets(AllUnitTargeter* targeter, std.m* result, BattleTile* position, BattleData* battleData)
+    public static std.BattleTileList* AllUnitTargeterGetTargets(AllUnitTargeter* targeter, std.BattleTileList* result, BattleTile* position, BattleData* battleData)
     {
-        *(int*)((int)(result) + 4) = (int)(ua(result));
+        *(int*)((int)(result) + 4) = (int)(BattleTileListBuyNode(result));
         *(int*)((int)(result) + 8) = default(int);
         return result;
     }
     /// <summary>
-    /// An empty list is a head node from ua plus a count of 0.
+    /// An empty list is a head node from BattleTileListBuyNode plus a count of 0.
     /// </summary>
     [SpecialName]
-    public static std.m* ListConstruct(std.m* list)
+    public static std.BattleTileList* ListConstruct(std.BattleTileList* list)
     {
-        *(int*)((int)(list) + 4) = (int)(ua(list));
+        *(int*)((int)(list) + 4) = (int)(BattleTileListBuyNode(list));
         *(int*)((int)(list) + 8) = default(int);
         return list;
     }
@@ -761,16 +761,16 @@ internal unsafe partial class Module
     /// <summary>
     /// The pixels stay the caller's and no GL name is made, so a texture frees nothing.
     /// </summary>
-    public static void bkg(Texture* texture)
+    public static void TextureDestruct(Texture* texture)
     {
     }
     /// <summary>
-    /// Same flag rule: bkg cleans up the texture, and bit 0 decides whether the Texture block
-    /// itself is deleted.
+    /// Same flag rule: TextureDestruct cleans up the texture, and bit 0 decides whether the Texture
+    /// block itself is deleted.
     /// </summary>
     public static void* TextureDeletingDestruct(Texture* texture, uint flags)
     {
-        bkg(texture);
+        TextureDestruct(texture);
         if ((flags & 1u) != 0u)
         {
             delete(texture);
@@ -778,12 +778,12 @@ internal unsafe partial class Module
         return texture;
     }
     /// <summary>
-    /// Lazily creates the one shared loader in rn. A failed 12-byte allocation stores null, so the
-    /// next call tries again.
+    /// Lazily creates the one shared loader in SharedTextureLoader. A failed 12-byte allocation
+    /// stores null, so the next call tries again.
     /// </summary>
     public static TextureLoader* TextureLoaderInstance()
     {
-        if (rn == null)
+        if (SharedTextureLoader == null)
         {
             TextureLoader* memory = (TextureLoader*)@new(12u);
             bool constructed = false;
@@ -792,7 +792,7 @@ internal unsafe partial class Module
             {
                 if (memory != null)
                 {
-                    loader = bkj(memory);
+                    loader = TextureLoaderConstruct(memory);
                 }
                 else
                 {
@@ -802,24 +802,24 @@ internal unsafe partial class Module
             }
             finally
             {
-                // Runs only if bkj throws; the raw memory is freed so a failed construction leaks
-                // nothing and rn stays unset.
+                // Runs only if TextureLoaderConstruct throws; the raw memory is freed so a failed
+                // construction leaks nothing and SharedTextureLoader stays unset.
                 if (!constructed)
                 {
                     delete(memory);
                 }
             }
-            rn = loader;
+            SharedTextureLoader = loader;
         }
-        return rn;
+        return SharedTextureLoader;
     }
     /// <summary>
     /// An empty map: a black nil head node whose three links point at itself, and a size of 0.
     /// </summary>
     [SpecialName]
-    public static TextureLoader* bkj(TextureLoader* loader)
+    public static TextureLoader* TextureLoaderConstruct(TextureLoader* loader)
     {
-        std.fk._Node* head = AllocateNodes((std.fn*)(loader), 1u);
+        std.MapNodeBase._Node* head = AllocateNodes((std.MapNodeAllocator*)(loader), 1u);
         *(int*)(head) = (int)(head);
         *(int*)((int)(head) + 4) = (int)(head);
         *(int*)((int)(head) + 8) = (int)(head);
@@ -829,30 +829,31 @@ internal unsafe partial class Module
         *(int*)((int)(loader) + 8) = default(int);
         return loader;
     }
-    public static void bkl(TextureLoader* loader)
+    public static void TextureLoaderDestruct(TextureLoader* loader)
     {
-        MapErase((std.fb*)(loader), (std.fk._Node*)(*(int*)(MapRoot((std.fb*)(loader)))));
+        MapErase((std.Map*)(loader), (std.MapNodeBase._Node*)(*(int*)(MapRoot((std.Map*)(loader)))));
         delete((void*)(*(int*)((int)(loader) + 4)));
     }
     /// <summary>
-    /// rn is cleared here, so calling Instance after Release makes a fresh loader.
+    /// SharedTextureLoader is cleared here, so calling Instance after Release makes a fresh loader.
     /// </summary>
     public static void TextureLoaderRelease()
     {
-        if (rn != null)
+        if (SharedTextureLoader != null)
         {
-            TextureLoader* loader = rn;
-            bkl(rn);
+            TextureLoader* loader = SharedTextureLoader;
+            TextureLoaderDestruct(SharedTextureLoader);
             delete(loader);
-            rn = null;
+            SharedTextureLoader = null;
         }
     }
     /// <summary>
-    /// Bit 0 of flags decides whether the loader memory is deleted after bkl tears it down.
+    /// Bit 0 of flags decides whether the loader memory is deleted after TextureLoaderDestruct
+    /// tears it down.
     /// </summary>
     public static void* TextureLoaderDeletingDestruct(TextureLoader* loader, uint flags)
     {
-        bkl(loader);
+        TextureLoaderDestruct(loader);
         if ((flags & 1u) != 0u)
         {
             delete(loader);
@@ -994,33 +995,33 @@ internal unsafe partial class Module
     }
     /// <summary>
     /// The virtual base sits 100 bytes into the stream object and is torn down there first with
-    /// blm, then with axa.
+    /// FileStreamDestruct, then with BasicIosDestruct.
     /// </summary>
-    public static void FileStreamVbaseDestruct(std.fh* stream)
+    public static void FileStreamVbaseDestruct(std.FileStream* stream)
     {
-        std.fh* baseStream = (std.fh*)((int)(stream) + 100);
-        blm(baseStream);
-        axa((std.t*)(baseStream));
+        std.FileStream* baseStream = (std.FileStream*)((int)(stream) + 100);
+        FileStreamDestruct(baseStream);
+        BasicIosDestruct((std.BasicIos*)(baseStream));
     }
     /// <summary>
     /// The map's head node pointer is at +4, and begin is the head's left link, the leftmost node.
     /// </summary>
-    public static std.fb.iterator* MapBegin(std.fb* map, std.fb.iterator* result)
+    public static std.Map.iterator* MapBegin(std.Map* map, std.Map.iterator* result)
     {
         *(int*)(result) = (int)(*(int*)(MapLeftmost(map)));
         return result;
     }
-    public static std.fj* MapIteratorValue(std.fb.iterator* iterator)
+    public static std.MapValue* MapIteratorValue(std.Map.iterator* iterator)
     {
-        return (std.fj*)(*(int*)(iterator) + 12);
+        return (std.MapValue*)(*(int*)(iterator) + 12);
     }
-    public static std.fb.iterator* MapIteratorIncrement(std.fb.iterator* iterator)
+    public static std.Map.iterator* MapIteratorIncrement(std.Map.iterator* iterator)
     {
-        bnc((std.fb.const_iterator*)(iterator));
+        MapConstIteratorNext((std.Map.const_iterator*)(iterator));
         return iterator;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool MapConstIteratorNotEqual(std.fb.const_iterator* iterator, std.fb.const_iterator* _Right)
+    public static bool MapConstIteratorNotEqual(std.Map.const_iterator* iterator, std.Map.const_iterator* _Right)
     {
         int notEqual;
         if ((int)(*(int*)(iterator)) == (int)(*(int*)(_Right)))
@@ -1037,7 +1038,7 @@ internal unsafe partial class Module
     /// The file offset is the 64-bit position at +8, truncated to 32 bits, plus the int offset at
     /// 0; positions beyond 2 GB do not round-trip.
     /// </summary>
-    public static int StreamPosToOffset(std.s* pos)
+    public static int StreamPosToOffset(std.StreamPos* pos)
     {
         return (int)((int)(*(long*)((int)(pos) + 8))) + *(int*)(pos);
     }
@@ -1045,9 +1046,9 @@ internal unsafe partial class Module
     /// Map values use the same string layout at offset 0, so the reserved field at +24 decides
     /// whether +4 holds a heap pointer to delete.
     /// </summary>
-    public static void MapValueDestruct(std.fj* value)
+    public static void MapValueDestruct(std.MapValue* value)
     {
-        std.fj* reserved = (std.fj*)((int)(value) + 24);
+        std.MapValue* reserved = (std.MapValue*)((int)(value) + 24);
         if (16u <= (uint)*(int*)(reserved))
         {
             delete((void*)(*(int*)((int)(value) + 4)));
@@ -1056,34 +1057,34 @@ internal unsafe partial class Module
         *(int*)((int)(value) + 20) = default(int);
         *(sbyte*)((int)(value) + 4) = default(sbyte);
     }
-    public static std.c* MapNodeKey(std.fk._Node* _Pnode)
+    public static std.String* MapNodeKey(std.MapNodeBase._Node* _Pnode)
     {
-        return (std.c*)((int)(_Pnode) + 12);
+        return (std.String*)((int)(_Pnode) + 12);
     }
-    public static std.fb.iterator* MapLowerBound(std.fb* map, std.fb.iterator* result, std.c* _Keyval)
+    public static std.Map.iterator* MapLowerBound(std.Map* map, std.Map.iterator* result, std.String* _Keyval)
     {
-        *(int*)(result) = (int)(bmu(map, _Keyval));
+        *(int*)(result) = (int)(MapLbound(map, _Keyval));
         return result;
     }
     /// <summary>
     /// Going down from the root, the last node passed on the left is the first whose key is not
     /// less than _Keyval; the head when there is none.
     /// </summary>
-    public static std.fk._Node* bmu(std.fb* map, std.c* _Keyval)
+    public static std.MapNodeBase._Node* MapLbound(std.Map* map, std.String* _Keyval)
     {
-        std.fk._Node* wherenode = (std.fk._Node*)(*(int*)((int)(map) + 4));
-        std.fk._Node* node = (std.fk._Node*)(*(int*)(MapRoot(map)));
+        std.MapNodeBase._Node* wherenode = (std.MapNodeBase._Node*)(*(int*)((int)(map) + 4));
+        std.MapNodeBase._Node* node = (std.MapNodeBase._Node*)(*(int*)(MapRoot(map)));
         while (*MapNodeIsNil(node) == 0)
         {
-            std.c* key = MapNodeKey(node);
-            if (abl(key, 0u, tp(key), tu(_Keyval), tp(_Keyval)) < 0)
+            std.String* key = MapNodeKey(node);
+            if (StringCompare(key, 0u, StringLength(key), StringPtr(_Keyval), StringLength(_Keyval)) < 0)
             {
-                node = (std.fk._Node*)(*(int*)((int)(node) + 8));
+                node = (std.MapNodeBase._Node*)(*(int*)((int)(node) + 8));
             }
             else
             {
                 wherenode = node;
-                node = (std.fk._Node*)(*(int*)(node));
+                node = (std.MapNodeBase._Node*)(*(int*)(node));
             }
         }
         return wherenode;
@@ -1093,184 +1094,184 @@ internal unsafe partial class Module
     /// have the byte at offset 45 set. Each node's value is torn down with DestroyNodeValue before
     /// it is freed.
     /// </summary>
-    public static void MapErase(std.fb* map, std.fk._Node* _Rootnode)
+    public static void MapErase(std.Map* map, std.MapNodeBase._Node* _Rootnode)
     {
-        std.fk._Node* next = _Rootnode;
+        std.MapNodeBase._Node* next = _Rootnode;
         if (*(sbyte*)((int)(_Rootnode) + 45) == 0)
         {
             do
             {
-                MapErase(map, (std.fk._Node*)(*(int*)((int)(next) + 8)));
-                next = (std.fk._Node*)(*(int*)(next));
+                MapErase(map, (std.MapNodeBase._Node*)(*(int*)((int)(next) + 8)));
+                next = (std.MapNodeBase._Node*)(*(int*)(next));
                 DestroyNodeValue(_Rootnode);
                 delete(_Rootnode);
                 _Rootnode = next;
             } while (*(sbyte*)((int)(next) + 45) == 0);
         }
     }
-    public static std.fk._Node** MapLeftmost(std.fb* map)
+    public static std.MapNodeBase._Node** MapLeftmost(std.Map* map)
     {
-        return (std.fk._Node**)(*(int*)((int)(map) + 4));
+        return (std.MapNodeBase._Node**)(*(int*)((int)(map) + 4));
     }
     /// <summary>
     /// The head node's parent, left and right links are at +4, +0 and +8, giving the root, leftmost
     /// and rightmost nodes.
     /// </summary>
-    public static std.fk._Node** MapRightmost(std.fb* map)
+    public static std.MapNodeBase._Node** MapRightmost(std.Map* map)
     {
-        return (std.fk._Node**)(*(int*)((int)(map) + 4) + 8);
+        return (std.MapNodeBase._Node**)(*(int*)((int)(map) + 4) + 8);
     }
-    public static std.fk._Node** MapRoot(std.fb* map)
+    public static std.MapNodeBase._Node** MapRoot(std.Map* map)
     {
-        return (std.fk._Node**)(*(int*)((int)(map) + 4) + 4);
+        return (std.MapNodeBase._Node**)(*(int*)((int)(map) + 4) + 4);
     }
     [SpecialName]
-    public static std.fi* MapAllocatorConstruct(std.fi* allocator)
+    public static std.MapAllocator* MapAllocatorConstruct(std.MapAllocator* allocator)
     {
         return allocator;
     }
     [SpecialName]
-    public static std.fb.iterator* MapIteratorConstruct(std.fb.iterator* iterator, std.fk._Node* _Pnode)
+    public static std.Map.iterator* MapIteratorConstruct(std.Map.iterator* iterator, std.MapNodeBase._Node* _Pnode)
     {
         *(int*)(iterator) = (int)(_Pnode);
         return iterator;
     }
-    public static std.fj* MapConstIteratorValue(std.fb.const_iterator* iterator)
+    public static std.MapValue* MapConstIteratorValue(std.Map.const_iterator* iterator)
     {
-        return (std.fj*)(*(int*)(iterator) + 12);
+        return (std.MapValue*)(*(int*)(iterator) + 12);
     }
-    public static std.fb.const_iterator* MapConstIteratorIncrement(std.fb.const_iterator* iterator)
+    public static std.Map.const_iterator* MapConstIteratorIncrement(std.Map.const_iterator* iterator)
     {
-        bnc(iterator);
+        MapConstIteratorNext(iterator);
         return iterator;
     }
     [return: MarshalAs(UnmanagedType.U1)]
-    public static bool MapConstIteratorEqual(std.fb.const_iterator* iterator, std.fb.const_iterator* _Right)
+    public static bool MapConstIteratorEqual(std.Map.const_iterator* iterator, std.Map.const_iterator* _Right)
     {
         return (int)(*(int*)(iterator)) == (int)(*(int*)(_Right));
     }
-    public static std.fk._Node* MapConstIteratorNode(std.fb.const_iterator* iterator)
+    public static std.MapNodeBase._Node* MapConstIteratorNode(std.Map.const_iterator* iterator)
     {
-        return (std.fk._Node*)(*(int*)(iterator));
+        return (std.MapNodeBase._Node*)(*(int*)(iterator));
     }
     /// <summary>
-    /// The position fields at +8 and +16 are taken from the globals _Fpz and pe; only the offset
-    /// comes from the caller.
+    /// The position fields at +8 and +16 are taken from the globals _Fpz and _Stinit; only the
+    /// offset comes from the caller.
     /// </summary>
     [SpecialName]
-    public static std.s* StreamPosConstruct(std.s* pos, int _Off)
+    public static std.StreamPos* StreamPosConstruct(std.StreamPos* pos, int _Off)
     {
         *(int*)(pos) = _Off;
         *(long*)((int)(pos) + 8) = _Fpz;
-        *(int*)((int)(pos) + 16) = pe;
+        *(int*)((int)(pos) + 16) = _Stinit;
         return pos;
     }
     /// <summary>
     /// Offset 45 flags the sentinel head node; offset 44 holds the red/black color.
     /// </summary>
-    public static sbyte* MapNodeIsNil(std.fk._Node* _Pnode)
+    public static sbyte* MapNodeIsNil(std.MapNodeBase._Node* _Pnode)
     {
         return (sbyte*)((int)(_Pnode) + 45);
     }
-    public static std.fk._Node** MapNodeLeft(std.fk._Node* _Pnode)
+    public static std.MapNodeBase._Node** MapNodeLeft(std.MapNodeBase._Node* _Pnode)
     {
-        return (std.fk._Node**)(_Pnode);
+        return (std.MapNodeBase._Node**)(_Pnode);
     }
-    public static std.fk._Node** MapNodeParent(std.fk._Node* _Pnode)
+    public static std.MapNodeBase._Node** MapNodeParent(std.MapNodeBase._Node* _Pnode)
     {
-        return (std.fk._Node**)((int)(_Pnode) + 4);
+        return (std.MapNodeBase._Node**)((int)(_Pnode) + 4);
     }
-    public static std.fk._Node** MapNodeRight(std.fk._Node* _Pnode)
+    public static std.MapNodeBase._Node** MapNodeRight(std.MapNodeBase._Node* _Pnode)
     {
-        return (std.fk._Node**)((int)(_Pnode) + 8);
+        return (std.MapNodeBase._Node**)((int)(_Pnode) + 8);
     }
-    public static std.fj* MapNodeValue(std.fk._Node* _Pnode)
+    public static std.MapValue* MapNodeValue(std.MapNodeBase._Node* _Pnode)
     {
-        return (std.fj*)((int)(_Pnode) + 12);
+        return (std.MapValue*)((int)(_Pnode) + 12);
     }
-    public static uint MapSize(std.fb* map)
+    public static uint MapSize(std.Map* map)
     {
         return (uint)*(int*)((int)(map) + 8);
     }
     [SpecialName]
-    public static std.fm* MapValBaseConstruct(std.fm* value, std.dn* _Parg, std.fi* _Al)
+    public static std.MapValBase* MapValBaseConstruct(std.MapValBase* value, std.KeyCompare* _Parg, std.MapAllocator* _Al)
     {
         return value;
     }
-    public static std.c* MapValueKey(std.fj* _Val)
+    public static std.String* MapValueKey(std.MapValue* _Val)
     {
-        return (std.c*)(_Val);
+        return (std.String*)(_Val);
     }
     [SpecialName]
-    public static std.fi* MapAllocatorConstruct(std.fi* allocator, std.fi* __unnamed000)
+    public static std.MapAllocator* MapAllocatorConstruct(std.MapAllocator* allocator, std.MapAllocator* __unnamed000)
     {
         return allocator;
     }
-    public static void MapNodeDeallocate(std.fn* allocator, std.fk._Node* _Ptr, uint __unnamed001)
+    public static void MapNodeDeallocate(std.MapNodeAllocator* allocator, std.MapNodeBase._Node* _Ptr, uint __unnamed001)
     {
         delete(_Ptr);
     }
-    public static void MapNodeDestroyAt(std.fn* allocator, std.fk._Node* _Ptr)
+    public static void MapNodeDestroyAt(std.MapNodeAllocator* allocator, std.MapNodeBase._Node* _Ptr)
     {
         DestroyNodeValue(_Ptr);
     }
-    public static void MapNodePtrDestroyAt(std.fo* allocator, std.fk._Node** _Ptr)
+    public static void MapNodePtrDestroyAt(std.MapNodePtrAllocator* allocator, std.MapNodeBase._Node** _Ptr)
     {
     }
     [SpecialName]
-    public static std.fb.iterator* MapIteratorConstruct(std.fb.iterator* iterator)
+    public static std.Map.iterator* MapIteratorConstruct(std.Map.iterator* iterator)
     {
         *(int*)(iterator) = 0;
         return iterator;
     }
-    public static std.fb.iterator* MapIteratorDecrement(std.fb.iterator* iterator)
+    public static std.Map.iterator* MapIteratorDecrement(std.Map.iterator* iterator)
     {
-        bnr((std.fb.const_iterator*)(iterator));
+        MapConstIteratorPrevious((std.Map.const_iterator*)(iterator));
         return iterator;
     }
     [SpecialName]
-    public static std.fb.const_iterator* MapConstIteratorConstruct(std.fb.const_iterator* iterator, std.fk._Node* _Pnode)
+    public static std.Map.const_iterator* MapConstIteratorConstruct(std.Map.const_iterator* iterator, std.MapNodeBase._Node* _Pnode)
     {
         *(int*)(iterator) = (int)(_Pnode);
         return iterator;
     }
-    public static sbyte* MapNodeColor(std.fk._Node* _Pnode)
+    public static sbyte* MapNodeColor(std.MapNodeBase._Node* _Pnode)
     {
         return (sbyte*)((int)(_Pnode) + 44);
     }
     /// <summary>
     /// The maximum node count is fixed at 134217727.
     /// </summary>
-    public static uint MapMaxSize(std.fb* map)
+    public static uint MapMaxSize(std.Map* map)
     {
         return 134217727u;
     }
-    public static std.fk._Node** MapRootRef(std.fb* map)
+    public static std.MapNodeBase._Node** MapRootRef(std.Map* map)
     {
-        return (std.fk._Node**)(*(int*)((int)(map) + 4) + 4);
+        return (std.MapNodeBase._Node**)(*(int*)((int)(map) + 4) + 4);
     }
     /// <summary>
     /// The next node in key order: the leftmost of the right subtree, else the first ancestor
     /// reached from its left. Past the last node is the head, and the head stays put.
     /// </summary>
-    public static void bnc(std.fb.const_iterator* iterator)
+    public static void MapConstIteratorNext(std.Map.const_iterator* iterator)
     {
-        std.fk._Node* node = MapConstIteratorNode(iterator);
+        std.MapNodeBase._Node* node = MapConstIteratorNode(iterator);
         if (*MapNodeIsNil(node) != 0)
         {
             return;
         }
-        std.fk._Node* next = (std.fk._Node*)(*(int*)((int)(node) + 8));
+        std.MapNodeBase._Node* next = (std.MapNodeBase._Node*)(*(int*)((int)(node) + 8));
         if (*MapNodeIsNil(next) == 0)
         {
-            while (*MapNodeIsNil((std.fk._Node*)(*(int*)(next))) == 0)
+            while (*MapNodeIsNil((std.MapNodeBase._Node*)(*(int*)(next))) == 0)
             {
-                next = (std.fk._Node*)(*(int*)(next));
+                next = (std.MapNodeBase._Node*)(*(int*)(next));
             }
         }
         else
         {
-            while (*MapNodeIsNil(next = (std.fk._Node*)(*(int*)((int)(node) + 4))) == 0 && (int)(node) == *(int*)((int)(next) + 8))
+            while (*MapNodeIsNil(next = (std.MapNodeBase._Node*)(*(int*)((int)(node) + 4))) == 0 && (int)(node) == *(int*)((int)(next) + 8))
             {
                 node = next;
             }
@@ -1280,24 +1281,24 @@ internal unsafe partial class Module
     /// <summary>
     /// The previous node in key order; from the head, the rightmost node.
     /// </summary>
-    public static void bnr(std.fb.const_iterator* iterator)
+    public static void MapConstIteratorPrevious(std.Map.const_iterator* iterator)
     {
-        std.fk._Node* node = MapConstIteratorNode(iterator);
-        std.fk._Node* previous;
+        std.MapNodeBase._Node* node = MapConstIteratorNode(iterator);
+        std.MapNodeBase._Node* previous;
         if (*MapNodeIsNil(node) != 0)
         {
-            previous = (std.fk._Node*)(*(int*)((int)(node) + 8));
+            previous = (std.MapNodeBase._Node*)(*(int*)((int)(node) + 8));
         }
-        else if (*MapNodeIsNil(previous = (std.fk._Node*)(*(int*)(node))) == 0)
+        else if (*MapNodeIsNil(previous = (std.MapNodeBase._Node*)(*(int*)(node))) == 0)
         {
-            while (*MapNodeIsNil((std.fk._Node*)(*(int*)((int)(previous) + 8))) == 0)
+            while (*MapNodeIsNil((std.MapNodeBase._Node*)(*(int*)((int)(previous) + 8))) == 0)
             {
-                previous = (std.fk._Node*)(*(int*)((int)(previous) + 8));
+                previous = (std.MapNodeBase._Node*)(*(int*)((int)(previous) + 8));
             }
         }
         else
         {
-            while (*MapNodeIsNil(previous = (std.fk._Node*)(*(int*)((int)(node) + 4))) == 0 && (int)(node) == *(int*)(previous))
+            while (*MapNodeIsNil(previous = (std.MapNodeBase._Node*)(*(int*)((int)(node) + 4))) == 0 && (int)(node) == *(int*)(previous))
             {
                 node = previous;
             }

@@ -4,42 +4,42 @@ using System.Runtime.InteropServices;
 internal partial class Module
 {
     [System.Runtime.CompilerServices.SpecialName]
-    public unsafe static std.fp* ConstructListAlloc(std.fp* self, std.dn* _Parg, std.fi* _Al)
+    public unsafe static std.MapPtrBase* MapPtrBaseConstruct(std.MapPtrBase* self, std.KeyCompare* _Parg, std.MapAllocator* _Al)
     {
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public unsafe static std.fb.const_iterator* ConstructConstIterator(std.fb.const_iterator* self)
+    public unsafe static std.Map.const_iterator* ConstructConstIterator(std.Map.const_iterator* self)
     {
         *(int*)self = 0;
         return self;
     }
 
-    public unsafe static std.fb.const_iterator* PreIncrementConstIterator(std.fb.const_iterator* self)
+    public unsafe static std.Map.const_iterator* PreIncrementConstIterator(std.Map.const_iterator* self)
     {
-        bnr(self);
+        MapConstIteratorPrevious(self);
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public unsafe static std.fk* ConstructList(std.fk* self, std.dn* _Parg, std.fi* _Al)
+    public unsafe static std.MapNodeBase* MapNodeBaseConstruct(std.MapNodeBase* self, std.KeyCompare* _Parg, std.MapAllocator* _Al)
     {
         return self;
     }
 
-    public unsafe static uint MaxSize(std.fi* self)
+    public unsafe static uint MaxSize(std.MapAllocator* self)
     {
         return 134217727u;
     }
 
-    public unsafe static std.fk._Node* AllocateNodes(std.fn* self, uint _Count)
+    public unsafe static std.MapNodeBase._Node* AllocateNodes(std.MapNodeAllocator* self, uint _Count)
     {
         // Each node takes 48 bytes, and the text starts at offset 12.
-        return (std.fk._Node*)@new(_Count * 48u);
+        return (std.MapNodeBase._Node*)@new(_Count * 48u);
     }
 
-    public unsafe static void ConstructNodePointer(std.fo* self, std.fk._Node** _Ptr, std.fk._Node** _Val)
+    public unsafe static void ConstructNodePointer(std.MapNodePtrAllocator* self, std.MapNodeBase._Node** _Ptr, std.MapNodeBase._Node** _Val)
     {
         // Writes nothing when the target is null. Otherwise it copies one 32-bit node pointer.
         if (_Ptr != null)
@@ -49,38 +49,38 @@ internal partial class Module
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public unsafe static std.fq* ConstructAllocatorCopy(std.fq* self, std.dn _Parg)
+    public unsafe static std.MapTraits* ConstructAllocatorCopy(std.MapTraits* self, std.KeyCompare _Parg)
     {
         return self;
     }
 
-    public unsafe static void DestroyNode(std.fk._Node* _Ptr)
+    public unsafe static void DestroyNode(std.MapNodeBase._Node* _Ptr)
     {
         DestroyNodeValue(_Ptr);
     }
 
-    public unsafe static void DestroyNodePointer(std.fk._Node** _Ptr)
+    public unsafe static void DestroyNodePointer(std.MapNodeBase._Node** _Ptr)
     {
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public unsafe static std.fo* ConstructNodePointerAllocator(std.fo* self, std.fi* __unnamed000)
+    public unsafe static std.MapNodePtrAllocator* ConstructNodePointerAllocator(std.MapNodePtrAllocator* self, std.MapAllocator* __unnamed000)
     {
         return self;
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public unsafe static std.fn* ConstructNodeAllocator(std.fn* self, std.fi* __unnamed000)
+    public unsafe static std.MapNodeAllocator* ConstructNodeAllocator(std.MapNodeAllocator* self, std.MapAllocator* __unnamed000)
     {
         return self;
     }
 
-    public unsafe static std.fk._Node* AllocateNodesRaw(uint _Count, std.fk._Node* __unnamed001)
+    public unsafe static std.MapNodeBase._Node* AllocateNodesRaw(uint _Count, std.MapNodeBase._Node* __unnamed001)
     {
-        return (std.fk._Node*)@new(_Count * 48u);
+        return (std.MapNodeBase._Node*)@new(_Count * 48u);
     }
 
-    public unsafe static void ConstructPointer(std.fk._Node** _Ptr, std.fk._Node** _Val)
+    public unsafe static void ConstructPointer(std.MapNodeBase._Node** _Ptr, std.MapNodeBase._Node** _Val)
     {
         if (_Ptr != null)
             {
@@ -88,7 +88,7 @@ internal partial class Module
             }
     }
 
-    public unsafe static void* DeletingDestructorNode(std.fk._Node* self, uint flags)
+    public unsafe static void* DeletingDestructorNode(std.MapNodeBase._Node* self, uint flags)
     {
         DestroyNodeValue(self);
 
@@ -108,11 +108,11 @@ internal partial class Module
     /// capacity to 15, length to 0 and the first byte to 0 leaves an empty inline string, so
     /// running this twice frees nothing twice.
     /// </summary>
-    public unsafe static void DestroyNodeValue(std.fk._Node* self)
+    public unsafe static void DestroyNodeValue(std.MapNodeBase._Node* self)
     {
-        std.fk._Node* stringValue = (std.fk._Node*)((nint)(self) + 12);
+        std.MapNodeBase._Node* stringValue = (std.MapNodeBase._Node*)((nint)(self) + 12);
 
-        std.fk._Node* capacityField = (std.fk._Node*)((nint)(stringValue) + 24);
+        std.MapNodeBase._Node* capacityField = (std.MapNodeBase._Node*)((nint)(stringValue) + 24);
 
         if (16u <= (uint)(*(int*)capacityField))
         {
@@ -150,17 +150,17 @@ internal partial class Module
         // Mode 4 is GL_TRIANGLES. Each normal pointer is handed over just before its corner, so n1
         // goes with v1, n2 with v2 and n3 with v3, and this order must be kept.
         glBegin(4);
-        bdb((Normal*)*(int*)((nint)(self) + 12));
+        EmitNormal((Normal*)*(int*)((nint)(self) + 12));
         EmitVertex((Vertex*)*(int*)self);
-        bdb((Normal*)*(int*)((nint)(self) + 16));
+        EmitNormal((Normal*)*(int*)((nint)(self) + 16));
         EmitVertex((Vertex*)*(int*)((nint)(self) + 4));
-        bdb((Normal*)*(int*)((nint)(self) + 20));
+        EmitNormal((Normal*)*(int*)((nint)(self) + 20));
         EmitVertex((Vertex*)*(int*)((nint)(self) + 8));
         glEnd();
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public unsafe static Tuple* bof(Tuple* self, double* x, double* y, double* z)
+    public unsafe static Tuple* TupleConstruct(Tuple* self, double* x, double* y, double* z)
     {
         *(double*)((nint)(self) + 8) = *x;
         *(double*)((nint)(self) + 16) = *y;
@@ -168,7 +168,7 @@ internal partial class Module
         return self;
     }
 
-    public unsafe static void boh(Tuple* self)
+    public unsafe static void TupleDestruct(Tuple* self)
     {
     }
 
@@ -326,15 +326,15 @@ internal partial class Module
     /// <summary>
     /// The scaled copy is built in result, so toMultiply keeps its values.
     /// </summary>
-    public unsafe static Tuple* bow(Tuple* result, Tuple* toMultiply, double* scaleFactor)
+    public unsafe static Tuple* MultiplyByScalar(Tuple* result, Tuple* toMultiply, double* scaleFactor)
     {
-        bof(result, (double*)((nint)(toMultiply) + 8), (double*)((nint)(toMultiply) + 16), (double*)((nint)(toMultiply) + 24));
+        TupleConstruct(result, (double*)((nint)(toMultiply) + 8), (double*)((nint)(toMultiply) + 16), (double*)((nint)(toMultiply) + 24));
         return MultiplyTuple(result, scaleFactor);
     }
 
     public unsafe static Tuple* MultiplyScalarByTuple(Tuple* self, double* scaleFactor, Tuple* toMultiply)
     {
-        bow(self, toMultiply, scaleFactor);
+        MultiplyByScalar(self, toMultiply, scaleFactor);
         return self;
     }
 
@@ -359,19 +359,19 @@ internal partial class Module
     /// </summary>
     public unsafe static Tuple* TuplexColumn0(Tuplex* self, Tuple* result)
     {
-        bof(result, (double*)((nint)(self) + 16), (double*)((nint)(self) + 48), (double*)((nint)(self) + 80));
+        TupleConstruct(result, (double*)((nint)(self) + 16), (double*)((nint)(self) + 48), (double*)((nint)(self) + 80));
         return result;
     }
 
     public unsafe static Tuple* TuplexColumn1(Tuplex* self, Tuple* result)
     {
-        bof(result, (double*)((nint)(self) + 24), (double*)((nint)(self) + 56), (double*)((nint)(self) + 88));
+        TupleConstruct(result, (double*)((nint)(self) + 24), (double*)((nint)(self) + 56), (double*)((nint)(self) + 88));
         return result;
     }
 
     public unsafe static Tuple* TuplexColumn2(Tuplex* self, Tuple* result)
     {
-        bof(result, (double*)((nint)(self) + 32), (double*)((nint)(self) + 64), (double*)((nint)(self) + 96));
+        TupleConstruct(result, (double*)((nint)(self) + 32), (double*)((nint)(self) + 64), (double*)((nint)(self) + 96));
         return result;
     }
 
@@ -473,7 +473,7 @@ internal partial class Module
         return (Tuple*)((nint)(self) + 72);
     }
 
-    public unsafe static Tuplex* bow(Tuplex* result, Tuplex* toMultiply, double* scaleFactor)
+    public unsafe static Tuplex* MultiplyByScalar(Tuplex* result, Tuplex* toMultiply, double* scaleFactor)
     {
         AssignTuplex(result, toMultiply);
         return MultiplyTuplex(result, scaleFactor);
@@ -481,7 +481,7 @@ internal partial class Module
 
     public unsafe static Tuplex* MultiplyScalarByTuplex(Tuplex* self, double* scaleFactor, Tuplex* toMultiply)
     {
-        bow(self, toMultiply, scaleFactor);
+        MultiplyByScalar(self, toMultiply, scaleFactor);
         return self;
     }
 
@@ -510,7 +510,7 @@ internal partial class Module
         return (double*)((nint)(self) + 48);
     }
 
-    public unsafe static void bdb(Normal* self)
+    public unsafe static void EmitNormal(Normal* self)
     {
         glNormal3d(*(double*)((nint)(self) + 8), *(double*)((nint)(self) + 16), *(double*)((nint)(self) + 24));
     }

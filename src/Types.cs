@@ -6,29 +6,29 @@ namespace std
     internal struct a { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct aa { }
+    internal struct StringVal { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct ab
+    internal struct BattleTileListNodeBase
     {
         [StructLayout(LayoutKind.Sequential, Size = 12)]
         internal struct _Node { }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct ac { }
+    internal struct BattleTileListPtrBase { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct ad { }
+    internal struct BattleTileListValBase { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct ae { }
+    internal struct BattleTileListNodeAllocator { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct af { }
+    internal struct BattleTileListNodePtrAllocator { }
 
     [StructLayout(LayoutKind.Sequential, Size = 12)]
-    internal struct ar
+    internal struct CharacterList
     {
         [StructLayout(LayoutKind.Sequential, Size = 4)]
         internal struct iterator { }
@@ -37,7 +37,7 @@ namespace std
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 16)]
-    internal struct at
+    internal struct BattleTileRow
     {
         [StructLayout(LayoutKind.Sequential, Size = 4)]
         internal struct iterator { }
@@ -46,7 +46,7 @@ namespace std
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 12)]
-    internal struct au
+    internal struct BattleObjList
     {
         [StructLayout(LayoutKind.Sequential, Size = 4)]
         internal struct iterator { }
@@ -55,7 +55,7 @@ namespace std
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 16)]
-    internal struct ay
+    internal struct TileGrid
     {
         [StructLayout(LayoutKind.Sequential, Size = 4)]
         internal struct iterator { }
@@ -64,10 +64,10 @@ namespace std
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct az { }
+    internal struct BattleTileRowAllocator { }
 
     [StructLayout(LayoutKind.Sequential, Size = 16)]
-    internal struct ba
+    internal struct BattleTileGrid
     {
         [StructLayout(LayoutKind.Sequential, Size = 4)]
         internal struct iterator { }
@@ -76,10 +76,10 @@ namespace std
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct bb { }
+    internal struct BattleObjAllocator { }
 
     [StructLayout(LayoutKind.Sequential, Size = 16)]
-    internal struct bc
+    internal struct TileRow
     {
         [StructLayout(LayoutKind.Sequential, Size = 4)]
         internal struct iterator { }
@@ -88,73 +88,73 @@ namespace std
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct bd { }
+    internal struct BattleTileGridVal { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct be
+    internal struct BattleObjListNodeBase
     {
         [StructLayout(LayoutKind.Sequential, Size = 12)]
         internal struct _Node { }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct bf { }
+    internal struct BattleObjListPtrBase { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct bg
+    internal struct CharacterListNodeBase
     {
         [StructLayout(LayoutKind.Sequential, Size = 12)]
         internal struct _Node { }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct bh { }
+    internal struct BattleTileRowVal { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct bj { }
+    internal struct BattleObjListValBase { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct bk { }
+    internal struct BattleObjListNodeAllocator { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct bl { }
+    internal struct BattleObjListNodePtrAllocator { }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct bs { }
+    internal struct OstreambufIterator { }
 
     [StructLayout(LayoutKind.Sequential, Size = 16)]
-    internal struct bt { }
+    internal struct NumPut { }
 
     [StructLayout(LayoutKind.Sequential, Size = 24)]
-    internal struct bu { }
+    internal struct Numpunct { }
 
     [StructLayout(LayoutKind.Sequential, Size = 28)]
-    internal struct c { }
+    internal struct String { }
 
     [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct d { }
+    internal struct IntPair { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct dn { }
+    internal struct KeyCompare { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct ei { }
+    internal struct TileRowAllocator { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct ek { }
+    internal struct TileAllocator { }
 
     [StructLayout(LayoutKind.Sequential, Size = 12)]
-    internal struct em
+    internal struct Tree
     {
         [StructLayout(LayoutKind.Sequential, Size = 4)]
         internal struct const_iterator { }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct ep { }
+    internal struct TreeAllocator { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct eq
+    internal struct TreeNodeBase
     {
         [StructLayout(LayoutKind.Sequential, Size = 48)]
         internal struct _Node { }
@@ -164,22 +164,22 @@ namespace std
     internal struct es { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct et { }
+    internal struct TreeNodeAllocator { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct eu { }
+    internal struct TreeNodePtrAllocator { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct ev { }
+    internal struct TileRowVal { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct ew { }
+    internal struct TreePtrBase { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct ex { }
+    internal struct TreeValBase { }
 
     [StructLayout(LayoutKind.Sequential, Size = 12)]
-    internal struct fb
+    internal struct Map
     {
         [StructLayout(LayoutKind.Sequential, Size = 4)]
         internal struct iterator { }
@@ -188,45 +188,45 @@ namespace std
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 152)]
-    internal struct fh { }
+    internal struct FileStream { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct fi { }
+    internal struct MapAllocator { }
 
     [StructLayout(LayoutKind.Sequential, Size = 32)]
-    internal struct fj { }
+    internal struct MapValue { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct fk
+    internal struct MapNodeBase
     {
         [StructLayout(LayoutKind.Sequential, Size = 48)]
         internal struct _Node { }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct fm { }
+    internal struct MapValBase { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct fn { }
+    internal struct MapNodeAllocator { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct fo { }
+    internal struct MapNodePtrAllocator { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct fp { }
+    internal struct MapPtrBase { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct fq { }
+    internal struct MapTraits { }
 
     [StructLayout(LayoutKind.Sequential, Size = 56)]
-    internal struct j
+    internal struct Ostream
     {
         [StructLayout(LayoutKind.Sequential, Size = 8)]
         internal struct sentry { }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 12)]
-    internal struct m
+    internal struct BattleTileList
     {
         [StructLayout(LayoutKind.Sequential, Size = 4)]
         internal struct iterator { }
@@ -235,19 +235,19 @@ namespace std
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct o { }
+    internal struct CharAllocator { }
 
     [StructLayout(LayoutKind.Sequential, Size = 24)]
-    internal struct s { }
+    internal struct StreamPos { }
 
     [StructLayout(LayoutKind.Sequential, Size = 52)]
-    internal struct t { }
+    internal struct BasicIos { }
 
     [StructLayout(LayoutKind.Sequential, Size = 60)]
-    internal struct u { }
+    internal struct Streambuf { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct w { }
+    internal struct BattleTileAllocator { }
 
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct _Mutex { }

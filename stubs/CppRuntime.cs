@@ -1,6 +1,7 @@
-// Stand-in for the C++ runtime DLL's exports that the module calls: _Xran (bqd), the zero file
-// position _Fpz, the stream buffer's mutex lock and unlock (bqj, bqk), and the console stream pieces:
-// ostream put and flush (afh, afi) on Console.Out, and the basic_ios and ifstream destructors (axa, blm).
+// Stand-in for the C++ runtime DLL's exports that the module calls: _Xran, the zero file position
+// _Fpz, the stream buffer's mutex lock and unlock (MutexLock, MutexUnlock), and the console stream
+// pieces: ostream put and flush (OstreamPut, OstreamFlush) on Console.Out, and the basic_ios and
+// ifstream destructors (BasicIosDestruct, FileStreamDestruct).
 using System;
 using System.Collections.Concurrent;
 using System.Threading;
@@ -14,35 +15,35 @@ internal unsafe partial class Module
     /// <summary>
     /// _Xran: throws as out_of_range("invalid string position") does.
     /// </summary>
-    public static void bqd(std._String_base* b)
+    public static void _Xran(std._String_base* self)
     {
         throw new ArgumentOutOfRangeException(null, "invalid string position");
     }
 
-    public static void bqj(std._Mutex* b)
+    public static void MutexLock(std._Mutex* self)
     {
-        Monitor.Enter(mutexes.GetOrAdd((int)b, address => new object()));
+        Monitor.Enter(mutexes.GetOrAdd((int)self, address => new object()));
     }
 
-    public static void bqk(std._Mutex* b)
+    public static void MutexUnlock(std._Mutex* self)
     {
-        Monitor.Exit(mutexes[(int)b]);
+        Monitor.Exit(mutexes[(int)self]);
     }
 
     /// <summary>
     /// ostream::put: the basic_ios sits at +4; a good state and a stream buffer let the character
     /// through to Console.Out, anything else sets badbit.
     /// </summary>
-    public static std.j* afh(std.j* _Ostr, sbyte _Ch)
+    public static std.Ostream* OstreamPut(std.Ostream* _Ostr, sbyte _Ch)
     {
-        std.t* ios = (std.t*)((byte*)_Ostr + 4);
-        if (aed((std.ios_base*)ios) && afk(ios) != null)
+        std.BasicIos* ios = (std.BasicIos*)((byte*)_Ostr + 4);
+        if (IosBaseGood((std.ios_base*)ios) && BasicIosRdbuf(ios) != null)
         {
             Console.Out.Write((char)(byte)_Ch);
         }
         else
         {
-            afj(ios, 4, false);
+            BasicIosSetstate(ios, 4, false);
         }
         return _Ostr;
     }
@@ -50,9 +51,9 @@ internal unsafe partial class Module
     /// <summary>
     /// ostream::flush: flushes Console.Out when the stream has a buffer.
     /// </summary>
-    public static std.j* afi(std.j* _Ostr)
+    public static std.Ostream* OstreamFlush(std.Ostream* _Ostr)
     {
-        if (afk((std.t*)((byte*)_Ostr + 4)) != null)
+        if (BasicIosRdbuf((std.BasicIos*)((byte*)_Ostr + 4)) != null)
         {
             Console.Out.Flush();
         }
@@ -62,15 +63,15 @@ internal unsafe partial class Module
     /// <summary>
     /// basic_ios destructor: frees the locale held at +36.
     /// </summary>
-    public static void axa(std.t* b)
+    public static void BasicIosDestruct(std.BasicIos* self)
     {
-        delete(*(int*)((byte*)b + 36));
+        delete(*(int*)((byte*)self + 36));
     }
 
     /// <summary>
     /// ifstream destructor: nothing in the module opens a file, so there is nothing to close.
     /// </summary>
-    public static void blm(std.fh* b)
+    public static void FileStreamDestruct(std.FileStream* self)
     {
     }
 }

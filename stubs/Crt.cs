@@ -98,7 +98,7 @@ internal unsafe partial class Module
     /// <summary>
     /// operator new[].
     /// </summary>
-    public static void* bqr(uint size)
+    public static void* NewArray(uint size)
     {
         return @new(size);
     }
@@ -106,7 +106,7 @@ internal unsafe partial class Module
     /// <summary>
     /// operator delete[].
     /// </summary>
-    public static void bqg(int block)
+    public static void DeleteArray(int block)
     {
         delete((void*)block);
     }

@@ -6,7 +6,7 @@ public unsafe class BattleTests
     static BattleTile* Tile(int row)
     {
         SiteTile* site = Module.SiteTileConstruct((SiteTile*)Heap.New(32), 0, row, 0, 0, 0);
-        return Module.adp((BattleTile*)Heap.New(4), site);
+        return Module.BattleTileConstruct((BattleTile*)Heap.New(4), site);
     }
 
     static int[] Values(void* list)
@@ -28,76 +28,76 @@ public unsafe class BattleTests
     [Fact]
     public void A_battle_grid_builds_rows_from_one_assigns_a_row_and_frees_it_all()
     {
-        std.at* row = (std.at*)Heap.New(16);
+        std.BattleTileRow* row = (std.BattleTileRow*)Heap.New(16);
         BattleTile* tile = Tile(1);
-        Module.yd(row, 2);
-        *(int*)((byte*)row + 8) = (int)Module.yf(row, (BattleTile**)*(int*)((byte*)row + 4), 2, &tile);
+        Module.BattleTileRowBuy(row, 2);
+        *(int*)((byte*)row + 8) = (int)Module.BattleTileRowUninitializedFill(row, (BattleTile**)*(int*)((byte*)row + 4), 2, &tile);
 
-        std.ba* grid = (std.ba*)Heap.New(16);
-        Module.xl(grid, 2);
-        *(int*)((byte*)grid + 8) = (int)Module.xn(grid, (std.at*)*(int*)((byte*)grid + 4), 2, row);
-        Assert.Equal(2u, Module.xj(grid));
-        std.at* second = (std.at*)(*(int*)((byte*)grid + 4) + 16);
+        std.BattleTileGrid* grid = (std.BattleTileGrid*)Heap.New(16);
+        Module.BattleTileGridBuy(grid, 2);
+        *(int*)((byte*)grid + 8) = (int)Module.BattleTileGridUninitializedFill(grid, (std.BattleTileRow*)*(int*)((byte*)grid + 4), 2, row);
+        Assert.Equal(2u, Module.BattleTileGridSize(grid));
+        std.BattleTileRow* second = (std.BattleTileRow*)(*(int*)((byte*)grid + 4) + 16);
         Assert.Equal(new[] { (int)tile, (int)tile }, new ReadOnlySpan<int>((void*)*(int*)((byte*)second + 4), 2).ToArray());
         Assert.NotEqual(*(int*)((byte*)row + 4), *(int*)((byte*)second + 4));
-        std.at* copies = (std.at*)Heap.New(32);
-        Assert.True(Module.aav(grid, (std.at*)*(int*)((byte*)grid + 4), second + 1, copies) == copies + 2);
-        Assert.Equal(2u, Module.yb(copies + 1));
+        std.BattleTileRow* copies = (std.BattleTileRow*)Heap.New(32);
+        Assert.True(Module.BattleTileGridUninitializedCopy(grid, (std.BattleTileRow*)*(int*)((byte*)grid + 4), second + 1, copies) == copies + 2);
+        Assert.Equal(2u, Module.BattleTileRowSize(copies + 1));
 
         BattleTile* other = Tile(2);
-        std.at* single = (std.at*)Heap.New(16);
-        Module.yd(single, 1);
-        *(int*)((byte*)single + 8) = (int)Module.yf(single, (BattleTile**)*(int*)((byte*)single + 4), 1, &other);
-        Module.abn(second, single);
-        Assert.Equal(1u, Module.yb(second));
+        std.BattleTileRow* single = (std.BattleTileRow*)Heap.New(16);
+        Module.BattleTileRowBuy(single, 1);
+        *(int*)((byte*)single + 8) = (int)Module.BattleTileRowUninitializedFill(single, (BattleTile**)*(int*)((byte*)single + 4), 1, &other);
+        Module.BattleTileRowAssign(second, single);
+        Assert.Equal(1u, Module.BattleTileRowSize(second));
         Assert.Equal((int)other, *(int*)*(int*)((byte*)second + 4));
 
-        Module.wi(grid);
+        Module.BattleTileGridDestruct(grid);
         Assert.Equal(new[] { 0, 0, 0 }, new ReadOnlySpan<int>((byte*)grid + 4, 3).ToArray());
     }
 
     [Fact]
     public void A_tile_list_takes_tiles_of_another_in_order_and_clears()
     {
-        std.m* source = Module.ListConstruct((std.m*)Heap.New(12));
+        std.BattleTileList* source = Module.ListConstruct((std.BattleTileList*)Heap.New(12));
         int head = *(int*)((byte*)source + 4);
         BattleTile*[] tiles = { Tile(1), Tile(2), Tile(3) };
         foreach (BattleTile* tile in tiles)
         {
             BattleTile* value = tile;
             int tail = *(int*)(head + 4);
-            std.ab._Node* node = Module.vw((std.ab._Node*)Heap.New(12), (std.ab._Node*)head, (std.ab._Node*)tail, &value);
+            std.BattleTileListNodeBase._Node* node = Module.BattleTileListNodeConstruct((std.BattleTileListNodeBase._Node*)Heap.New(12), (std.BattleTileListNodeBase._Node*)head, (std.BattleTileListNodeBase._Node*)tail, &value);
             *(int*)tail = (int)node;
             *(int*)(head + 4) = (int)node;
             *(int*)((byte*)source + 8) += 1;
         }
 
-        std.m* list = Module.ListConstruct((std.m*)Heap.New(12));
-        std.m.iterator end;
-        std.m.const_iterator first, last;
-        Module.uq(&end, (std.ab._Node*)*(int*)((byte*)list + 4));
-        Module.ur(&first, (std.ab._Node*)*(int*)head);
-        Module.ur(&last, (std.ab._Node*)head);
-        Module.uz(list, end, first, last);
+        std.BattleTileList* list = Module.ListConstruct((std.BattleTileList*)Heap.New(12));
+        std.BattleTileList.iterator end;
+        std.BattleTileList.const_iterator first, last;
+        Module.BattleTileListIteratorConstruct(&end, (std.BattleTileListNodeBase._Node*)*(int*)((byte*)list + 4));
+        Module.BattleTileListConstIteratorConstruct(&first, (std.BattleTileListNodeBase._Node*)*(int*)head);
+        Module.BattleTileListConstIteratorConstruct(&last, (std.BattleTileListNodeBase._Node*)head);
+        Module.BattleTileListInsert(list, end, first, last);
         Assert.Equal(new[] { (int)tiles[0], (int)tiles[1], (int)tiles[2] }, Values(list));
 
-        Module.uk(list);
+        Module.BattleTileListClear(list);
         Assert.Empty(Values(list));
-        Module.tr(list);
+        Module.BattleTileListDestruct(list);
         Assert.Equal(0, *(int*)((byte*)list + 4));
-        Module.ub(source);
+        Module.BattleTileListTidy(source);
 
-        std.au* objects = Module.wm((std.au*)Heap.New(12));
+        std.BattleObjList* objects = Module.BattleObjListConstruct((std.BattleObjList*)Heap.New(12));
         Assert.Empty(Values(objects));
-        Module.wn(objects);
+        Module.BattleObjListDestruct(objects);
         Assert.Equal(0, *(int*)((byte*)objects + 4));
     }
 
     [Fact]
     public void An_action_asks_its_targeters_for_empty_lists_and_tears_down()
     {
-        Action* action = Module.tg((Action*)Heap.New(12), (Targeter*)Heap.New(4), (Targeter*)Heap.New(4), (Effect*)Heap.New(4));
-        std.m* targets = (std.m*)Heap.New(12);
+        Action* action = Module.ActionConstruct((Action*)Heap.New(12), (Targeter*)Heap.New(4), (Targeter*)Heap.New(4), (Effect*)Heap.New(4));
+        std.BattleTileList* targets = (std.BattleTileList*)Heap.New(12);
         BattleTile* position = Tile(0);
         Module.TargeterGetTargets((Targeter*)*(int*)action, targets, position, null);
         Assert.Empty(Values(targets));
@@ -107,6 +107,6 @@ public unsafe class BattleTests
         Assert.Empty(Values(targets));
         Module.AllUnitTargeterGetTargets(null, targets, position, null);
         Assert.Empty(Values(targets));
-        Module.th(action);
+        Module.ActionDestruct(action);
     }
 }

@@ -16,7 +16,7 @@ public unsafe class DrawingTests
     static Normal* Facing(double z)
     {
         double zero = 0;
-        return (Normal*)Module.bof((Tuple*)Heap.New(32), &zero, &zero, &z);
+        return (Normal*)Module.TupleConstruct((Tuple*)Heap.New(32), &zero, &zero, &z);
     }
 
     [Fact]
@@ -39,17 +39,17 @@ public unsafe class DrawingTests
     public void A_colour_keeps_all_four_components()
     {
         Color* tint = (Color*)Heap.New(40);
-        *Module.ahs(tint) = 0.25;
-        *Module.aht(tint) = 0.5;
-        *Module.ahu(tint) = 0.75;
-        *Module.ahv(tint) = 0.125;
+        *Module.ColorRed(tint) = 0.25;
+        *Module.ColorGreen(tint) = 0.5;
+        *Module.ColorBlue(tint) = 0.75;
+        *Module.ColorAlpha(tint) = 0.125;
         Module.GlCalls.Clear();
-        Module.aig(tint);
+        Module.ColorApply(tint);
         Assert.Equal(new[] { "glColor4d(0.25, 0.5, 0.75, 0.125)" }, Module.GlCalls);
 
         BattleObj* unit = (BattleObj*)Heap.New(56);
-        Module.ade(unit, tint);
+        Module.BattleObjSetTint(unit, tint);
         Color* colour = (Color*)((byte*)unit + 16);
-        Assert.Equal(new[] { 0.25, 0.5, 0.75, 0.125 }, new[] { *Module.ahs(colour), *Module.aht(colour), *Module.ahu(colour), *Module.ahv(colour) });
+        Assert.Equal(new[] { 0.25, 0.5, 0.75, 0.125 }, new[] { *Module.ColorRed(colour), *Module.ColorGreen(colour), *Module.ColorBlue(colour), *Module.ColorAlpha(colour) });
     }
 }

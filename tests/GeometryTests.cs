@@ -20,7 +20,7 @@ public unsafe class GeometryTests
     {
         Tuple* column = (Tuple*)Heap.New(32);
         Module.TuplexColumn1(Matrix(1), column);
-        Assert.Equal(new[] { 2.0, 5.0, 8.0 }, new[] { *Module.aej(column), *Module.aek(column), *Module.ael(column) });
+        Assert.Equal(new[] { 2.0, 5.0, 8.0 }, new[] { *Module.TupleX(column), *Module.TupleY(column), *Module.TupleZ(column) });
     }
 
     [Fact]
@@ -31,12 +31,12 @@ public unsafe class GeometryTests
         double factor = 2;
         Module.MultiplyScalarByTuplex(result, &factor, source);
         Tuple* column = Module.TuplexColumn0(result, (Tuple*)Heap.New(32));
-        Assert.Equal(new[] { 2.0, 8.0, 14.0 }, new[] { *Module.aej(column), *Module.aek(column), *Module.ael(column) });
+        Assert.Equal(new[] { 2.0, 8.0, 14.0 }, new[] { *Module.TupleX(column), *Module.TupleY(column), *Module.TupleZ(column) });
         Assert.True(Module.TuplexEquals(Matrix(1), source));
 
         Tuple* tuple = Module.TuplexRow2(source);
         Tuple* scaled = (Tuple*)Heap.New(32);
         Module.MultiplyScalarByTuple(scaled, &factor, tuple);
-        Assert.Equal(new[] { 14.0, 16.0, 18.0, 7.0 }, new[] { *Module.aej(scaled), *Module.aek(scaled), *Module.ael(scaled), *Module.aej(tuple) });
+        Assert.Equal(new[] { 14.0, 16.0, 18.0, 7.0 }, new[] { *Module.TupleX(scaled), *Module.TupleY(scaled), *Module.TupleZ(scaled), *Module.TupleX(tuple) });
     }
 }

@@ -21,13 +21,13 @@ internal static unsafe class Heap
         return (sbyte*)block;
     }
 
-    public static std.c* String(string text)
+    public static std.String* String(string text)
     {
-        return Module.tn((std.c*)New(28), Text(text));
+        return Module.StringConstruct((std.String*)New(28), Text(text));
     }
 
-    public static string Read(std.c* text)
+    public static string Read(std.String* text)
     {
-        return new string(Module.tu(text), 0, (int)Module.tp(text));
+        return new string(Module.StringPtr(text), 0, (int)Module.StringLength(text));
     }
 }

@@ -18,48 +18,48 @@ public unsafe class TextureTests
     {
         TextureLoader* loader = Module.TextureLoaderInstance();
         Assert.True(Module.TextureLoaderInstance() == loader);
-        std.fb* map = (std.fb*)loader;
+        std.Map* map = (std.Map*)loader;
         Assert.Equal(*(int*)((byte*)map + 4), *(int*)Module.MapLeftmost(map));
         Assert.Equal(0u, Module.MapSize(map));
 
         Module.TextureLoaderRelease();
-        Assert.True(Module.rn == null);
-        map = (std.fb*)Module.TextureLoaderInstance();
+        Assert.True(Module.SharedTextureLoader == null);
+        map = (std.Map*)Module.TextureLoaderInstance();
         Assert.Equal(*(int*)((byte*)map + 4), *(int*)Module.MapRoot(map));
         Module.TextureLoaderRelease();
     }
 
-    static std.fk._Node* Node(string key, std.fk._Node* parent, std.fk._Node* left, std.fk._Node* right)
+    static std.MapNodeBase._Node* Node(string key, std.MapNodeBase._Node* parent, std.MapNodeBase._Node* left, std.MapNodeBase._Node* right)
     {
-        std.fk._Node* node = (std.fk._Node*)Heap.New(48);
-        Module.tn(Module.MapNodeKey(node), Heap.Text(key));
+        std.MapNodeBase._Node* node = (std.MapNodeBase._Node*)Heap.New(48);
+        Module.StringConstruct(Module.MapNodeKey(node), Heap.Text(key));
         *(int*)node = (int)left;
         *(int*)((byte*)node + 4) = (int)parent;
         *(int*)((byte*)node + 8) = (int)right;
         return node;
     }
 
-    static string Key(std.fb.iterator* iterator)
+    static string Key(std.Map.iterator* iterator)
     {
-        std.fk._Node* node = Module.MapConstIteratorNode((std.fb.const_iterator*)iterator);
+        std.MapNodeBase._Node* node = Module.MapConstIteratorNode((std.Map.const_iterator*)iterator);
         return *Module.MapNodeIsNil(node) != 0 ? "head" : Heap.Read(Module.MapNodeKey(node));
     }
 
     [Fact]
     public void The_map_finds_lower_bounds_and_steps_in_key_order()
     {
-        std.fb* map = (std.fb*)Module.bkj((TextureLoader*)Heap.New(12));
-        std.fk._Node* head = (std.fk._Node*)*(int*)((byte*)map + 4);
-        std.fk._Node* b = Node("b", head, null, null);
-        std.fk._Node* a = Node("a", b, head, head);
-        std.fk._Node* c = Node("c", b, head, head);
+        std.Map* map = (std.Map*)Module.TextureLoaderConstruct((TextureLoader*)Heap.New(12));
+        std.MapNodeBase._Node* head = (std.MapNodeBase._Node*)*(int*)((byte*)map + 4);
+        std.MapNodeBase._Node* b = Node("b", head, null, null);
+        std.MapNodeBase._Node* a = Node("a", b, head, head);
+        std.MapNodeBase._Node* c = Node("c", b, head, head);
         *(int*)b = (int)a;
         *(int*)((byte*)b + 8) = (int)c;
         *(int*)head = (int)a;
         *(int*)((byte*)head + 4) = (int)b;
         *(int*)((byte*)head + 8) = (int)c;
 
-        std.fb.iterator found;
+        std.Map.iterator found;
         Assert.Equal(new[] { "b", "c", "head" }, new[]
         {
             Key(Module.MapLowerBound(map, &found, Heap.String("b"))),
@@ -67,7 +67,7 @@ public unsafe class TextureTests
             Key(Module.MapLowerBound(map, &found, Heap.String("d"))),
         });
 
-        std.fb.iterator step;
+        std.Map.iterator step;
         Module.MapBegin(map, &step);
         string forward = Key(&step);
         for (int i = 0; i < 4; i++)
