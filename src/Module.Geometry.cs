@@ -49,7 +49,7 @@ internal partial class Module
     }
 
     [System.Runtime.CompilerServices.SpecialName]
-    public unsafe static std.MapTraits* ConstructAllocatorCopy(std.MapTraits* self, std.KeyCompare _Parg)
+    public unsafe static std.MapTraits* MapTraitsConstruct(std.MapTraits* self, std.KeyCompare _Parg)
     {
         return self;
     }
