@@ -6,24 +6,21 @@ internal partial class Module
 	public static unsafe void UninitializedFillBattleTiles(BattleTile** _First, uint _Count, BattleTile** _Val, std.BattleTileAllocator* _Al)
 	{
 		std._Scalar_ptr_iterator_tag tag;
-		std._Scalar_ptr_iterator_tag _Ptr_iter_cat_result = (tag = tag);
-		UninitializedFillBattleTilesScalar(_First, _Count, _Val, _Al, _Ptr_iter_cat_result);
+		UninitializedFillBattleTilesScalar(_First, _Count, _Val, _Al, tag);
 	}
 
 	// Method
 	public static unsafe void DestroyBattleTileRowRange(std.BattleTileRow* _First, std.BattleTileRow* _Last, std.BattleTileRowAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag;
-		std._Nonscalar_ptr_iterator_tag _Ptr_iter_cat_result = (tag = tag);
-		DestroyBattleTileRowRange(_First, _Last, _Al, _Ptr_iter_cat_result);
+		DestroyBattleTileRowRange(_First, _Last, _Al, tag);
 	}
 
 	// Method
 	public static unsafe std.BattleTileRow* BattleTileGridUninitializedCopy(std.BattleTileGrid* self, std.BattleTileRow* _First, std.BattleTileRow* _Last, std.BattleTileRow* _Ptr)
 	{
 		std._Nonscalar_ptr_iterator_tag tag;
-		std._Nonscalar_ptr_iterator_tag _Ptr_iter_cat_result = (tag = tag);
-		return UninitializedCopyBattleTileRowsNonscalar(_First, _Last, _Ptr, (std.BattleTileRowAllocator*)self, _Ptr_iter_cat_result);
+		return UninitializedCopyBattleTileRowsNonscalar(_First, _Last, _Ptr, (std.BattleTileRowAllocator*)self, tag);
 	}
 
 	// Method
@@ -44,8 +41,7 @@ internal partial class Module
 	public static unsafe std.BattleTileRow* CopyBattleTileRowsBackward(std.BattleTileRow* _First, std.BattleTileRow* _Last, std.BattleTileRow* _Dest)
 	{
 		std._Nonscalar_ptr_iterator_tag tag;
-		std._Nonscalar_ptr_iterator_tag _Ptr_iter_cat_result = (tag = tag);
-		return CopyBattleTileRowsBackwardNonscalar(_First, _Last, _Dest, _Ptr_iter_cat_result);
+		return CopyBattleTileRowsBackwardNonscalar(_First, _Last, _Dest, tag);
 	}
 
 	// Method
@@ -90,8 +86,7 @@ internal partial class Module
 	public static unsafe BattleTile** BattleTileRowUninitializedCopy(std.BattleTileRow* self, BattleTile** _First, BattleTile** _Last, BattleTile** _Ptr)
 	{
 		std._Scalar_ptr_iterator_tag tag;
-		std._Scalar_ptr_iterator_tag _Ptr_iter_cat_result = (tag = tag);
-		return UninitializedCopyBattleTilesScalar(_First, _Last, _Ptr, (std.BattleTileAllocator*)self, _Ptr_iter_cat_result);
+		return UninitializedCopyBattleTilesScalar(_First, _Last, _Ptr, (std.BattleTileAllocator*)self, tag);
 	}
 
 	// Method
@@ -112,8 +107,7 @@ internal partial class Module
 	public static unsafe BattleTile** CopyBattleTilesBackward(BattleTile** _First, BattleTile** _Last, BattleTile** _Dest)
 	{
 		std._Scalar_ptr_iterator_tag tag;
-		std._Scalar_ptr_iterator_tag _Ptr_iter_cat_result = (tag = tag);
-		return CopyBattleTilesBackwardScalar(_First, _Last, _Dest, _Ptr_iter_cat_result);
+		return CopyBattleTilesBackwardScalar(_First, _Last, _Dest, tag);
 	}
 
 	// Method
@@ -146,7 +140,7 @@ internal partial class Module
 		// Compares the whole string against a null-terminated C string, using the current length
 		// at +20 as the span.
 		uint num = strlen(_Ptr);
-		return Module.StringCompare(self, 0u, (uint)(*(int*)((byte*)self + 20)), _Ptr, num);
+		return StringCompare(self, 0u, (uint)(*(int*)((byte*)self + 20)), _Ptr, num);
 	}
 
 	// Method
@@ -207,7 +201,7 @@ internal partial class Module
 				// end is begin plus count times 4.
 				if ((uint)rightCount <= (uint)size)
 				{
-					Module.CopyBattleTilesScalar((BattleTile**)rightFirst, (BattleTile**)rightLast, (BattleTile**)first, tag);
+					CopyBattleTilesScalar((BattleTile**)rightFirst, (BattleTile**)rightLast, (BattleTile**)first, tag);
 					uint num4 = (uint)(*(int*)((byte*)_Right + 4));
 					int num5;
 					if (0u == num4)
@@ -236,11 +230,11 @@ internal partial class Module
 					// appended after the old end, which avoids reallocating.
 					if ((uint)rightCount <= (uint)capacity)
 					{
-						BattleTile** mid = (BattleTile**)(rightFirst + Module.BattleTileRowSize(self) * 4u);
-						Module.CopyBattleTilesScalar((BattleTile**)rightFirst, mid, (BattleTile**)first, tag);
+						BattleTile** mid = (BattleTile**)(rightFirst + BattleTileRowSize(self) * 4u);
+						CopyBattleTilesScalar((BattleTile**)rightFirst, mid, (BattleTile**)first, tag);
 						int last = *(int*)((byte*)self + 8);
 						int rightEnd = *(int*)((byte*)_Right + 8);
-						*(int*)((byte*)self + 8) = (int)Module.UninitializedCopyBattleTilesScalar(mid, (BattleTile**)rightEnd, (BattleTile**)last, (std.BattleTileAllocator*)self, tag);
+						*(int*)((byte*)self + 8) = (int)UninitializedCopyBattleTilesScalar(mid, (BattleTile**)rightEnd, (BattleTile**)last, (std.BattleTileAllocator*)self, tag);
 					}
 					else
 					{
@@ -251,12 +245,12 @@ internal partial class Module
 						{
 							delete(first);
 						}
-						if (Module.BattleTileRowBuy(self, Module.BattleTileRowSize(_Right)))
+						if (BattleTileRowBuy(self, BattleTileRowSize(_Right)))
 						{
 							int dest = *(int*)((byte*)self + 4);
 							int rightEnd = *(int*)((byte*)_Right + 8);
 							int rightBegin = *(int*)((byte*)_Right + 4);
-							*(int*)((byte*)self + 8) = (int)Module.UninitializedCopyBattleTilesScalar((BattleTile**)rightBegin, (BattleTile**)rightEnd, (BattleTile**)dest, (std.BattleTileAllocator*)self, tag);
+							*(int*)((byte*)self + 8) = (int)UninitializedCopyBattleTilesScalar((BattleTile**)rightBegin, (BattleTile**)rightEnd, (BattleTile**)dest, (std.BattleTileAllocator*)self, tag);
 						}
 					}
 				}
@@ -405,7 +399,7 @@ internal partial class Module
 			uint num = _Count;
 			do
 			{
-				Module.ConstructBattleTileRow(_First, _Val);
+				ConstructBattleTileRow(_First, _Val);
 				_First = (std.BattleTileRow*)((byte*)_First + 16);
 				num -= 1u;
 			}
@@ -421,7 +415,7 @@ internal partial class Module
 		{
 			do
 			{
-				Module.ConstructBattleTileRow(_Dest, _First);
+				ConstructBattleTileRow(_Dest, _First);
 				_Dest = (std.BattleTileRow*)((byte*)_Dest + 16);
 				_First = (std.BattleTileRow*)((byte*)_First + 16);
 			}
@@ -434,8 +428,7 @@ internal partial class Module
 	public static unsafe std.BattleTileRow* UninitializedCopyBattleTileRows(std.BattleTileRow* _First, std.BattleTileRow* _Last, std.BattleTileRow* _Dest, std.BattleTileRowAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag;
-		std._Nonscalar_ptr_iterator_tag _Ptr_iter_cat_result = (tag = tag);
-		return UninitializedCopyBattleTileRowsNonscalar(_First, _Last, _Dest, _Al, _Ptr_iter_cat_result);
+		return UninitializedCopyBattleTileRowsNonscalar(_First, _Last, _Dest, _Al, tag);
 	}
 
 	// Method
@@ -450,7 +443,7 @@ internal partial class Module
 			{
 				_Last = (std.BattleTileRow*)((byte*)_Last - 16);
 				_Dest = (std.BattleTileRow*)((byte*)_Dest - 16);
-				Module.BattleTileRowAssign(_Dest, _Last);
+				BattleTileRowAssign(_Dest, _Last);
 			}
 			while (_Last != _First);
 		}
@@ -460,11 +453,11 @@ internal partial class Module
 	// Method
 	public static unsafe BattleTile** UninitializedCopyBattleTileRangeNonscalar(std.BattleTileRow.const_iterator _First, std.BattleTileRow.const_iterator _Last, BattleTile** _Dest, std.BattleTileAllocator* _Al, std._Nonscalar_ptr_iterator_tag __unnamed004)
 	{
-		while (Module.BattleTileRowConstIteratorNotEqual(&_First, &_Last))
+		while (BattleTileRowConstIteratorNotEqual(&_First, &_Last))
 		{
-			Module.BattleTileAllocatorConstructAt(_Al, _Dest, Module.BattleTileRowConstIteratorValue(&_First));
+			BattleTileAllocatorConstructAt(_Al, _Dest, BattleTileRowConstIteratorValue(&_First));
 			_Dest = (BattleTile**)((byte*)_Dest + 4);
-			Module.BattleTileRowConstIteratorIncrement(&_First);
+			BattleTileRowConstIteratorIncrement(&_First);
 		}
 		return _Dest;
 	}
@@ -478,8 +471,7 @@ internal partial class Module
 	public static unsafe BattleTile** UninitializedCopyBattleTiles(BattleTile** _First, BattleTile** _Last, BattleTile** _Dest, std.BattleTileAllocator* _Al)
 	{
 		std._Scalar_ptr_iterator_tag tag;
-		std._Scalar_ptr_iterator_tag _Ptr_iter_cat_result = (tag = tag);
-		return UninitializedCopyBattleTilesScalar(_First, _Last, _Dest, _Al, _Ptr_iter_cat_result);
+		return UninitializedCopyBattleTilesScalar(_First, _Last, _Dest, _Al, tag);
 	}
 
 	// Method
@@ -495,22 +487,20 @@ internal partial class Module
 	public static unsafe BattleTile** UninitializedCopyBattleTileRange(std.BattleTileRow.const_iterator _First, std.BattleTileRow.const_iterator _Last, BattleTile** _Dest, std.BattleTileAllocator* _Al)
 	{
 		std._Nonscalar_ptr_iterator_tag tag;
-		std._Nonscalar_ptr_iterator_tag _Ptr_iter_cat_result = (tag = tag);
-		return UninitializedCopyBattleTileRangeNonscalar(_First, _Last, _Dest, _Al, _Ptr_iter_cat_result);
+		return UninitializedCopyBattleTileRangeNonscalar(_First, _Last, _Dest, _Al, tag);
 	}
 
 	// Method
 	public static unsafe BattleTile** CopyBattleTiles(BattleTile** _First, BattleTile** _Last, BattleTile** _Dest)
 	{
 		std._Scalar_ptr_iterator_tag tag;
-		std._Scalar_ptr_iterator_tag _Ptr_iter_cat_result = (tag = tag);
-		return CopyBattleTilesScalar(_First, _Last, _Dest, _Ptr_iter_cat_result);
+		return CopyBattleTilesScalar(_First, _Last, _Dest, tag);
 	}
 
 	// Method
 	public static unsafe void BattleTileRowAllocatorConstructAt(std.BattleTileRowAllocator* self, std.BattleTileRow* _Ptr, std.BattleTileRow* _Val)
 	{
-		Module.ConstructBattleTileRow(_Ptr, _Val);
+		ConstructBattleTileRow(_Ptr, _Val);
 	}
 
 	// Method
@@ -901,12 +891,11 @@ internal partial class Module
 	// Method
 	public static unsafe Camera* CameraInstance()
 	{
-		// Lazily creates the single shared camera in Module.SharedCamera. The 72-byte block is
+		// Lazily creates the single shared camera in SharedCamera. The 72-byte block is
 		// freed if construction through CameraConstruct throws.
-		if (Module.SharedCamera == null)
+		if (SharedCamera == null)
 		{
 			Camera* ptr = (Camera*)@new(72u);
-			Camera* ptr2 = ptr;
 			bool flag = false;
 			Camera* camera;
 			try
@@ -918,7 +907,7 @@ internal partial class Module
 				}
 				else
 				{
-					camera = Module.CameraConstruct(ptr);
+					camera = CameraConstruct(ptr);
 					flag = true;
 				}
 			}
@@ -926,32 +915,32 @@ internal partial class Module
 			{
 				if (false == flag)
 				{
-					delete((void*)ptr2);
+					delete(ptr);
 				}
 			}
-			Module.SharedCamera = camera;
+			SharedCamera = camera;
 		}
-		return Module.SharedCamera;
+		return SharedCamera;
 	}
 
 	// Method
 	public static unsafe void CameraRelease()
 	{
-		// Tears down the shared camera and resets Module.SharedCamera, so a later CameraInstance
+		// Tears down the shared camera and resets SharedCamera, so a later CameraInstance
 		// call makes a new one.
-		if (Module.SharedCamera != null)
+		if (SharedCamera != null)
 		{
-			Camera* ptr = Module.SharedCamera;
-			Module.CameraDestruct(Module.SharedCamera);
+			Camera* ptr = SharedCamera;
+			CameraDestruct(SharedCamera);
 			delete((void*)ptr);
-			Module.SharedCamera = null;
+			SharedCamera = null;
 		}
 	}
 
 	// Method
 	public static unsafe void* CameraDeletingDestruct(Camera* self, uint flags)
 	{
-		Module.CameraDestruct(self);
+		CameraDestruct(self);
 		if ((flags & 1u) != 0u)
 		{
 			delete((void*)self);
@@ -980,7 +969,7 @@ internal partial class Module
 		{
 			AssignTuple((Tuple*)((byte*)self + 32), *(Tuple**)((byte*)self + 24));
 		}
-		*(int*)((byte*)self + 24) = (int)((IntPtr)pTrack);
+		*(int*)((byte*)self + 24) = (int)pTrack;
 	}
 
 	// Method
@@ -991,13 +980,13 @@ internal partial class Module
 		*(double*)((byte*)self + 8) = num;
 		// The vertical angle is clamped to the range from MinPitch to MaxPitch, so the camera
 		// cannot flip over the top or bottom.
-		if (num < (double)Module.MinPitch)
+		if (num < MinPitch)
 		{
-			*(double*)((byte*)self + 8) = (double)Module.MinPitch;
+			*(double*)((byte*)self + 8) = MinPitch;
 		}
-		if (*(double*)((byte*)self + 8) > (double)Module.MaxPitch)
+		if (*(double*)((byte*)self + 8) > MaxPitch)
 		{
-			*(double*)((byte*)self + 8) = (double)Module.MaxPitch;
+			*(double*)((byte*)self + 8) = MaxPitch;
 		}
 	}
 
@@ -1128,7 +1117,7 @@ internal partial class Module
 	public static unsafe std.OstreambufIterator* OstreambufIteratorConstruct(std.OstreambufIterator* self, std.Streambuf* _Sb)
 	{
 		*(sbyte*)self = 0;
-		*(int*)((byte*)self + 4) = (int)((IntPtr)_Sb);
+		*(int*)((byte*)self + 4) = (int)_Sb;
 		return self;
 	}
 
@@ -1276,7 +1265,7 @@ internal partial class Module
 	// Method
 	public static unsafe std.String* NumpunctGrouping(std.Numpunct* self, std.String* result)
 	{
-		Module.StringConstruct(result, (sbyte*)(*(int*)((byte*)self + 8)));
+		StringConstruct(result, (sbyte*)(*(int*)((byte*)self + 8)));
 		return result;
 	}
 
@@ -1320,7 +1309,6 @@ internal partial class Module
 		if (_Ppf != null && *(int*)_Ppf == 0)
 		{
 			std.NumPut* ptr = (std.NumPut*)@new(16u);
-			std.NumPut* ptr2 = ptr;
 			bool flag = false;
 			std.NumPut* facet;
 			try
@@ -1340,7 +1328,7 @@ internal partial class Module
 			{
 				if (false == flag)
 				{
-					delete((void*)ptr2);
+					delete(ptr);
 				}
 			}
 			*(int*)_Ppf = (int)facet;

@@ -474,8 +474,8 @@ internal partial class Module {
 
     public static unsafe bool BattleTileListConstIteratorNotEqual(std.BattleTileList.const_iterator* self, std.BattleTileList.const_iterator* _Right) {
         if (*(int*)self != *(int*)_Right)
-            return 1 != 0;
-        return (byte)0 != 0;
+            return true;
+        return false;
     }
 
     public static unsafe BattleTile** BattleTileListNodeValue(std.BattleTileListNodeBase._Node* _Pnode) {
@@ -572,8 +572,7 @@ internal partial class Module {
     public static unsafe void BattleTileGridDestruct(std.BattleTileGrid* self) {
         uint first = (uint)(*(int*)((nint)self + 4));
         if (first != 0u) {
-            std._Nonscalar_ptr_iterator_tag tag, defaultTag;
-            tag = defaultTag;
+            std._Nonscalar_ptr_iterator_tag tag;
             DestroyBattleTileRowRange((std.BattleTileRow*)first, (std.BattleTileRow*)*(int*)((nint)self + 8), (std.BattleTileRowAllocator*)self, tag);
             delete((void*)*(int*)((nint)self + 4));
         }
@@ -585,8 +584,7 @@ internal partial class Module {
     public static unsafe void BattleTileGridTidy(std.BattleTileGrid* self) {
         uint first = (uint)(*(int*)((nint)self + 4));
         if (first != 0u) {
-            std._Nonscalar_ptr_iterator_tag tag, defaultTag;
-            tag = defaultTag;
+            std._Nonscalar_ptr_iterator_tag tag;
             DestroyBattleTileRowRange((std.BattleTileRow*)first, (std.BattleTileRow*)*(int*)((nint)self + 8), (std.BattleTileRowAllocator*)self, tag);
             delete((void*)*(int*)((nint)self + 4));
         }
@@ -691,8 +689,8 @@ internal partial class Module {
 
     public static unsafe bool CharacterListConstIteratorNotEqual(std.CharacterList.const_iterator* self, std.CharacterList.const_iterator* _Right) {
         if (*(int*)self != *(int*)_Right)
-            return 1 != 0;
-        return (byte)0 != 0;
+            return true;
+        return false;
     }
 
     public static unsafe BattleObj** BattleObjListConstIteratorValue(std.BattleObjList.const_iterator* self) {
@@ -701,8 +699,8 @@ internal partial class Module {
 
     public static unsafe bool BattleObjListConstIteratorNotEqual(std.BattleObjList.const_iterator* self, std.BattleObjList.const_iterator* _Right) {
         if (*(int*)self != *(int*)_Right)
-            return 1 != 0;
-        return (byte)0 != 0;
+            return true;
+        return false;
     }
 
     public static unsafe std.TileGrid.const_iterator* TileGridBegin(std.TileGrid* self, std.TileGrid.const_iterator* result) {
@@ -757,7 +755,7 @@ internal partial class Module {
         *(int*)((nint)self + 8) = 0;
         *(int*)((nint)self + 12) = 0;
         if (_Capacity == 0u) {
-            return (byte)0 != 0;
+            return false;
         }
         if (268435455u < _Capacity) {
             BattleTileGridXlen(self);
@@ -768,7 +766,7 @@ internal partial class Module {
         *(int*)((nint)self + 4) = buffer;
         *(int*)((nint)self + 8) = buffer;
         *(int*)((nint)self + 12) = (int)(byteCount) + buffer;
-        return 1 != 0;
+        return true;
     }
 
     public static unsafe void BattleTileGridXlen(std.BattleTileGrid* self) {
@@ -778,8 +776,7 @@ internal partial class Module {
     public static unsafe void BattleTileGridRelease(std.BattleTileGrid* self) {
         uint first = (uint)(*(int*)((nint)self + 4));
         if (first != 0u) {
-            std._Nonscalar_ptr_iterator_tag tag, defaultTag;
-            tag = defaultTag;
+            std._Nonscalar_ptr_iterator_tag tag;
             DestroyBattleTileRowRange((std.BattleTileRow*)first, (std.BattleTileRow*)*(int*)((nint)self + 8), (std.BattleTileRowAllocator*)self, tag);
             delete((void*)*(int*)((nint)self + 4));
         }
@@ -793,8 +790,7 @@ internal partial class Module {
     /// past the last one. Example: _Count 3 returns _Ptr + 48.
     /// </summary>
     public static unsafe std.BattleTileRow* BattleTileGridUninitializedFill(std.BattleTileGrid* self, std.BattleTileRow* _Ptr, uint _Count, std.BattleTileRow* _Val) {
-        std._Nonscalar_ptr_iterator_tag tag, defaultTag;
-        tag = defaultTag;
+        std._Nonscalar_ptr_iterator_tag tag;
         UninitializedFillBattleTileRowsNonscalar(_Ptr, _Count, _Val, (std.BattleTileRowAllocator*)self, tag);
         return (std.BattleTileRow*)((_Count << 4) + (uint)_Ptr);
     }
@@ -883,7 +879,7 @@ internal partial class Module {
         *(int*)((nint)self + 8) = 0;
         *(int*)((nint)self + 12) = 0;
         if (_Capacity == 0u) {
-            return (byte)0 != 0;
+            return false;
         }
         if (1073741823u < _Capacity) {
             BattleTileRowXlen(self);
@@ -894,7 +890,7 @@ internal partial class Module {
         *(int*)((nint)self + 4) = buffer;
         *(int*)((nint)self + 8) = buffer;
         *(int*)((nint)self + 12) = (int)(byteCount) + buffer;
-        return 1 != 0;
+        return true;
     }
 
     public static unsafe void BattleTileRowXlen(std.BattleTileRow* self) {
@@ -916,8 +912,7 @@ internal partial class Module {
     /// _Count 5 returns _Ptr + 20.
     /// </summary>
     public static unsafe BattleTile** BattleTileRowUninitializedFill(std.BattleTileRow* self, BattleTile** _Ptr, uint _Count, BattleTile** _Val) {
-        std._Scalar_ptr_iterator_tag tag, defaultTag;
-        tag = defaultTag;
+        std._Scalar_ptr_iterator_tag tag;
         UninitializedFillBattleTilesScalar(_Ptr, _Count, _Val, (std.BattleTileAllocator*)self, tag);
         return (BattleTile**)((_Count << 2) + (uint)_Ptr);
     }
@@ -978,8 +973,7 @@ internal partial class Module {
     }
 
     public static unsafe void BattleTileGridDestroy(std.BattleTileGrid* self, std.BattleTileRow* _First, std.BattleTileRow* _Last) {
-        std._Nonscalar_ptr_iterator_tag tag, defaultTag;
-        tag = defaultTag;
+        std._Nonscalar_ptr_iterator_tag tag;
         DestroyBattleTileRowRange(_First, _Last, (std.BattleTileRowAllocator*)self, tag);
     }
 
@@ -1186,13 +1180,12 @@ internal partial class Module {
     public static unsafe bool StringEquals(std.String* _Left, sbyte* _Right) {
         uint rightLength = strlen(_Right);
         if (StringCompare(_Left, 0u, (uint)(*(int*)((nint)_Left + 20)), _Right, rightLength) == 0)
-            return 1 != 0;
-        return (byte)0 != 0;
+            return true;
+        return false;
     }
 
     public static unsafe void UninitializedFillBattleTileRows(std.BattleTileRow* _First, uint _Count, std.BattleTileRow* _Val, std.BattleTileRowAllocator* _Al) {
-        std._Nonscalar_ptr_iterator_tag tag, defaultTag;
-        tag = defaultTag;
+        std._Nonscalar_ptr_iterator_tag tag;
         UninitializedFillBattleTileRowsNonscalar(_First, _Count, _Val, _Al, tag);
     }
 }
