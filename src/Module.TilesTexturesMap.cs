@@ -142,16 +142,7 @@ internal unsafe partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool TileGridConstIteratorNotEqual(std.TileGrid.const_iterator* iterator, std.TileGrid.const_iterator* _Right)
     {
-        int notEqual;
-        if ((int)(*(int*)(iterator)) == (int)(*(int*)(_Right)))
-        {
-            notEqual = 0;
-        }
-        else
-        {
-            notEqual = 1;
-        }
-        return notEqual != 0;
+        return *(int*)iterator != *(int*)_Right;
     }
     public static std.TileRow.iterator* TileRowIteratorAdvance(std.TileRow.iterator* iterator, int _Off)
     {
@@ -161,7 +152,7 @@ internal unsafe partial class Module
     public static int TileRowConstIteratorDifference(std.TileRow.const_iterator* iterator, std.TileRow.const_iterator* _Right)
     {
         // Dividing the byte gap by 4 turns it into a count of tile pointers.
-        return (*(int*)(iterator) - (int)(*(int*)(_Right)) >> 2);
+        return *(int*)iterator - *(int*)_Right >> 2;
     }
     public static sbyte* TreeNodeColor(std.TreeNodeBase._Node* _Pnode)
     {
@@ -198,7 +189,7 @@ internal unsafe partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool TileGridConstIteratorEqual(std.TileGrid.const_iterator* iterator, std.TileGrid.const_iterator* _Right)
     {
-        return (int)(*(int*)(iterator)) == (int)(*(int*)(_Right));
+        return *(int*)iterator == *(int*)_Right;
     }
     [SpecialName]
     public static std.TreeValBase* TreeValBaseConstruct(std.TreeValBase* value, std.KeyCompare _Parg)
@@ -643,21 +634,12 @@ internal unsafe partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool TileRowConstIteratorNotEqual(std.TileRow.const_iterator* iterator, std.TileRow.const_iterator* _Right)
     {
-        int notEqual;
-        if ((int)(*(int*)(iterator)) == (int)(*(int*)(_Right)))
-        {
-            notEqual = 0;
-        }
-        else
-        {
-            notEqual = 1;
-        }
-        return notEqual != 0;
+        return *(int*)iterator != *(int*)_Right;
     }
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool TileRowConstIteratorEqual(std.TileRow.const_iterator* iterator, std.TileRow.const_iterator* _Right)
     {
-        return (int)(*(int*)(iterator)) == (int)(*(int*)(_Right));
+        return *(int*)iterator == *(int*)_Right;
     }
     public static void ConstructTilePtr(SiteTile** _Ptr, SiteTile** _Val)
     {
@@ -1008,7 +990,7 @@ internal unsafe partial class Module
     /// </summary>
     public static std.Map.iterator* MapBegin(std.Map* map, std.Map.iterator* result)
     {
-        *(int*)(result) = (int)(*(int*)(MapLeftmost(map)));
+        *(int*)result = *(int*)MapLeftmost(map);
         return result;
     }
     public static std.MapValue* MapIteratorValue(std.Map.iterator* iterator)
@@ -1023,16 +1005,7 @@ internal unsafe partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool MapConstIteratorNotEqual(std.Map.const_iterator* iterator, std.Map.const_iterator* _Right)
     {
-        int notEqual;
-        if ((int)(*(int*)(iterator)) == (int)(*(int*)(_Right)))
-        {
-            notEqual = 0;
-        }
-        else
-        {
-            notEqual = 1;
-        }
-        return notEqual != 0;
+        return *(int*)iterator != *(int*)_Right;
     }
     /// <summary>
     /// The file offset is the 64-bit position at +8, truncated to 32 bits, plus the int offset at
@@ -1148,7 +1121,7 @@ internal unsafe partial class Module
     [return: MarshalAs(UnmanagedType.U1)]
     public static bool MapConstIteratorEqual(std.Map.const_iterator* iterator, std.Map.const_iterator* _Right)
     {
-        return (int)(*(int*)(iterator)) == (int)(*(int*)(_Right));
+        return *(int*)iterator == *(int*)_Right;
     }
     public static std.MapNodeBase._Node* MapConstIteratorNode(std.Map.const_iterator* iterator)
     {
