@@ -139,8 +139,8 @@ internal partial class Module
 	{
 		// Compares the whole string against a null-terminated C string, using the current length
 		// at +20 as the span.
-		uint num = strlen(_Ptr);
-		return StringCompare(self, 0u, (uint)(*(int*)((byte*)self + 20)), _Ptr, num);
+		uint length = strlen(_Ptr);
+		return StringCompare(self, 0u, (uint)(*(int*)((byte*)self + 20)), _Ptr, length);
 	}
 
 	// Method
@@ -174,10 +174,10 @@ internal partial class Module
 			// keeping spare capacity.
 			if (rightCount == 0)
 			{
-				uint num = (uint)(*(int*)((byte*)self + 4));
-				if (0u != num)
+				uint oldFirst = (uint)(*(int*)((byte*)self + 4));
+				if (0u != oldFirst)
 				{
-					delete(num);
+					delete(oldFirst);
 				}
 				*(int*)((byte*)self + 4) = 0;
 				*(int*)((byte*)self + 8) = 0;
@@ -202,17 +202,17 @@ internal partial class Module
 				if ((uint)rightCount <= (uint)size)
 				{
 					CopyBattleTilesScalar((BattleTile**)rightFirst, (BattleTile**)rightLast, (BattleTile**)first, tag);
-					uint num4 = (uint)(*(int*)((byte*)_Right + 4));
-					int num5;
-					if (0u == num4)
+					uint rightStart = (uint)(*(int*)((byte*)_Right + 4));
+					int newCount;
+					if (0u == rightStart)
 					{
-						num5 = 0;
+						newCount = 0;
 					}
 					else
 					{
-						num5 = *(int*)((byte*)_Right + 8) - (int)num4 >> 2;
+						newCount = *(int*)((byte*)_Right + 8) - (int)rightStart >> 2;
 					}
-					*(int*)((byte*)self + 8) = num5 * 4 + *(int*)((byte*)self + 4);
+					*(int*)((byte*)self + 8) = newCount * 4 + *(int*)((byte*)self + 4);
 				}
 				else
 				{
@@ -269,38 +269,38 @@ internal partial class Module
 		}
 		// The compared span is clamped to what remains after the offset. For example, length 10,
 		// offset 7 and _N0 of 5 give 3.
-		uint value = (uint)(*(int*)((byte*)self + 20)) - _Off;
-		if (value < _N0)
+		uint remaining = (uint)(*(int*)((byte*)self + 20)) - _Off;
+		if (remaining < _N0)
 		{
-			_N0 = value;
+			_N0 = remaining;
 		}
 		int result;
 		if (_N0 != 0u)
 		{
-			uint num;
+			uint count;
 			if (_N0 < _Count)
 			{
-				num = _N0;
+				count = _N0;
 			}
 			else
 			{
-				num = _Count;
+				count = _Count;
 			}
-			byte* value2;
+			byte* data;
 			// Short-string layout: when capacity (at +24) is 16 or more, the text lives on the
 			// heap through the pointer at +4. Otherwise it is stored inline starting at +4.
 			if (16u <= (uint)(*(int*)((byte*)self + 24)))
 			{
-				value2 = (byte*)(*(int*)((byte*)self + 4));
+				data = (byte*)(*(int*)((byte*)self + 4));
 			}
 			else
 			{
-				value2 = (byte*)self + 4;
+				data = (byte*)self + 4;
 			}
-			uint num2 = (uint)memcmp((void*)(value2 + _Off), (void*)_Ptr, num);
-			if (num2 != 0u)
+			uint difference = (uint)memcmp((void*)(data + _Off), (void*)_Ptr, count);
+			if (difference != 0u)
 			{
-				result = (int)num2;
+				result = (int)difference;
 				return result;
 			}
 		}
@@ -312,16 +312,16 @@ internal partial class Module
 		}
 		else
 		{
-			int num3;
+			int order;
 			if (_N0 != _Count)
 			{
-				num3 = 1;
+				order = 1;
 			}
 			else
 			{
-				num3 = 0;
+				order = 0;
 			}
-			result = num3;
+			result = order;
 		}
 		return result;
 	}
@@ -329,10 +329,10 @@ internal partial class Module
 	// Method
 	public static unsafe void BattleTileRowRelease(std.BattleTileRow* self)
 	{
-		uint num = (uint)(*(int*)((byte*)self + 4));
-		if (0u != num)
+		uint first = (uint)(*(int*)((byte*)self + 4));
+		if (0u != first)
 		{
-			delete(num);
+			delete(first);
 		}
 		*(int*)((byte*)self + 4) = 0;
 		*(int*)((byte*)self + 8) = 0;
@@ -356,17 +356,17 @@ internal partial class Module
 	// Method
 	public static unsafe void UninitializedFillBattleTilesScalar(BattleTile** _First, uint _Count, BattleTile** _Val, std.BattleTileAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
 	{
-		BattleTile** ptr = _First;
+		BattleTile** slot = _First;
 		if (0u < _Count)
 		{
-			uint num = _Count;
+			uint remaining = _Count;
 			do
 			{
-				*(int*)ptr = *(int*)_Val;
-				ptr = (BattleTile**)((byte*)ptr + 4);
-				num -= 1u;
+				*(int*)slot = *(int*)_Val;
+				slot = (BattleTile**)((byte*)slot + 4);
+				remaining -= 1u;
 			}
-			while (num > 0u);
+			while (remaining > 0u);
 		}
 	}
 
@@ -377,10 +377,10 @@ internal partial class Module
 		{
 			do
 			{
-				uint num = (uint)(*(int*)((byte*)_First + 4));
-				if (0u != num)
+				uint first = (uint)(*(int*)((byte*)_First + 4));
+				if (0u != first)
 				{
-					delete(num);
+					delete(first);
 				}
 				*(int*)((byte*)_First + 4) = 0;
 				*(int*)((byte*)_First + 8) = 0;
@@ -396,14 +396,14 @@ internal partial class Module
 	{
 		if (0u < _Count)
 		{
-			uint num = _Count;
+			uint remaining = _Count;
 			do
 			{
 				ConstructBattleTileRow(_First, _Val);
 				_First = (std.BattleTileRow*)((byte*)_First + 16);
-				num -= 1u;
+				remaining -= 1u;
 			}
-			while (num > 0u);
+			while (remaining > 0u);
 		}
 	}
 
@@ -479,8 +479,8 @@ internal partial class Module
 	{
 		// Copies a block that ends at _Dest, and returns its start. memmove keeps overlapping
 		// ranges correct.
-		uint value = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
-		return (BattleTile**)memmove((void*)((byte*)_Dest - value), (void*)_First, value);
+		uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
+		return (BattleTile**)memmove((void*)((byte*)_Dest - byteCount), (void*)_First, byteCount);
 	}
 
 	// Method
@@ -506,10 +506,10 @@ internal partial class Module
 	// Method
 	public static unsafe void BattleTileRowAllocatorDestroyAt(std.BattleTileRowAllocator* self, std.BattleTileRow* _Ptr)
 	{
-		uint num = (uint)(*(int*)((byte*)_Ptr + 4));
-		if (0u != num)
+		uint first = (uint)(*(int*)((byte*)_Ptr + 4));
+		if (0u != first)
 		{
-			delete(num);
+			delete(first);
 		}
 		*(int*)((byte*)_Ptr + 4) = 0;
 		*(int*)((byte*)_Ptr + 8) = 0;
@@ -521,14 +521,14 @@ internal partial class Module
 	{
 		if (0u < _Count)
 		{
-			uint num = _Count;
+			uint remaining = _Count;
 			do
 			{
 				*(int*)_First = *(int*)_Val;
 				_First = (BattleTile**)((byte*)_First + 4);
-				num -= 1u;
+				remaining -= 1u;
 			}
-			while (num > 0u);
+			while (remaining > 0u);
 		}
 	}
 
@@ -536,8 +536,8 @@ internal partial class Module
 	public static unsafe BattleTile** UninitializedCopyBattleTilesScalar(BattleTile** _First, BattleTile** _Last, BattleTile** _Dest, std.BattleTileAllocator* __unnamed003, std._Scalar_ptr_iterator_tag __unnamed004)
 	{
 		// Returns one past the last pointer written, so calls can be chained to append.
-		uint value = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
-		return (BattleTile**)((byte*)memmove((void*)_Dest, (void*)_First, value) + value);
+		uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
+		return (BattleTile**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + byteCount);
 	}
 
 	// Method
@@ -550,34 +550,34 @@ internal partial class Module
 	// Method
 	public static unsafe BattleTile** CopyBattleTilesScalar(BattleTile** _First, BattleTile** _Last, BattleTile** _Dest, std._Scalar_ptr_iterator_tag __unnamed003)
 	{
-		uint value = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
-		return (BattleTile**)((byte*)memmove((void*)_Dest, (void*)_First, value) + value);
+		uint byteCount = (uint)((((byte*)_Last - (byte*)_First) >> 2) * 4);
+		return (BattleTile**)((byte*)memmove((void*)_Dest, (void*)_First, byteCount) + byteCount);
 	}
 
 	// Method
 	public static unsafe void ConstructBattleTileRow(std.BattleTileRow* _Ptr, std.BattleTileRow* _Val)
 	{
-		std.BattleTileRow* ptr = _Ptr;
-		bool flag = false;
+		std.BattleTileRow* memory = _Ptr;
+		bool constructed = false;
 		// The flag stays false only if BattleTileRowConstruct throws. In that case the finally
 		// block releases the slot; after normal completion it is left alone.
 		try
 		{
 			if (null == _Ptr)
 			{
-				flag = true;
+				constructed = true;
 			}
 			else
 			{
 				BattleTileRowConstruct(_Ptr, _Val);
-				flag = true;
+				constructed = true;
 			}
 		}
 		finally
 		{
-			if (false == flag)
+			if (false == constructed)
 			{
-				delete((void*)ptr, (void*)_Ptr);
+				delete((void*)memory, (void*)_Ptr);
 			}
 		}
 	}
@@ -585,10 +585,10 @@ internal partial class Module
 	// Method
 	public static unsafe void DestroyBattleTileRow(std.BattleTileRow* _Ptr)
 	{
-		uint num = (uint)(*(int*)((byte*)_Ptr + 4));
-		if (0u != num)
+		uint first = (uint)(*(int*)((byte*)_Ptr + 4));
+		if (0u != first)
 		{
-			delete(num);
+			delete(first);
 		}
 		*(int*)((byte*)_Ptr + 4) = 0;
 		*(int*)((byte*)_Ptr + 8) = 0;
@@ -598,10 +598,10 @@ internal partial class Module
 	// Method
 	public static unsafe void* BattleTileRowDeletingDestruct(std.BattleTileRow* self, uint flags)
 	{
-		uint num = (uint)(*(int*)((byte*)self + 4));
-		if (0u != num)
+		uint first = (uint)(*(int*)((byte*)self + 4));
+		if (0u != first)
 		{
-			delete(num);
+			delete(first);
 		}
 		*(int*)((byte*)self + 4) = 0;
 		*(int*)((byte*)self + 8) = 0;
@@ -699,9 +699,9 @@ internal partial class Module
 	{
 		// The object's colour sits at +16. The Tuple copy through AssignTuple is followed by an
 		// explicit copy of the fourth component at +32.
-		BattleObj* ptr = (BattleObj*)((byte*)self + 16);
-		AssignTuple((Tuple*)ptr, (Tuple*)tint);
-		*(double*)((byte*)ptr + 32) = *(double*)((byte*)tint + 32);
+		BattleObj* color = (BattleObj*)((byte*)self + 16);
+		AssignTuple((Tuple*)color, (Tuple*)tint);
+		*(double*)((byte*)color + 32) = *(double*)((byte*)tint + 32);
 	}
 
 	// Method
@@ -895,27 +895,27 @@ internal partial class Module
 		// freed if construction through CameraConstruct throws.
 		if (SharedCamera == null)
 		{
-			Camera* ptr = (Camera*)@new(72u);
-			bool flag = false;
+			Camera* memory = (Camera*)@new(72u);
+			bool constructed = false;
 			Camera* camera;
 			try
 			{
-				if (null == ptr)
+				if (null == memory)
 				{
 					camera = null;
-					flag = true;
+					constructed = true;
 				}
 				else
 				{
-					camera = CameraConstruct(ptr);
-					flag = true;
+					camera = CameraConstruct(memory);
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (false == flag)
+				if (false == constructed)
 				{
-					delete(ptr);
+					delete(memory);
 				}
 			}
 			SharedCamera = camera;
@@ -930,9 +930,9 @@ internal partial class Module
 		// call makes a new one.
 		if (SharedCamera != null)
 		{
-			Camera* ptr = SharedCamera;
+			Camera* camera = SharedCamera;
 			CameraDestruct(SharedCamera);
-			delete((void*)ptr);
+			delete((void*)camera);
 			SharedCamera = null;
 		}
 	}
@@ -976,11 +976,11 @@ internal partial class Module
 	public static unsafe void CameraRotate(Camera* self, double dx, double dy, double width, double height)
 	{
 		*(double*)self -= dx / width * 3.1415899999999999;
-		double num = dy / height * 3.1415899999999999 + *(double*)((byte*)self + 8);
-		*(double*)((byte*)self + 8) = num;
+		double pitch = dy / height * 3.1415899999999999 + *(double*)((byte*)self + 8);
+		*(double*)((byte*)self + 8) = pitch;
 		// The vertical angle is clamped to the range from MinPitch to MaxPitch, so the camera
 		// cannot flip over the top or bottom.
-		if (num < MinPitch)
+		if (pitch < MinPitch)
 		{
 			*(double*)((byte*)self + 8) = MinPitch;
 		}
@@ -995,9 +995,9 @@ internal partial class Module
 	{
 		// Zooming in decreases the distance at +16, clamped to the range 1 to 128. For example, 5
 		// minus 10 gives 1.
-		double num = *(double*)((byte*)self + 16) - dist;
-		*(double*)((byte*)self + 16) = num;
-		if (num < 1.0)
+		double distance = *(double*)((byte*)self + 16) - dist;
+		*(double*)((byte*)self + 16) = distance;
+		if (distance < 1.0)
 		{
 			*(double*)((byte*)self + 16) = 1.0;
 		}
@@ -1011,9 +1011,9 @@ internal partial class Module
 	public static unsafe void CameraZoomOut(Camera* self, double dist)
 	{
 		// Zooming out increases the same distance, with the same 1 to 128 clamp.
-		double num = dist + *(double*)((byte*)self + 16);
-		*(double*)((byte*)self + 16) = num;
-		if (num < 1.0)
+		double distance = dist + *(double*)((byte*)self + 16);
+		*(double*)((byte*)self + 16) = distance;
+		if (distance < 1.0)
 		{
 			*(double*)((byte*)self + 16) = 1.0;
 		}
@@ -1030,17 +1030,17 @@ internal partial class Module
 		{
 			// New state bits are ORed into the current state. With no stream buffer attached (+40
 			// is null), badbit (4) is always added.
-			int num = *(int*)((byte*)self + 8) | _State;
-			int num2;
+			int state = *(int*)((byte*)self + 8) | _State;
+			int newState;
 			if (*(int*)((byte*)self + 40) == 0)
 			{
-				num2 = (num | 4);
+				newState = (state | 4);
 			}
 			else
 			{
-				num2 = num;
+				newState = state;
 			}
-			IosBaseClear((std.ios_base*)self, num2, _Except);
+			IosBaseClear((std.ios_base*)self, newState, _Except);
 		}
 	}
 
@@ -1053,18 +1053,18 @@ internal partial class Module
 	// Method
 	public static unsafe void BasicIosClear(std.BasicIos* self, int _State, [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.U1)] bool _Except)
 	{
-		int num;
+		int newState;
 		// Replaces the whole state rather than merging it, again forcing badbit when there is no
 		// stream buffer.
 		if (*(int*)((byte*)self + 40) == 0)
 		{
-			num = (_State | 4);
+			newState = (_State | 4);
 		}
 		else
 		{
-			num = _State;
+			newState = _State;
 		}
-		IosBaseClear((std.ios_base*)self, num, _Except);
+		IosBaseClear((std.ios_base*)self, newState, _Except);
 	}
 
 	// Method
@@ -1073,15 +1073,15 @@ internal partial class Module
 		// Keeps the eof, fail, bad and hard-fail bits. A bit that is also in the exception mask at
 		// +12 throws, named by the worst one.
 		*(int*)((byte*)self + 8) = _State & 23;
-		int num = *(int*)((byte*)self + 8) & *(int*)((byte*)self + 12);
-		if (num != 0)
+		int raised = *(int*)((byte*)self + 8) & *(int*)((byte*)self + 12);
+		if (raised != 0)
 		{
 			string message;
-			if ((num & 4) != 0)
+			if ((raised & 4) != 0)
 			{
 				message = "ios_base::badbit set";
 			}
-			else if ((num & 2) != 0)
+			else if ((raised & 2) != 0)
 			{
 				message = "ios_base::failbit set";
 			}
@@ -1154,47 +1154,47 @@ internal partial class Module
 	public static unsafe sbyte* NumPutFloatFormat(std.NumPut* self, sbyte* _Fmt, sbyte _Spec, int _Flags)
 	{
 		*_Fmt = 37;
-		sbyte* ptr = (sbyte*)((byte*)_Fmt + 1);
+		sbyte* cursor = (sbyte*)((byte*)_Fmt + 1);
 		if ((_Flags & 32) != 0)
 		{
-			*ptr = 43;
-			ptr = (sbyte*)((byte*)ptr + 1);
+			*cursor = 43;
+			cursor = (sbyte*)((byte*)cursor + 1);
 		}
 		if ((_Flags & 16) != 0)
 		{
-			*ptr = 35;
-			ptr = (sbyte*)((byte*)ptr + 1);
+			*cursor = 35;
+			cursor = (sbyte*)((byte*)cursor + 1);
 		}
-		*ptr = 46;
-		ptr = (sbyte*)((byte*)ptr + 1);
-		*ptr = 42;
-		ptr = (sbyte*)((byte*)ptr + 1);
+		*cursor = 46;
+		cursor = (sbyte*)((byte*)cursor + 1);
+		*cursor = 42;
+		cursor = (sbyte*)((byte*)cursor + 1);
 		if (_Spec != 0)
 		{
-			*ptr = _Spec;
-			ptr = (sbyte*)((byte*)ptr + 1);
+			*cursor = _Spec;
+			cursor = (sbyte*)((byte*)cursor + 1);
 		}
-		int num = _Flags & 12288;
-		sbyte b2;
-		if (num == 8192)
+		int floatfield = _Flags & 12288;
+		sbyte conversion;
+		if (floatfield == 8192)
 		{
-			b2 = 102;
+			conversion = 102;
 		}
 		else
 		{
-			sbyte b3;
-			if (num == 4096)
+			sbyte scientificOrGeneral;
+			if (floatfield == 4096)
 			{
-				b3 = 101;
+				scientificOrGeneral = 101;
 			}
 			else
 			{
-				b3 = 103;
+				scientificOrGeneral = 103;
 			}
-			b2 = b3;
+			conversion = scientificOrGeneral;
 		}
-		*ptr = b2;
-		*(sbyte*)((byte*)ptr + 1) = 0;
+		*cursor = conversion;
+		*(sbyte*)((byte*)cursor + 1) = 0;
 		return _Fmt;
 	}
 
@@ -1202,51 +1202,51 @@ internal partial class Module
 	public static unsafe sbyte* NumPutIntFormat(std.NumPut* self, sbyte* _Fmt, sbyte* _Spec, int _Flags)
 	{
 		*_Fmt = 37;
-		sbyte* ptr = (sbyte*)((byte*)_Fmt + 1);
+		sbyte* cursor = (sbyte*)((byte*)_Fmt + 1);
 		if ((_Flags & 32) != 0)
 		{
-			*ptr = 43;
-			ptr = (sbyte*)((byte*)ptr + 1);
+			*cursor = 43;
+			cursor = (sbyte*)((byte*)cursor + 1);
 		}
 		if ((_Flags & 8) != 0)
 		{
-			*ptr = 35;
-			ptr = (sbyte*)((byte*)ptr + 1);
+			*cursor = 35;
+			cursor = (sbyte*)((byte*)cursor + 1);
 		}
-		sbyte b2 = *_Spec;
-		if (b2 != 76)
+		sbyte size = *_Spec;
+		if (size != 76)
 		{
-			*ptr = b2;
-			ptr = (sbyte*)((byte*)ptr + 1);
-		}
-		else
-		{
-			*ptr = 73;
-			ptr = (sbyte*)((byte*)ptr + 1);
-			*ptr = 54;
-			ptr = (sbyte*)((byte*)ptr + 1);
-			*ptr = 52;
-			ptr = (sbyte*)((byte*)ptr + 1);
-		}
-		int num = _Flags & 3584;
-		sbyte b3;
-		if (num == 1024)
-		{
-			b3 = 111;
+			*cursor = size;
+			cursor = (sbyte*)((byte*)cursor + 1);
 		}
 		else
 		{
-			if (num == 2048)
+			*cursor = 73;
+			cursor = (sbyte*)((byte*)cursor + 1);
+			*cursor = 54;
+			cursor = (sbyte*)((byte*)cursor + 1);
+			*cursor = 52;
+			cursor = (sbyte*)((byte*)cursor + 1);
+		}
+		int basefield = _Flags & 3584;
+		sbyte conversion;
+		if (basefield == 1024)
+		{
+			conversion = 111;
+		}
+		else
+		{
+			if (basefield == 2048)
 			{
-				b3 = (sbyte)(~(_Flags << 3) & 32 | 88);
+				conversion = (sbyte)(~(_Flags << 3) & 32 | 88);
 			}
 			else
 			{
-				b3 = *(sbyte*)((byte*)_Spec + 1);
+				conversion = *(sbyte*)((byte*)_Spec + 1);
 			}
 		}
-		*ptr = b3;
-		*(sbyte*)((byte*)ptr + 1) = 0;
+		*cursor = conversion;
+		*(sbyte*)((byte*)cursor + 1) = 0;
 		return _Fmt;
 	}
 
@@ -1276,8 +1276,8 @@ internal partial class Module
 		*(int*)((byte*)result + 24) = 15;
 		*(int*)((byte*)result + 20) = 0;
 		*(sbyte*)((byte*)result + 4) = 0;
-		uint num3 = strlen(name);
-		StringAssign(result, name, num3);
+		uint length = strlen(name);
+		StringAssign(result, name, length);
 		return result;
 	}
 
@@ -1288,8 +1288,8 @@ internal partial class Module
 		*(int*)((byte*)result + 24) = 15;
 		*(int*)((byte*)result + 20) = 0;
 		*(sbyte*)((byte*)result + 4) = 0;
-		uint num3 = strlen(name);
-		StringAssign(result, name, num3);
+		uint length = strlen(name);
+		StringAssign(result, name, length);
 		return result;
 	}
 
@@ -1308,27 +1308,27 @@ internal partial class Module
 		// left untouched. The 16-byte block is freed if NumPutConstruct throws.
 		if (_Ppf != null && *(int*)_Ppf == 0)
 		{
-			std.NumPut* ptr = (std.NumPut*)@new(16u);
-			bool flag = false;
+			std.NumPut* memory = (std.NumPut*)@new(16u);
+			bool constructed = false;
 			std.NumPut* facet;
 			try
 			{
-				if (null == ptr)
+				if (null == memory)
 				{
 					facet = null;
-					flag = true;
+					constructed = true;
 				}
 				else
 				{
-					facet = NumPutConstruct(ptr, 0u);
-					flag = true;
+					facet = NumPutConstruct(memory, 0u);
+					constructed = true;
 				}
 			}
 			finally
 			{
-				if (false == flag)
+				if (false == constructed)
 				{
-					delete(ptr);
+					delete(memory);
 				}
 			}
 			*(int*)_Ppf = (int)facet;
@@ -1351,22 +1351,22 @@ internal partial class Module
 	public static unsafe sbyte* MakeLocaleString(sbyte* _Ptr, sbyte* __unnamed001, _Cvtvec* __unnamed002)
 	{
 		// The count includes the terminator, so the copy is null-terminated.
-		uint value = strlen(_Ptr) + 1u;
-		sbyte* ptr = (sbyte*)NewArray(value);
-		sbyte* ptr2 = ptr;
-		if (0u < value)
+		uint count = strlen(_Ptr) + 1u;
+		sbyte* copy = (sbyte*)NewArray(count);
+		sbyte* cursor = copy;
+		if (0u < count)
 		{
-			uint num = value;
+			uint remaining = count;
 			do
 			{
-				*ptr2 = *_Ptr;
-				ptr2 += 1;
+				*cursor = *_Ptr;
+				cursor += 1;
 				_Ptr += 1;
-				num -= 1u;
+				remaining -= 1u;
 			}
-			while (num > 0u);
+			while (remaining > 0u);
 		}
-		return ptr;
+		return copy;
 	}
 
 	// Method
@@ -1374,12 +1374,12 @@ internal partial class Module
 	{
 		// Releases any heap buffer (capacity 16 or more) and restores the empty short-string
 		// state: capacity 15, length 0, first char 0.
-		std.String* ptr = (std.String*)((byte*)filename + 24);
-		if (16u <= (uint)(*(int*)ptr))
+		std.String* capacityField = (std.String*)((byte*)filename + 24);
+		if (16u <= (uint)(*(int*)capacityField))
 		{
 			delete(*(int*)((byte*)filename + 4));
 		}
-		*(int*)ptr = 15;
+		*(int*)capacityField = 15;
 		*(int*)((byte*)filename + 20) = 0;
 		*(sbyte*)((byte*)filename + 4) = 0;
 	}
@@ -1387,12 +1387,12 @@ internal partial class Module
 	// Method
 	public static unsafe void CharacterDataDestruct(CharacterData* self)
 	{
-		CharacterData* ptr = (CharacterData*)((byte*)self + 24);
-		if (16u <= (uint)(*(int*)ptr))
+		CharacterData* capacityField = (CharacterData*)((byte*)self + 24);
+		if (16u <= (uint)(*(int*)capacityField))
 		{
 			delete(*(int*)((byte*)self + 4));
 		}
-		*(int*)ptr = 15;
+		*(int*)capacityField = 15;
 		*(int*)((byte*)self + 20) = 0;
 		*(sbyte*)((byte*)self + 4) = 0;
 	}
