@@ -5,45 +5,11 @@ namespace std
     [StructLayout(LayoutKind.Sequential, Size = 1)]
     internal struct a { }
 
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct StringVal { }
+    [StructLayout(LayoutKind.Sequential, Size = 52)]
+    internal struct BasicIos { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct BattleTileListNodeBase
-    {
-        [StructLayout(LayoutKind.Sequential, Size = 12)]
-        internal struct _Node { }
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct BattleTileListPtrBase { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct BattleTileListValBase { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct BattleTileListNodeAllocator { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct BattleTileListNodePtrAllocator { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 12)]
-    internal struct CharacterList
-    {
-        [StructLayout(LayoutKind.Sequential, Size = 4)]
-        internal struct iterator { }
-        [StructLayout(LayoutKind.Sequential, Size = 4)]
-        internal struct const_iterator { }
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 16)]
-    internal struct BattleTileRow
-    {
-        [StructLayout(LayoutKind.Sequential, Size = 4)]
-        internal struct iterator { }
-        [StructLayout(LayoutKind.Sequential, Size = 4)]
-        internal struct const_iterator { }
-    }
+    internal struct BattleObjAllocator { }
 
     [StructLayout(LayoutKind.Sequential, Size = 12)]
     internal struct BattleObjList
@@ -54,17 +20,27 @@ namespace std
         internal struct const_iterator { }
     }
 
-    [StructLayout(LayoutKind.Sequential, Size = 16)]
-    internal struct TileGrid
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct BattleObjListNodeAllocator { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct BattleObjListNodeBase
     {
-        [StructLayout(LayoutKind.Sequential, Size = 4)]
-        internal struct iterator { }
-        [StructLayout(LayoutKind.Sequential, Size = 4)]
-        internal struct const_iterator { }
+        [StructLayout(LayoutKind.Sequential, Size = 12)]
+        internal struct _Node { }
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct BattleTileRowAllocator { }
+    internal struct BattleObjListNodePtrAllocator { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct BattleObjListPtrBase { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct BattleObjListValBase { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct BattleTileAllocator { }
 
     [StructLayout(LayoutKind.Sequential, Size = 16)]
     internal struct BattleTileGrid
@@ -76,154 +52,7 @@ namespace std
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct BattleObjAllocator { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 16)]
-    internal struct TileRow
-    {
-        [StructLayout(LayoutKind.Sequential, Size = 4)]
-        internal struct iterator { }
-        [StructLayout(LayoutKind.Sequential, Size = 4)]
-        internal struct const_iterator { }
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
     internal struct BattleTileGridVal { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct BattleObjListNodeBase
-    {
-        [StructLayout(LayoutKind.Sequential, Size = 12)]
-        internal struct _Node { }
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct BattleObjListPtrBase { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct CharacterListNodeBase
-    {
-        [StructLayout(LayoutKind.Sequential, Size = 12)]
-        internal struct _Node { }
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct BattleTileRowVal { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct BattleObjListValBase { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct BattleObjListNodeAllocator { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct BattleObjListNodePtrAllocator { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct OstreambufIterator { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 16)]
-    internal struct NumPut { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 24)]
-    internal struct Numpunct { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 28)]
-    internal struct String { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 8)]
-    internal struct IntPair { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct KeyCompare { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct TileRowAllocator { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct TileAllocator { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 12)]
-    internal struct Tree
-    {
-        [StructLayout(LayoutKind.Sequential, Size = 4)]
-        internal struct const_iterator { }
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct TreeAllocator { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct TreeNodeBase
-    {
-        [StructLayout(LayoutKind.Sequential, Size = 48)]
-        internal struct _Node { }
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 28)]
-    internal struct es { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct TreeNodeAllocator { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct TreeNodePtrAllocator { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct TileRowVal { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct TreePtrBase { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct TreeValBase { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 12)]
-    internal struct Map
-    {
-        [StructLayout(LayoutKind.Sequential, Size = 4)]
-        internal struct iterator { }
-        [StructLayout(LayoutKind.Sequential, Size = 4)]
-        internal struct const_iterator { }
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 152)]
-    internal struct FileStream { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct MapAllocator { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 32)]
-    internal struct MapValue { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct MapNodeBase
-    {
-        [StructLayout(LayoutKind.Sequential, Size = 48)]
-        internal struct _Node { }
-    }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct MapValBase { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct MapNodeAllocator { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct MapNodePtrAllocator { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct MapPtrBase { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct MapTraits { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 56)]
-    internal struct Ostream
-    {
-        [StructLayout(LayoutKind.Sequential, Size = 8)]
-        internal struct sentry { }
-    }
 
     [StructLayout(LayoutKind.Sequential, Size = 12)]
     internal struct BattleTileList
@@ -235,43 +64,78 @@ namespace std
     }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct CharAllocator { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 24)]
-    internal struct StreamPos { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 52)]
-    internal struct BasicIos { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 60)]
-    internal struct Streambuf { }
+    internal struct BattleTileListNodeAllocator { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct BattleTileAllocator { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct _Mutex { }
-
-    [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct _Nonscalar_ptr_iterator_tag { }
+    internal struct BattleTileListNodeBase
+    {
+        [StructLayout(LayoutKind.Sequential, Size = 12)]
+        internal struct _Node { }
+    }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct _Scalar_ptr_iterator_tag { }
+    internal struct BattleTileListNodePtrAllocator { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
-    internal struct _String_base { }
+    internal struct BattleTileListPtrBase { }
 
-    [StructLayout(LayoutKind.Sequential, Size = 4)]
-    internal struct _Timevec { }
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct BattleTileListValBase { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    internal struct BattleTileRow
+    {
+        [StructLayout(LayoutKind.Sequential, Size = 4)]
+        internal struct iterator { }
+        [StructLayout(LayoutKind.Sequential, Size = 4)]
+        internal struct const_iterator { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct BattleTileRowAllocator { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct BattleTileRowVal { }
 
     [StructLayout(LayoutKind.Sequential, Size = 1)]
     internal struct bidirectional_iterator_tag { }
 
+    [StructLayout(LayoutKind.Sequential, Size = 12)]
+    internal struct CharacterList
+    {
+        [StructLayout(LayoutKind.Sequential, Size = 4)]
+        internal struct iterator { }
+        [StructLayout(LayoutKind.Sequential, Size = 4)]
+        internal struct const_iterator { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct CharacterListNodeBase
+    {
+        [StructLayout(LayoutKind.Sequential, Size = 12)]
+        internal struct _Node { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct CharAllocator { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 28)]
+    internal struct es { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 152)]
+    internal struct FileStream { }
+
     [StructLayout(LayoutKind.Sequential, Size = 1)]
     internal struct forward_iterator_tag { }
 
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal struct IntPair { }
+
     [StructLayout(LayoutKind.Sequential, Size = 40)]
     internal struct ios_base { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct KeyCompare { }
 
     [StructLayout(LayoutKind.Sequential, Size = 4)]
     internal struct locale
@@ -284,6 +148,142 @@ namespace std
 
     [StructLayout(LayoutKind.Sequential, Size = 40)]
     internal struct logic_error { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 12)]
+    internal struct Map
+    {
+        [StructLayout(LayoutKind.Sequential, Size = 4)]
+        internal struct iterator { }
+        [StructLayout(LayoutKind.Sequential, Size = 4)]
+        internal struct const_iterator { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct MapAllocator { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct MapNodeAllocator { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct MapNodeBase
+    {
+        [StructLayout(LayoutKind.Sequential, Size = 48)]
+        internal struct _Node { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct MapNodePtrAllocator { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct MapPtrBase { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct MapTraits { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct MapValBase { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 32)]
+    internal struct MapValue { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    internal struct _Mutex { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct _Nonscalar_ptr_iterator_tag { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
+    internal struct Numpunct { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    internal struct NumPut { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 56)]
+    internal struct Ostream
+    {
+        [StructLayout(LayoutKind.Sequential, Size = 8)]
+        internal struct sentry { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 8)]
+    internal struct OstreambufIterator { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct _Scalar_ptr_iterator_tag { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 60)]
+    internal struct Streambuf { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 24)]
+    internal struct StreamPos { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 28)]
+    internal struct String { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct _String_base { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct StringVal { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct TileAllocator { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    internal struct TileGrid
+    {
+        [StructLayout(LayoutKind.Sequential, Size = 4)]
+        internal struct iterator { }
+        [StructLayout(LayoutKind.Sequential, Size = 4)]
+        internal struct const_iterator { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 16)]
+    internal struct TileRow
+    {
+        [StructLayout(LayoutKind.Sequential, Size = 4)]
+        internal struct iterator { }
+        [StructLayout(LayoutKind.Sequential, Size = 4)]
+        internal struct const_iterator { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct TileRowAllocator { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct TileRowVal { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 4)]
+    internal struct _Timevec { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 12)]
+    internal struct Tree
+    {
+        [StructLayout(LayoutKind.Sequential, Size = 4)]
+        internal struct const_iterator { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct TreeAllocator { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct TreeNodeAllocator { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct TreeNodeBase
+    {
+        [StructLayout(LayoutKind.Sequential, Size = 48)]
+        internal struct _Node { }
+    }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct TreeNodePtrAllocator { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct TreePtrBase { }
+
+    [StructLayout(LayoutKind.Sequential, Size = 1)]
+    internal struct TreeValBase { }
 }
 
 [StructLayout(LayoutKind.Sequential, Size = 1)]
